@@ -1,0 +1,170 @@
+using App.Imap;
+using App.Strings;
+using Binary;
+using ByteUtil;
+using Mail.Connection;
+using MailBee;
+using MailBee.ImapMail;
+using MailBee.Mime;
+using MailBee.Security;
+using Scoring;
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Threading.Tasks;
+
+namespace App.Imap
+{
+    internal partial class EnvelopeFetcher : ImapClientBase
+    {
+        private async Task CopyOrMoveMessagesAsync(string flags, bool isUidCopy, string mailbox, UidPlusResult uidPlusResult, bool isCopy)
+        {
+            if (isCopy)
+                await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapWillCopyMessagesTo0, mailbox), null, LogMessageType.Info, this);
+            else
+                await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, mailbox), null, LogMessageType.Info, this);
+            // Both names are validated before any server command is built.
+            ValidateFolderName(mailbox);
+            ValidateFolderNameNotEmpty(flags);
+
+            await SelectFolderWithContextAsync(BuildCopyCommand(flags, isUidCopy, mailbox, uidPlusResult, isCopy), true);
+            // Runs only after the command completes, so the result holds the server's response
+            // data.
+            ApplyMoveUid(uidPlusResult);
+            if (isCopy)
+                await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, LogMessageType.Info, this);
+            else
+                await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, LogMessageType.Info, this);
+        }
+
+        private async Task DeleteAndExpungeMessagesAsync(string folder, bool isUidMode)
+        {
+            // The UIDs found here keep their Deleted flag across the purge: it is removed before
+            // and added back after, so only messages marked by this move are purged.
+            UidCollection uids = (UidCollection)SearchAndSortMessages(true, StringTable.ahn(), null, null);
+            string uidList = uids.ToString();
+
+            // An empty UID list skips both flag changes, leaving nothing to clear or restore.
+            if (uidList != String.Empty)
+                await B(uidList, true, CommandBuilder.A(SystemMessageFlags.Deleted), MessageFlagAction.Remove, true);
+
+            await F(folder, isUidMode);
+            await e(null, false);
+
+            // This must run after the purge. Restoring the flag earlier would purge these messages
+            // too.
+            if (uidList != String.Empty)
+                await B(uidList, true, CommandBuilder.A(SystemMessageFlags.Deleted), MessageFlagAction.Add, true);
+        }
+
+        private async Task MoveMessagesAsync(string folder, bool isUid, string destinationFolder, UidPlusResult uidPlusResult)
+        {
+            // A null result is replaced so the copy step always has an object to fill with UIDPLUS
+            // data.
+            if (uidPlusResult == null)
+                uidPlusResult = new UidPlusResult();
+
+            // When this capability lookup returns null, the move is emulated by copy, mark and
+            // purge. Otherwise the server moves directly.
+            if (base.A(StringTable.ahm()) == null)
+            {
+                await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, destinationFolder), null, LogMessageType.Info, this);
+
+                // Copy
+                await CopyOrMoveMessagesAsync(folder, isUid, destinationFolder, uidPlusResult, true);
+
+                // With UIDPLUS source UIDs available, marking and purging are limited to exactly
+                // the copied messages, so no other message's deletion mark is touched.
+                if (uidPlusResult.IsSupported && uidPlusResult.SrcUidString != null && uidPlusResult.SrcUidString != String.Empty)
+                {
+                    // Just Delete all marked as deleted
+                    await F(uidPlusResult.SrcUidString, true);
+                    await e(uidPlusResult.SrcUidString, true);
+                }
+                else
+                {
+                    // For this folder every message marked as deleted is purged, without
+                    // preserving earlier marks.
+                    if (folder == StringTable.ZH())
+                    {
+                        // Just Delete all marked as deleted
+                        await F(StringTable.ZH(), isUid);
+                        await e(null, false);
+                    }
+                    else
+                    {
+                        await DeleteAndExpungeMessagesAsync(folder, isUid);
+                    }
+                }
+
+                await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, LogMessageType.Info, this);
+            }
+            else
+            {
+                await CopyOrMoveMessagesAsync(folder, isUid, destinationFolder, uidPlusResult, false);
+            }
+        }
+
+        private async Task IdleAsync()
+        {
+            await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapWillIdle), null, LogMessageType.Info, this);
+
+            // Idling requires this capability. Without it, an exception is thrown before any
+            // folder command is sent.
+            if (base.A(StringTable.ahe()) == null)
+                throw new MailBeeProtocolExtensionNotSupportedException(622, ((ClientContext)this).l());
+
+            // This is reset before the loop because the loop runs until another path sets it to
+            // true.
+            isIdling = false;
+            await SelectFolderWithContextAsync(StringTable.ahe(), true);
+
+            isExamineMode = true;
+            bool needsRestart = azp != null && azp.ad() && ((IImapEvents)azp).WantsImapIdling();
+
+            while (!isIdling)
+            {
+                // Waits up to 10000 ms per pass. A timeout falls through to the idling
+                // notification.
+                if (await bhv.b().A(10000, false))
+                {
+                    ((ClientContext)this).M().b().M();
+                    ((ClientContext)this).M().b().k();
+                    await ((ClientContext)this).M().b().E(0);
+                    await ((ClientContext)this).M().b().F(0);
+                    g();
+                    ((ClientContext)this).M().b().T();
+                }
+                else
+                {
+                    // OnIdling is raised once per timed-out wait, only when the handler asked for
+                    // idling events.
+                    if (needsRestart && !azp.ac())
+                        OnIdling();
+                }
+            }
+
+            ((ClientContext)this).M().B().L();
+            // Both flags are cleared so a later call starts from a non-idling state.
+            isIdling = false;
+            isExamineMode = false;
+
+            await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, LogMessageType.Info, this);
+            var options = new global::e.FetchOptions(true, false, true, null);
+            string tag = BuildTaggedCommand(StringTable.ahO(), options);
+
+            await base.B(tag, options, true);
+
+            await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, LogMessageType.Info, this);
+        }
+
+        protected delegate void EnvelopeDataChunkHandler(int p0, int p1, int p2, ResponseContext p3);
+
+        protected delegate void FlagsFetchedHandler(string p0, int p1, MessageFlagSet p2, ResponseContext p3);
+
+        protected delegate void EnvelopeDownloadedHandler(ImapEnvelopeDownloadedEventArgs p0);
+
+        protected delegate void ResponseReceivedHandler(string p0, string p1, string p2, string p3, ResponseContext p4);
+
+        protected delegate void IdlingHandler(ResponseContext p0);
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using App.Strings;
+
+namespace App.Text
+{
+	/// <summary>
+	/// Reads typed values by numeric tag from a property set. A missing text property reads as an
+	/// empty string, and a missing or non-numeric property reads as 0.
+	/// </summary>
+	internal class PropertyReader
+	{
+		/// <summary>
+		/// Type codes compared against PropertyValue.c in GetInt: 3 is a full integer and 2 is a
+		/// short.
+		/// </summary>
+		public const int KindText = 1;
+		public const int KindShort = 2;
+		public const int KindInteger = 3;
+
+		private Z properties;
+
+		#region Properties
+
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public virtual string ReadText()
+		{
+			return GetString(12289);
+		}
+
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public virtual int ReadNumber()
+		{
+			return this.GetInt(3093);
+		}
+
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public virtual string ReadBody()
+		{
+			return GetString(12290);
+		}
+
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public virtual string ReadBodyAlt()
+		{
+			return GetString(12291);
+		}
+
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public virtual int ReadCount()
+		{
+			return this.GetInt(24573);
+		}
+
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public virtual int ReadFlags()
+		{
+			return this.GetInt(24543);
+		}
+
+		/// <summary>
+		/// Returns ReadBodyAlt instead of tag 14846 only when ReadBody, upper-cased, equals a fixed
+		/// table string and ReadBodyAlt is not empty. The ToUpper call makes that match ignore
+		/// case.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public virtual string ReadDisplayName()
+		{
+			string vendorId = this.ReadBody();
+			if (vendorId != null && vendorId.ToUpper().Equals(StringTable.rX()))
+			{
+				string userAgent = this.ReadBodyAlt();
+				if(userAgent != null && userAgent.Length > 0)
+					return userAgent;
+			}
+			return GetString(14846);
+		}
+
+		#endregion
+		#region Constructors
+
+		internal PropertyReader(Z properties)
+		{
+			this.properties = properties;
+		}
+
+		#endregion
+		#region Methods
+
+		/// <summary>
+		/// Returns string.Empty, never null, for a missing tag, so callers can test Length
+		/// directly.
+		/// </summary>
+		private string GetString(int tag) 
+		{
+			if (this.properties.a(tag))
+				return this.properties.A(tag).a();
+			return string.Empty;
+		}
+
+		private int GetInt(int tag) 
+		{
+			if (this.properties.a(tag))
+			{
+				global::App.Mail.PropertyValue value = this.properties.A(tag);
+				// A short value is cast through short so that its sign is kept. For example, a
+				// stored 0xFFFF reads as -1, not 65535. Any other type code falls through to 0.
+				if (value.c == 3)
+					return value.D;
+				else if (value.c == 2)
+					return (int) ((short) value.D);
+			}
+			return 0;
+		}
+
+		#endregion
+	}
+}

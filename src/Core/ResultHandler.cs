@@ -1,0 +1,10 @@
+using MailBee;
+using MailBee.Mime;
+
+namespace Core
+{
+	/// <summary>
+	/// Handler for a result event; the sender comes first, then its event data.
+	/// </summary>
+	internal delegate void ResultHandler(object s, Y e);
+}

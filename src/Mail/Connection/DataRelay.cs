@@ -1,0 +1,133 @@
+using System;
+using System.IO;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using ByteUtil;
+using Scoring;
+
+namespace Mail.Connection
+{
+	/// <summary>
+	/// Relays byte chunks between two sides; a chunk goes on only while bao is set, ban is clear
+	/// and the chosen side reports open or ready.
+	/// </summary>
+	internal abstract class DataRelay : ConnectionSettings, IRelayHandler, IDataSink
+	{
+		public abstract bool IsUpstreamReady();
+
+		public abstract void OnUpstreamData(MailBee.DataTransferEventArgs dtea);
+
+		public abstract bool IsDownstreamReady();
+
+		public abstract void OnDownstreamData(MailBee.DataTransferEventArgs dtea);
+
+		public abstract bool IsUpstreamOpen();
+
+		public abstract void OnUpstreamClosed(MailBee.DataTransferEventArgs dtea);
+
+		public abstract bool IsDownstreamOpen();
+
+		public abstract void OnDownstreamClosed(MailBee.DataTransferEventArgs dtea);
+
+		public virtual Socket GetSocket()
+		{
+			return this.bav.m();
+		}
+
+		public virtual Stream GetStream()
+		{
+			return this.bav.N();
+		}
+
+		public virtual int GetAvailableBytes()
+		{
+			return this.bav.n();
+		}
+
+		public virtual void RelayUpstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
+		{
+			// Relay checks the side's open state, while ForwardUpstream checks its ready state;
+			// both need bao set and ban clear, otherwise the chunk is dropped silently.
+			if (this.bao && ((IRelayHandler)this).IsUpstreamOpen() && !this.ban)
+			{
+				// The chunk is copied so the caller may reuse buffer after return; count 0 passes
+				// an empty array on.
+				byte[] array = new byte[count];
+				Buffer.BlockCopy(buffer, offset, array, 0, count);
+				((ClientContext)(object)data_transfer_info).B(array);
+			}
+		}
+
+		public virtual void RelayDownstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
+		{
+			if (this.bao && ((IRelayHandler)this).IsDownstreamOpen() && !this.ban)
+			{
+				byte[] array = new byte[count];
+				Buffer.BlockCopy(buffer, offset, array, 0, count);
+				((ClientContext)(object)data_transfer_info).b(array);
+			}
+		}
+
+		public virtual Task RelayUpstreamAsync(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
+		{
+			if (this.bao && ((IRelayHandler)this).IsUpstreamOpen() && !this.ban)
+			{
+				byte[] array = new byte[count];
+				Buffer.BlockCopy(buffer, offset, array, 0, count);
+				((ClientContext)(object)data_transfer_info).B(array);
+			}
+			// All work is done synchronously before this returns; the task is already complete and
+			// carries no byte count the caller can rely on.
+			return Task.FromResult<int>(0);
+		}
+
+		public virtual Task RelayDownstreamAsync(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
+		{
+			if (this.bao && ((IRelayHandler)this).IsDownstreamOpen() && !this.ban)
+			{
+				byte[] array = new byte[count];
+				Buffer.BlockCopy(buffer, offset, array, 0, count);
+				((ClientContext)(object)data_transfer_info).b(array);
+			}
+			return Task.FromResult<int>(0);
+		}
+
+		public void ForwardUpstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
+		{
+			// Same gate as RelayUpstream except readiness replaces the open check, and the copy
+			// goes to A rather than B.
+			if (this.bao && ((IRelayHandler)this).IsUpstreamReady() && !this.ban)
+			{
+				byte[] array = new byte[count];
+				Buffer.BlockCopy(buffer, offset, array, 0, count);
+				((ClientContext)(object)data_transfer_info).A(array);
+			}
+		}
+
+		public void ForwardDownstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
+		{
+			if (this.bao && ((IRelayHandler)this).IsDownstreamReady() && !this.ban)
+			{
+				byte[] array = new byte[count];
+				Buffer.BlockCopy(buffer, offset, array, 0, count);
+				((ClientContext)(object)data_transfer_info).a(array);
+			}
+		}
+
+		/// <summary>
+		/// Runs ForwardUpstream synchronously, so any exception from the copy is thrown here rather
+		/// than stored in the returned task.
+		/// </summary>
+		public Task ForwardUpstreamAsync(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
+		{
+			this.ForwardUpstream(buffer, offset, count, data_transfer_info);
+			return Task.FromResult<int>(0);
+		}
+
+		public Task ForwardDownstreamAsync(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
+		{
+			this.ForwardDownstream(buffer, offset, count, data_transfer_info);
+			return Task.FromResult<int>(0);
+		}
+	}
+}
