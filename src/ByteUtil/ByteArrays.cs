@@ -56,7 +56,7 @@ namespace ByteUtil
 		/// <returns>Segment over the processed data.</returns>
 		public static ByteSegment RemoveMarkers(ByteSegment segment, int offset, int length)
 		{
-			byte[] bytes = segment.Bytes;
+			byte[] bytes = segment.Bytes();
 			int readPos = offset;
 			int found = 0;
 			int writePos = offset;

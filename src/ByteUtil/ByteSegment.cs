@@ -54,10 +54,10 @@ namespace ByteUtil
 
             while (true)
             {
-                k0 = Array.IndexOf(strInSurr.Bytes, (byte)92, k0, offset + len - k0);
+                k0 = Array.IndexOf(strInSurr.Bytes(), (byte)92, k0, offset + len - k0);
                 if (-1 < k0 && k0 < offset + len - 1)
                 {
-                    if (strInSurr.Bytes[k0 + 1] == (byte)34 || strInSurr.Bytes[k0 + 1] == (byte)92)
+                    if (strInSurr.Bytes()[k0 + 1] == (byte)34 || strInSurr.Bytes()[k0 + 1] == (byte)92)
                         nQuoteCount ++;
                     // Steps over the escaped byte, so an escaped backslash cannot start a second
                     // escape. A backslash as the last byte of the range is left in place.
@@ -78,12 +78,12 @@ namespace ByteUtil
             int ixnew = 0;
             while(true)
             {
-                k0 = Array.IndexOf(strInSurr.Bytes, (byte)92, k0, offset + len - k0);
+                k0 = Array.IndexOf(strInSurr.Bytes(), (byte)92, k0, offset + len - k0);
                 if (-1 < k0 && k0 < offset + len - 1)
                 {
-                    if (strInSurr.Bytes[k0 + 1] == (byte)34 || strInSurr.Bytes[k0 + 1] == (byte)92)
+                    if (strInSurr.Bytes()[k0 + 1] == (byte)34 || strInSurr.Bytes()[k0 + 1] == (byte)92)
                     {
-                        Buffer.BlockCopy(strInSurr.Bytes, ix0, newArr, ixnew, k0 - ix0);
+                        Buffer.BlockCopy(strInSurr.Bytes(), ix0, newArr, ixnew, k0 - ix0);
                         ixnew += k0 - ix0;
                         // The copy restarts at the escaped byte, dropping only the backslash.
                         ix0 = k0 + 1;
@@ -95,7 +95,7 @@ namespace ByteUtil
             }
 
             if (ix0 < offset + len)
-                Buffer.BlockCopy(strInSurr.Bytes, ix0, newArr, ixnew,
+                Buffer.BlockCopy(strInSurr.Bytes(), ix0, newArr, ixnew,
                     offset + len - ix0);
 
             return new ByteSegment(newArr);
@@ -112,7 +112,7 @@ namespace ByteUtil
                 if (count < buffer.Length){bytes = buffer;}
                 else{return buffer;}
             }
-            else{bytes = parent.Bytes;}
+            else{bytes = parent.Bytes();}
 
             byte[] nB = new byte[count];
             Buffer.BlockCopy(bytes, start, nB, 0, count);
@@ -121,13 +121,13 @@ namespace ByteUtil
 
         public string GetString(Encoding inputEnc)
         {
-            byte[] bytes = (parent == null) ? buffer : parent.Bytes;
+            byte[] bytes = (parent == null) ? buffer : parent.Bytes();
             return inputEnc.GetString(bytes, start, count);
         }
 
         public string GetString(Encoding inputEnc, int offset, int len)
         {
-            byte[] bytes = (parent == null) ? buffer : parent.Bytes;
+            byte[] bytes = (parent == null) ? buffer : parent.Bytes();
             return inputEnc.GetString(bytes, offset, len);
         }
 
@@ -142,7 +142,7 @@ namespace ByteUtil
             Reserve(len);
             // The target is taken from the parent when there is one, since the child has no buffer
             // of its own.
-            Buffer.BlockCopy(bytes, offset, initStr.Bytes, start + count, len);
+            Buffer.BlockCopy(bytes, offset, initStr.Bytes(), start + count, len);
             count += len;
         }
 
@@ -150,7 +150,7 @@ namespace ByteUtil
         {
             if (0 >= newFree) return;
             ByteSegment initZStr = (parent == null) ? this : parent;
-            byte[] byteStr = initZStr.Bytes;
+            byte[] byteStr = initZStr.Bytes();
 
 
             // Grows by exactly the missing request size on top of the current length, with no
@@ -160,7 +160,7 @@ namespace ByteUtil
                 byte[] newBytes = new byte[byteStr.Length + newFree];
                 Buffer.BlockCopy(byteStr, 0, newBytes, 0, byteStr.Length);
                 // Replaces the root buffer, so every segment sharing it sees the new array.
-                initZStr.Bytes = newBytes;
+                initZStr.SetBytes(newBytes);
             }
         }
 
@@ -179,18 +179,18 @@ namespace ByteUtil
             return retArr;
         }
 
-        public byte[] Bytes
+        public byte[] Bytes()
         {
-            get { return (null == parent) ? buffer : parent.Bytes; }
-            private set { if (null == parent) buffer = value; else parent.Bytes = value; }
+            return (null == parent) ? buffer : parent.Bytes();
         }
 
-        public int Start { get { return start; } }
+        private void SetBytes(byte[] value) { if (null == parent) buffer = value; else parent.SetBytes(value); }
 
-        public int Count
+        public int Start() { return start; }
+
+        public int Count()
         {
-            get { return count; }
-            set { count = value; }
+            return count;
         }
 	}
 }

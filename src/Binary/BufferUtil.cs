@@ -1,0 +1,28 @@
+using System;
+using System.Buffers.Binary;
+using System.IO;
+using Streams;
+
+namespace Binary
+{
+	/// <summary>
+	/// 64-bit values stored low byte first in a buffer or a stream.
+	/// </summary>
+	internal static class BufferUtil
+	{
+		public static long C(byte[] data, int offset)
+		{
+			return BinaryPrimitives.ReadInt64LittleEndian(data.AsSpan(offset));
+		}
+
+		public static long b(Stream input)
+		{
+			return new LittleEndianReader(input).ReadInt64();
+		}
+
+		public static void A(byte[] data, int offset, long value)
+		{
+			BinaryPrimitives.WriteInt64LittleEndian(data.AsSpan(offset), value);
+		}
+	}
+}
