@@ -419,7 +419,7 @@ namespace Properties
 
         public object[] ReadPropertyValues()
         {
-            PropertyItem item = ItemLookup.GetItem(OwnerFile.ResolvePropertyId(0x8034, 2));
+            PropertyItem item = ItemLookup.GetItem(OwnerFile.ResolvePropertyId(0x8055, 2));
             object[] values = new object[0];
             if (item != null)
             {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using MailBee.Outlook;
 using App.Strings;
-using a;
 
 namespace App.Text
 {
@@ -125,7 +124,7 @@ namespace App.Text
 			// their low five bits are set.
 			if (this.attachments != null && this.attachments.ContainsKey(id))
 			{
-				AttachmentDescriptor descriptor = this.attachments.A(id);
+				AttachmentDescriptor descriptor = this.attachments[id];
 				DataSpan span = null;
 				try
 				{
@@ -143,7 +142,7 @@ namespace App.Text
 			// gives block 0, index 1.
 			if ((id & 0x1F) != 0)
 				return null;
-			blockIndex = global::a.BitOps.a(id, 16);
+			blockIndex = global::Binary.ShiftExtensions.ShiftRight(id, 16);
 			// Only a block number greater than the array length is rejected. A number equal to the
 			// length reaches BlockOffsets[Length-1], because the blocks after the first start at
 			// BlockOffsets[n-1].
