@@ -40,6 +40,145 @@ namespace Mail.Tests
 			}
 		}
 
+		[Fact]
+		public void RecipientRow()
+		{
+			Z row = new Z();
+			row[0x3001] = new PropertyValue(0x1F, 0, Encoding.Unicode.GetBytes("Ann Lee"));
+			row[0x0C15] = new PropertyValue(3, 2, null);
+			row[0x3002] = new PropertyValue(0x1E, 0, Encoding.ASCII.GetBytes("smtp\0"));
+			row[0x3003] = new PropertyValue(0x1F, 0, Encoding.Unicode.GetBytes("ann@example.com"));
+			row[0x5FDF] = new PropertyValue(2, 0xFFFF, null);
+			row[0x39FE] = new PropertyValue(0x1F, 0, Encoding.Unicode.GetBytes("other@example.com"));
+			PropertyReader recipient = new PropertyReader(row);
+			Assert.Equal("Ann Lee", recipient.ReadText());
+			Assert.Equal(PropertyReader.KindShort, recipient.ReadNumber());
+			Assert.Equal("ann@example.com", recipient.ReadDisplayName());
+			Assert.Equal(-1, recipient.ReadFlags());
+			Assert.Equal(0, recipient.ReadCount());
+			row[0x3002] = new PropertyValue(0x1F, 0, Encoding.Unicode.GetBytes("EX"));
+			Assert.Equal("other@example.com", recipient.ReadDisplayName());
+		}
+
+		[Fact]
+		public void AttachmentPropertiesAndContent()
+		{
+			byte[] content = Encoding.ASCII.GetBytes("attached text");
+			Attachment attachment = new Attachment(null, new PropertyTable(new PstStream(null, Context(
+				(0x0E20, 3, 13),
+				(0x3701, 0x102, content),
+				(0x3704, 0x1F, Encoding.Unicode.GetBytes("REPORT~1.TXT")),
+				(0x3705, 3, Attachment.AttachByValue),
+				(0x3707, 0x1F, Encoding.Unicode.GetBytes("report of 2026.txt")),
+				(0x370E, 0x1F, Encoding.Unicode.GetBytes("text/plain")),
+				(0x3712, 0x1F, Encoding.Unicode.GetBytes("part1@example"))), false)), new AttachmentDictionary());
+			Assert.Equal(Attachment.AttachByValue, attachment.AttachMethod());
+			Assert.Equal("REPORT~1.TXT", attachment.Filename());
+			Assert.Equal("report of 2026.txt", attachment.LongFilename());
+			Assert.Equal("text/plain", attachment.MimeType());
+			Assert.Equal("part1@example", attachment.ContentId());
+			Assert.Equal(13, attachment.AttachSize());
+			Assert.Equal(13, attachment.ContentSize());
+			Assert.Equal(content, ((MemoryStream) attachment.OpenContentStream()).ToArray());
+			Assert.Null(attachment.GetEmbeddedMessage());
+		}
+
+		[Fact]
+		public void AttachedMessage()
+		{
+			byte[] message = Context((0x0037, 0x1F, Encoding.Unicode.GetBytes("Inner subject")));
+			Attachment attachment = new Attachment(null, new PropertyTable(new PstStream(null, Context(
+				(0x3701, 0x102, message),
+				(0x3705, 3, 5)), false)), new AttachmentDictionary());
+			Assert.Equal(Attachment.AttachEmbeddedMessage, attachment.AttachMethod());
+			Assert.Equal("Inner subject", attachment.GetEmbeddedMessage().GetStringValue(0x0037));
+		}
+
+		[Fact]
+		public void AppointmentExceptionAttachment()
+		{
+			using (FileStream stream = File.OpenRead(DataFile("dist-list.pst")))
+			{
+				PstFile file = new PstFile(stream);
+				AttachmentDescriptor node = file.LoadDescriptors(file.FindNode(0x2000C4).SubBid)[0x80E5];
+				Attachment attachment = new Attachment(file, new PropertyTable(new PstStream(file, node)), file.LoadDescriptors(node.DescriptorId));
+				Assert.Equal("Untitled", attachment.DisplayName());
+				Assert.Equal(8043, attachment.AttachSize());
+				Assert.Equal(-1, attachment.RenderingPosition());
+				Assert.Equal(Attachment.AttachEmbeddedMessage, attachment.AttachMethod());
+				Assert.StartsWith("IPM.OLE.CLASS.", attachment.GetEmbeddedMessage().GetStringValue(0x001A));
+			}
+		}
+
+		[Fact]
+		public void BlockTreeEntry()
+		{
+			byte[] unicode = { 0x44, 0x33, 0x22, 0x11, 0, 0, 0, 0, 0x00, 0x02, 0, 0, 0, 0, 0, 0, 0x40, 0x01, 0x02, 0x00, 0, 0, 0, 0 };
+			OffsetRecord entry = new OffsetRecord(unicode, 23);
+			Assert.Equal(new long[] { 0x11223344, 0x200, 0x140, 2 }, new long[] { entry.Offset, entry.Length, entry.Kind, entry.Index });
+			byte[] ansi = { 0x44, 0x33, 0x22, 0x11, 0x00, 0x02, 0, 0, 0x40, 0x01, 0x03, 0x00 };
+			entry = new OffsetRecord(ansi, 14);
+			Assert.Equal(new long[] { 0x11223344, 0x200, 0x140, 3 }, new long[] { entry.Offset, entry.Length, entry.Kind, entry.Index });
+		}
+
+		[Fact]
+		public void BadTables()
+		{
+			byte[] good = Context((0x0037, 3, 1));
+			byte[] heap = (byte[]) good.Clone();
+			heap[2] = 0xEB;
+			byte[] type = (byte[]) good.Clone();
+			type[3] = 0x6C;
+			byte[] tree = (byte[]) good.Clone();
+			tree[12] = 0xB4;
+			foreach (byte[] bad in new[] { heap, type, tree })
+			{
+				MailBeePstParsingException error = Assert.Throws<MailBeePstParsingException>(() => new PropertyTable(new PstStream(null, bad, false)));
+				Assert.Equal(1210, error.ErrorCode);
+			}
+			Assert.Equal(1, new PstObject(null, null, new PropertyTable(new PstStream(null, good, false)), null).GetIntValue(0x0037));
+		}
+
+		/// <summary>
+		/// A heap-on-node holding a property context: the BTH header, its records, then the values
+		/// that are not inline, one allocation each.
+		/// </summary>
+		private static byte[] Context(params (int Id, int Type, object Value)[] properties)
+		{
+			List<byte[]> items = new List<byte[]> { new byte[] { 0xB5, 2, 6, 0, 0x40, 0, 0, 0 }, null };
+			MemoryStream records = new MemoryStream();
+			foreach ((int Id, int Type, object Value) property in properties)
+			{
+				int value = property.Value is int ? (int) property.Value : (items.Count + 1) << 5;
+				if (property.Value is byte[])
+				{
+					items.Add((byte[]) property.Value);
+				}
+				records.Write(BitConverter.GetBytes((short) property.Id));
+				records.Write(BitConverter.GetBytes((short) property.Type));
+				records.Write(BitConverter.GetBytes(value));
+			}
+			items[1] = records.ToArray();
+			MemoryStream heap = new MemoryStream();
+			heap.Write(new byte[] { 0, 0, 0xEC, 0xBC, 0x20, 0, 0, 0, 0, 0, 0, 0 });
+			List<short> starts = new List<short>();
+			foreach (byte[] item in items)
+			{
+				starts.Add((short) heap.Length);
+				heap.Write(item);
+			}
+			starts.Add((short) heap.Length);
+			heap.Write(BitConverter.GetBytes((short) items.Count));
+			heap.Write(new byte[2]);
+			foreach (short start in starts)
+			{
+				heap.Write(BitConverter.GetBytes(start));
+			}
+			byte[] data = heap.ToArray();
+			BitConverter.GetBytes(starts[starts.Count - 1]).CopyTo(data, 0);
+			return data;
+		}
+
 		private static string DataFile(string name)
 		{
 			string dir = AppContext.BaseDirectory;

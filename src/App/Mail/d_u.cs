@@ -10,9 +10,9 @@ namespace App.Mail
         public const int AttachNone = 0;
         public const int AttachByValue = 1;
         public const int AttachByReference = 2;
-        public const int AttachEmbeddedMessage = 3;
+        public const int AttachEmbeddedMessage = 5;
         public const int AttachOle = 4;
-        public const int AttachByResolve = 5;
+        public const int AttachByResolve = 3;
         public const int AttachByWebReference = 6;
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -106,7 +106,7 @@ namespace App.Mail
         [System.Runtime.CompilerServices.SpecialName]
         public virtual string DisplayName()
         {
-            return this.GetStringValue(14084);
+            return this.GetStringValue(12289);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -124,19 +124,19 @@ namespace App.Mail
         [System.Runtime.CompilerServices.SpecialName]
         public virtual int RenderingPosition()
         {
-            return this.GetIntValue(3617);
+            return this.GetIntValue(14091);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         public virtual string Filename()
         {
-            return this.GetStringValue(14087);
+            return this.GetStringValue(14084);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         public virtual string LongFilename()
         {
-            return this.GetStringValue(14088);
+            return this.GetStringValue(14087);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -148,19 +148,19 @@ namespace App.Mail
         [System.Runtime.CompilerServices.SpecialName]
         public virtual string MimeType()
         {
-            return this.GetStringValue(14093);
+            return this.GetStringValue(14094);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         public virtual string ContentId()
         {
-            return this.GetStringValue(14094);
+            return this.GetStringValue(14098);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachSize()
         {
-            return this.GetIntValue(14096);
+            return this.GetIntValue(3616);
         }
 
         internal Attachment(PstFile file, PropertyTable properties, AttachmentDictionary descriptors) : base(file, (ParentNode) null, properties, descriptors)

@@ -139,11 +139,11 @@ namespace App.Text
 			else
 			{
 				// Any size other than 14 is read with 8-byte offset and length fields; Kind and
-				// Index then come from the same two bytes.
+				// Index then follow as two 2-byte fields.
 				Offset = PstObject.A(data, 0, 8);
 				Length = PstObject.A(data, 8, 16);
 				Kind = (int)PstObject.A(data, 16, 18);
-				Index = (int)PstObject.A(data, 16, 18);
+				Index = (int)PstObject.A(data, 18, 20);
 			}
 		}
 	}
