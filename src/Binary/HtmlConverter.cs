@@ -476,7 +476,7 @@ namespace Binary
 				        {
                             value = parts[j].Substring(openIndex + 1, closeIndex - openIndex - 1);
 				        }
-						builder.Append(StringTable.jC() + j + StringTable.EV() + parts[j] + StringTable.jl() + value + StringTable.jM());
+						builder.Append(StringTable.jC() + outputId + StringTable.EV() + parts[j] + StringTable.jl() + value + StringTable.jM());
 						
 						// skipRow suppresses the separator before the next tag. inBlock makes the
 						// next jm tag close the block with jN first.
