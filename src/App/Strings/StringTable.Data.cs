@@ -33,11 +33,41 @@ namespace App.Strings
 				98, 45, 110, 111, 100, 101, 32, 98, 108, 111, 99, 107, 32, 123, 50, 125, 10, 68, 105, 115, 112, 108, 97, 121,
 				32, 110, 97, 109, 101, 58, 32, 123, 48, 125, 10, 65, 100, 100, 114, 101, 115, 115, 32, 116, 121, 112, 101, 58,
 				32, 123, 49, 125, 10, 69, 45, 109, 97, 105, 108, 32, 97, 100, 100, 114, 101, 115, 115, 58, 32, 123, 50, 125,
-				10, 83, 77, 84, 80,
+				10, 83, 77, 84, 80, 72, 84, 77, 76, 49, 57, 47, 72, 84, 77, 76, 50, 55, 72, 69, 65, 68, 51, 52,
+				47, 72, 69, 65, 68, 52, 49, 66, 79, 68, 89, 53, 48, 47, 66, 79, 68, 89, 53, 56, 80, 54, 52, 47,
+				80, 55, 50, 83, 67, 82, 73, 80, 84, 50, 52, 49, 47, 83, 67, 82, 73, 80, 84, 50, 52, 57, 65, 56,
+				52, 47, 65, 57, 50, 70, 79, 78, 84, 49, 52, 56, 47, 70, 79, 78, 84, 49, 53, 54, 72, 49, 49, 54,
+				48, 47, 72, 49, 49, 54, 56, 84, 73, 84, 76, 69, 50, 48, 57, 47, 84, 73, 84, 76, 69, 50, 49, 55,
+				83, 84, 89, 76, 69, 49, 55, 55, 47, 83, 84, 89, 76, 69, 49, 56, 53, 72, 50, 47, 72, 50, 72, 51,
+				47, 72, 51, 72, 52, 47, 72, 52, 72, 53, 47, 72, 53, 72, 54, 47, 72, 54, 60, 33, 45, 45, 45, 45,
+				62, 92, 92, 92, 123, 92, 114, 116, 102, 49, 92, 97, 110, 115, 105, 92, 97, 110, 115, 105, 99, 112, 103, 49,
+				50, 53, 50, 92, 102, 114, 111, 109, 104, 116, 109, 108, 49, 32, 92, 100, 101, 102, 102, 48, 123, 92, 102, 111,
+				110, 116, 116, 98, 108, 123, 92, 102, 48, 92, 102, 115, 119, 105, 115, 115, 32, 65, 114, 105, 97, 108, 59, 125,
+				123, 92, 102, 49, 92, 102, 109, 111, 100, 101, 114, 110, 32, 67, 111, 117, 114, 105, 101, 114, 32, 78, 101, 119,
+				59, 125, 125, 123, 92, 99, 111, 108, 111, 114, 116, 98, 108, 92, 114, 101, 100, 48, 92, 103, 114, 101, 101, 110,
+				48, 92, 98, 108, 117, 101, 48, 59, 92, 114, 101, 100, 48, 92, 103, 114, 101, 101, 110, 48, 92, 98, 108, 117,
+				101, 50, 53, 53, 59, 125, 13, 10, 92, 112, 97, 114, 13, 10, 92, 112, 97, 114, 32, 123, 92, 123, 125, 92,
+				125, 123, 92, 42, 92, 104, 116, 109, 108, 116, 97, 103, 32, 125, 13, 10, 13, 10, 125, 92, 117, 63, 38, 110,
+				98, 115, 112, 59, 194, 160, 60, 33, 68, 79, 67, 84, 89, 80, 69, 13, 10, 13, 10, 60, 66, 62, 60, 83,
+				84, 82, 79, 78, 71, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92, 98, 32, 92, 104, 116, 109, 108, 114,
+				116, 102, 48, 32, 60, 47, 66, 60, 73, 62, 60, 69, 77, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92,
+				105, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 47, 73, 60, 47, 69, 77, 125, 92, 104, 116, 109,
+				108, 114, 116, 102, 32, 92, 105, 48, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 80, 62, 60, 80,
+				32, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92, 112, 97, 114, 32, 92, 104, 116, 109, 108, 114, 116, 102,
+				48, 32, 60, 66, 82, 60, 72, 82, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92, 108, 105, 110, 101, 32,
+				92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 76, 73, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92,
+				112, 97, 114, 32, 92, 98, 117, 108, 108, 101, 116, 32, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60,
+				84, 68, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92, 116, 97, 98, 32, 92, 104, 116, 109, 108, 114, 116,
+				102, 48, 32, 60, 65, 32, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 123, 92, 102, 105, 101, 108, 100, 123,
+				92, 42, 92, 102, 108, 100, 105, 110, 115, 116, 123, 72, 89, 80, 69, 82, 76, 73, 78, 75, 32, 34, 34, 125,
+				125, 123, 92, 102, 108, 100, 114, 115, 108, 116, 92, 99, 102, 49, 92, 117, 108, 32, 92, 104, 116, 109, 108, 114,
+				116, 102, 48, 32, 60, 47, 65, 92, 104, 116, 109, 108, 114, 116, 102, 32, 125, 125, 92, 104, 116, 109, 108, 114,
+				116, 102, 48, 32, 60, 72, 69, 65, 68, 60, 47, 72, 69, 65, 68, 92, 104, 116, 109, 108, 114, 116, 102, 48,
+				32,
 			};
 			EncodedData = new byte[15018 + added.Length];
 			added.CopyTo(EncodedData, 15018);
-			CachedStrings = new string[383];
+			CachedStrings = new string[482];
 		}
 
 		public static string gY() { return CachedStrings[365] ?? Decode(365, 15018, 0); }
@@ -58,5 +88,104 @@ namespace App.Strings
 		public static string NamedPropertyFormat() { return CachedStrings[380] ?? Decode(380, 15539, 56); }
 		public static string EmptyValue() { return CachedStrings[381] ?? Decode(381, 15595, 0); }
 		public static string rX() { return CachedStrings[382] ?? Decode(382, 15595, 4); }
+		public static string uP() { return CachedStrings[383] ?? Decode(383, 15599, 4); }
+		public static string up() { return CachedStrings[384] ?? Decode(384, 15603, 2); }
+		public static string uQ() { return CachedStrings[385] ?? Decode(385, 15605, 5); }
+		public static string uq() { return CachedStrings[386] ?? Decode(386, 15610, 2); }
+		public static string uR() { return CachedStrings[387] ?? Decode(387, 15612, 4); }
+		public static string ur() { return CachedStrings[388] ?? Decode(388, 15616, 2); }
+		public static string uS() { return CachedStrings[389] ?? Decode(389, 15618, 5); }
+		public static string us() { return CachedStrings[390] ?? Decode(390, 15623, 2); }
+		public static string uT() { return CachedStrings[391] ?? Decode(391, 15625, 4); }
+		public static string ut() { return CachedStrings[392] ?? Decode(392, 15629, 2); }
+		public static string uU() { return CachedStrings[393] ?? Decode(393, 15631, 5); }
+		public static string lY() { return CachedStrings[394] ?? Decode(394, 15636, 2); }
+		public static string uu() { return CachedStrings[395] ?? Decode(395, 15638, 1); }
+		public static string uV() { return CachedStrings[396] ?? Decode(396, 15639, 2); }
+		public static string uv() { return CachedStrings[397] ?? Decode(397, 15641, 2); }
+		public static string lw() { return CachedStrings[398] ?? Decode(398, 15643, 2); }
+		public static string uW() { return CachedStrings[399] ?? Decode(399, 15645, 6); }
+		public static string uw() { return CachedStrings[400] ?? Decode(400, 15651, 3); }
+		public static string uX() { return CachedStrings[401] ?? Decode(401, 15654, 7); }
+		public static string ux() { return CachedStrings[402] ?? Decode(402, 15661, 3); }
+		public static string uY() { return CachedStrings[403] ?? Decode(403, 15664, 1); }
+		public static string uy() { return CachedStrings[404] ?? Decode(404, 15665, 2); }
+		public static string uZ() { return CachedStrings[405] ?? Decode(405, 15667, 2); }
+		public static string uz() { return CachedStrings[406] ?? Decode(406, 15669, 2); }
+		public static string VA() { return CachedStrings[407] ?? Decode(407, 15671, 4); }
+		public static string Va() { return CachedStrings[408] ?? Decode(408, 15675, 3); }
+		public static string VB() { return CachedStrings[409] ?? Decode(409, 15678, 5); }
+		public static string Vb() { return CachedStrings[410] ?? Decode(410, 15683, 3); }
+		public static string VC() { return CachedStrings[411] ?? Decode(411, 15686, 2); }
+		public static string Vc() { return CachedStrings[412] ?? Decode(412, 15688, 3); }
+		public static string VD() { return CachedStrings[413] ?? Decode(413, 15691, 3); }
+		public static string Vd() { return CachedStrings[414] ?? Decode(414, 15694, 3); }
+		public static string VE() { return CachedStrings[415] ?? Decode(415, 15697, 5); }
+		public static string Ve() { return CachedStrings[416] ?? Decode(416, 15702, 3); }
+		public static string VF() { return CachedStrings[417] ?? Decode(417, 15705, 6); }
+		public static string Vf() { return CachedStrings[418] ?? Decode(418, 15711, 3); }
+		public static string VG() { return CachedStrings[419] ?? Decode(419, 15714, 5); }
+		public static string Vg() { return CachedStrings[420] ?? Decode(420, 15719, 3); }
+		public static string VH() { return CachedStrings[421] ?? Decode(421, 15722, 6); }
+		public static string Vh() { return CachedStrings[422] ?? Decode(422, 15728, 3); }
+		public static string VI() { return CachedStrings[423] ?? Decode(423, 15731, 2); }
+		public static string Vi() { return CachedStrings[424] ?? Decode(424, 15733, 3); }
+		public static string VJ() { return CachedStrings[425] ?? Decode(425, 15736, 2); }
+		public static string Vj() { return CachedStrings[426] ?? Decode(426, 15738, 3); }
+		public static string VK() { return CachedStrings[427] ?? Decode(427, 15741, 2); }
+		public static string Vk() { return CachedStrings[428] ?? Decode(428, 15743, 3); }
+		public static string VL() { return CachedStrings[429] ?? Decode(429, 15746, 2); }
+		public static string Vl() { return CachedStrings[430] ?? Decode(430, 15748, 3); }
+		public static string VM() { return CachedStrings[431] ?? Decode(431, 15751, 2); }
+		public static string Vm() { return CachedStrings[432] ?? Decode(432, 15753, 3); }
+		public static string Jy() { return CachedStrings[433] ?? Decode(433, 15756, 4); }
+		public static string JZ() { return CachedStrings[434] ?? Decode(434, 15760, 3); }
+		public static string uj() { return CachedStrings[435] ?? Decode(435, 15763, 1); }
+		public static string MZ() { return CachedStrings[436] ?? Decode(436, 15764, 2); }
+		public static string Jz() { return CachedStrings[437] ?? Decode(437, 15766, 148); }
+		public static string VN() { return CachedStrings[438] ?? Decode(438, 15914, 6); }
+		public static string Vn() { return CachedStrings[439] ?? Decode(439, 15920, 5); }
+		public static string VO() { return CachedStrings[440] ?? Decode(440, 15925, 1); }
+		public static string MX() { return CachedStrings[441] ?? Decode(441, 15926, 2); }
+		public static string jd() { return CachedStrings[442] ?? Decode(442, 15928, 1); }
+		public static string Mx() { return CachedStrings[443] ?? Decode(443, 15929, 2); }
+		public static string jC() { return CachedStrings[444] ?? Decode(444, 15931, 11); }
+		public static string EV() { return CachedStrings[445] ?? Decode(445, 15942, 1); }
+		public static string Vo() { return CachedStrings[446] ?? Decode(446, 15943, 3); }
+		public static string jQ() { return CachedStrings[447] ?? Decode(447, 15946, 3); }
+		public static string jP() { return CachedStrings[448] ?? Decode(448, 15949, 2); }
+		public static string jp() { return CachedStrings[449] ?? Decode(449, 15951, 1); }
+		public static string VP() { return CachedStrings[450] ?? Decode(450, 15952, 6); }
+		public static string Vp() { return CachedStrings[451] ?? Decode(451, 15958, 2); }
+		public static string VQ() { return CachedStrings[452] ?? Decode(452, 15960, 9); }
+		public static string jA() { return CachedStrings[453] ?? Decode(453, 15969, 4); }
+		public static string jB() { return CachedStrings[454] ?? Decode(454, 15973, 3); }
+		public static string jb() { return CachedStrings[455] ?? Decode(455, 15976, 7); }
+		public static string jc() { return CachedStrings[456] ?? Decode(456, 15983, 23); }
+		public static string jD() { return CachedStrings[457] ?? Decode(457, 16006, 3); }
+		public static string jE() { return CachedStrings[458] ?? Decode(458, 16009, 3); }
+		public static string je() { return CachedStrings[459] ?? Decode(459, 16012, 3); }
+		public static string jF() { return CachedStrings[460] ?? Decode(460, 16015, 23); }
+		public static string jf() { return CachedStrings[461] ?? Decode(461, 16038, 3); }
+		public static string jG() { return CachedStrings[462] ?? Decode(462, 16041, 4); }
+		public static string jg() { return CachedStrings[463] ?? Decode(463, 16045, 24); }
+		public static string jH() { return CachedStrings[464] ?? Decode(464, 16069, 3); }
+		public static string Vq() { return CachedStrings[465] ?? Decode(465, 16072, 3); }
+		public static string jh() { return CachedStrings[466] ?? Decode(466, 16075, 25); }
+		public static string jI() { return CachedStrings[467] ?? Decode(467, 16100, 3); }
+		public static string VR() { return CachedStrings[468] ?? Decode(468, 16103, 3); }
+		public static string ji() { return CachedStrings[469] ?? Decode(469, 16106, 26); }
+		public static string jJ() { return CachedStrings[470] ?? Decode(470, 16132, 3); }
+		public static string jj() { return CachedStrings[471] ?? Decode(471, 16135, 34); }
+		public static string jK() { return CachedStrings[472] ?? Decode(472, 16169, 3); }
+		public static string jk() { return CachedStrings[473] ?? Decode(473, 16172, 25); }
+		public static string jL() { return CachedStrings[474] ?? Decode(474, 16197, 3); }
+		public static string jl() { return CachedStrings[475] ?? Decode(475, 16200, 40); }
+		public static string jM() { return CachedStrings[476] ?? Decode(476, 16240, 30); }
+		public static string jm() { return CachedStrings[477] ?? Decode(477, 16270, 3); }
+		public static string jN() { return CachedStrings[478] ?? Decode(478, 16273, 21); }
+		public static string jn() { return CachedStrings[479] ?? Decode(479, 16294, 5); }
+		public static string jO() { return CachedStrings[480] ?? Decode(480, 16299, 6); }
+		public static string jo() { return CachedStrings[481] ?? Decode(481, 16305, 10); }
 	}
 }
