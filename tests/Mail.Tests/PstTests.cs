@@ -52,7 +52,7 @@ namespace Mail.Tests
 			row[0x39FE] = new PropertyValue(0x1F, 0, Encoding.Unicode.GetBytes("other@example.com"));
 			PropertyReader recipient = new PropertyReader(row);
 			Assert.Equal("Ann Lee", recipient.ReadText());
-			Assert.Equal(PropertyReader.KindShort, recipient.ReadNumber());
+			Assert.Equal(2, recipient.ReadNumber());
 			Assert.Equal("ann@example.com", recipient.ReadDisplayName());
 			Assert.Equal(-1, recipient.ReadFlags());
 			Assert.Equal(0, recipient.ReadCount());

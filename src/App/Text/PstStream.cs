@@ -74,7 +74,7 @@ namespace App.Text
 		/// </summary>
 		public void ReadExact(byte[] buffer)
 		{
-			this.Read(buffer, 0, buffer.Length);
+			this.ReadAtLeast(buffer, buffer.Length, false);
 		}
 
 		public void a(byte[] buffer)
