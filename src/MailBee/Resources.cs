@@ -6,5 +6,7 @@ namespace MailBee
 	internal class Resources
 	{
 		public static readonly Resources Instance = new Resources();
+
+		public string ErrorDesc_ProxyRefused01 { get { return "The proxy server {0}:{1} refused to open the tunnel."; } }
 	}
 }

@@ -23,12 +23,12 @@ namespace App.Imap
         /// </summary>
         private byte[] BuildConnectRequest(string host, int port)
         {
-            string text = string.Format(Commands.StringTable.agU(), host, port);
+            string text = string.Format(StringTable.agU(), host, port);
             // The login pair is encoded with the proxy's encoding before Base64, so non-ASCII
             // names depend on StringEncoding.
-            string value = System.Convert.ToBase64String(encoding.GetBytes(string.Format(Commands.StringTable.aBP(), userName, password)));
-            string text2 = string.Format(Commands.StringTable.agu(), value);
-            string text3 = text + text2 + Commands.StringTable.EY();
+            string value = System.Convert.ToBase64String(encoding.GetBytes(string.Format(StringTable.aBP(), userName, password)));
+            string text2 = string.Format(StringTable.agu(), value);
+            string text3 = text + text2 + StringTable.EY();
             return encoding.GetBytes(text3);
         }
 
@@ -44,7 +44,7 @@ namespace App.Imap
         /// </summary>
         private byte[] ExtractResponseHeader(byte[] data, int length)
         {
-            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(Commands.StringTable.jA());
+            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(StringTable.jA());
             int num = ByteArrays.IndexOfSequence(data, 0, length, bytes);
             // A terminator at index 0 counts as not found, so an empty header never ends the read
             // loop.
@@ -118,7 +118,7 @@ namespace App.Imap
                 if (array != null && array.Length != 0)
                 {
                     string[] array2 = array[0].Split(' ');
-                    if (array2 != null && array2.Length > 1 && array2[1] == Commands.StringTable.agV())
+                    if (array2 != null && array2.Length > 1 && array2[1] == StringTable.agV())
                     {
                         return true;
                     }

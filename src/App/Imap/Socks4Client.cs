@@ -20,7 +20,7 @@ namespace App.Imap
     {
         public Socks4Client(string proxyHost, int proxyPort, string userId, Encoding encoding) : base(proxyHost, proxyPort, encoding)
         {
-            this.bfe = userId;
+            this.userName = userId;
         }
 
         private byte[] BuildRequest(string host, int port)
@@ -34,7 +34,7 @@ namespace App.Imap
             byte[] bytes = BitConverter.GetBytes(port);
             array[2] = bytes[1];
             array[3] = bytes[0];
-            byte[] bytes2 = this.bfg.GetBytes(this.bfe);
+            byte[] bytes2 = this.encoding.GetBytes(this.userName);
             // One byte longer than the user id, so the trailing zero terminates the string.
             byte[] array2 = new byte[bytes2.Length + 1];
             bytes2.CopyTo(array2, 0);
@@ -56,7 +56,7 @@ namespace App.Imap
                 array[5] = 0;
                 array[6] = 0;
                 array[7] = 1;
-                byte[] bytes3 = this.bfg.GetBytes(host);
+                byte[] bytes3 = this.encoding.GetBytes(host);
                 // The extra zero byte terminates the host name, as the user id's terminator does.
                 byte[] array3 = new byte[bytes3.Length + 1];
                 bytes3.CopyTo(array3, 0);
@@ -65,9 +65,9 @@ namespace App.Imap
             return array;
         }
 
-        protected override void SendRequest(string host, int port)
+        protected override void SendConnectRequest(string host, int port)
         {
-            this.bie.a(this.BuildRequest(host, port));
+            this.conn.a(this.BuildRequest(host, port));
         }
 
         private byte[] SplitReply(byte[] buffer, int length)
@@ -76,18 +76,18 @@ namespace App.Imap
             // buffer and only its leading bytes matter.
             if (length <= 8)
             {
-                this.bfh = new byte[0];
+                this.response = new byte[0];
                 return null;
             }
             byte[] array = new byte[8];
             // Bytes past the 8-byte reply are kept for later reads.
-            this.bfh = new byte[length - 8];
-            Array.Copy(buffer, 8, this.bfh, 0, this.bfh.Length);
+            this.response = new byte[length - 8];
+            Array.Copy(buffer, 8, this.response, 0, this.response.Length);
             Array.Copy(buffer, 0, array, 0, array.Length);
             return array;
         }
 
-        protected override byte[] ReadReply()
+        protected override byte[] ReceiveResponse()
         {
             byte[] array = new byte[Global.TcpBufSize];
             int num = 0;
@@ -100,7 +100,7 @@ namespace App.Imap
                     Array.Copy(array, 0, array2, 0, array.Length);
                     array = array2;
                 }
-                int read = this.bie.A(array, num);
+                int read = this.conn.A(array, num);
                 // A read of zero or less ends the loop, so a short reply can still be returned.
                 if (read <= 0)
                 {
@@ -116,18 +116,18 @@ namespace App.Imap
             return array;
         }
 
-        protected override bool IsGranted(byte[] reply)
+        protected override bool IsSuccessResponse(byte[] reply)
         {
             // Code 90 in the second byte means the request was granted.
             return reply != null && reply.Length > 1 && reply[1] == 90;
         }
 
-        protected override Task SendRequestAsync(string host, int port)
+        protected override Task SendConnectRequestAsync(string host, int port)
         {
-            return this.bie.c(this.BuildRequest(host, port));
+            return this.conn.c(this.BuildRequest(host, port));
         }
 
-        protected override async Task<byte[]> ReadReplyAsync()
+        protected override async Task<byte[]> ReceiveResponseAsync()
         {
             byte[] array = new byte[Global.TcpBufSize];
             int count = 0;
@@ -139,7 +139,7 @@ namespace App.Imap
                     Array.Copy(array, 0, array2, 0, array.Length);
                     array = array2;
                 }
-                int r = await this.bie.B(array, count);
+                int r = await this.conn.B(array, count);
                 if (r <= 0)
                 {
                     break;

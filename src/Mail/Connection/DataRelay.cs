@@ -13,21 +13,21 @@ namespace Mail.Connection
 	/// </summary>
 	internal abstract class DataRelay : ConnectionSettings, IRelayHandler, IDataSink
 	{
-		public abstract bool IsUpstreamReady();
+		public abstract bool HasDataSendingHandler();
 
-		public abstract void OnUpstreamData(MailBee.DataTransferEventArgs dtea);
+		public abstract void OnDataSending(MailBee.DataTransferEventArgs dtea);
 
-		public abstract bool IsDownstreamReady();
+		public abstract bool HasDataReceivingHandler();
 
-		public abstract void OnDownstreamData(MailBee.DataTransferEventArgs dtea);
+		public abstract void OnDataReceiving(MailBee.DataTransferEventArgs dtea);
 
-		public abstract bool IsUpstreamOpen();
+		public abstract bool HasDataSentHandler();
 
-		public abstract void OnUpstreamClosed(MailBee.DataTransferEventArgs dtea);
+		public abstract void OnDataSent(MailBee.DataTransferEventArgs dtea);
 
-		public abstract bool IsDownstreamOpen();
+		public abstract bool HasDataReceivedHandler();
 
-		public abstract void OnDownstreamClosed(MailBee.DataTransferEventArgs dtea);
+		public abstract void OnDataReceived(MailBee.DataTransferEventArgs dtea);
 
 		public virtual Socket GetSocket()
 		{
@@ -48,7 +48,7 @@ namespace Mail.Connection
 		{
 			// Relay checks the side's open state, while ForwardUpstream checks its ready state;
 			// both need bao set and ban clear, otherwise the chunk is dropped silently.
-			if (this.bao && ((IRelayHandler)this).IsUpstreamOpen() && !this.ban)
+			if (this.bao && ((IRelayHandler)this).HasDataSentHandler() && !this.ban)
 			{
 				// The chunk is copied so the caller may reuse buffer after return; count 0 passes
 				// an empty array on.
@@ -60,7 +60,7 @@ namespace Mail.Connection
 
 		public virtual void RelayDownstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
-			if (this.bao && ((IRelayHandler)this).IsDownstreamOpen() && !this.ban)
+			if (this.bao && ((IRelayHandler)this).HasDataReceivedHandler() && !this.ban)
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
@@ -70,7 +70,7 @@ namespace Mail.Connection
 
 		public virtual Task RelayUpstreamAsync(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
-			if (this.bao && ((IRelayHandler)this).IsUpstreamOpen() && !this.ban)
+			if (this.bao && ((IRelayHandler)this).HasDataSentHandler() && !this.ban)
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
@@ -83,7 +83,7 @@ namespace Mail.Connection
 
 		public virtual Task RelayDownstreamAsync(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
-			if (this.bao && ((IRelayHandler)this).IsDownstreamOpen() && !this.ban)
+			if (this.bao && ((IRelayHandler)this).HasDataReceivedHandler() && !this.ban)
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
@@ -96,7 +96,7 @@ namespace Mail.Connection
 		{
 			// Same gate as RelayUpstream except readiness replaces the open check, and the copy
 			// goes to A rather than B.
-			if (this.bao && ((IRelayHandler)this).IsUpstreamReady() && !this.ban)
+			if (this.bao && ((IRelayHandler)this).HasDataSendingHandler() && !this.ban)
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
@@ -106,7 +106,7 @@ namespace Mail.Connection
 
 		public void ForwardDownstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
-			if (this.bao && ((IRelayHandler)this).IsDownstreamReady() && !this.ban)
+			if (this.bao && ((IRelayHandler)this).HasDataReceivingHandler() && !this.ban)
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);

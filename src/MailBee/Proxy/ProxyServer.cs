@@ -66,11 +66,11 @@ namespace MailBee.Proxy
                 case ProxyProtocol.NoProxy:
                     return null;
                 case ProxyProtocol.Socks4:
-                    return Commands.StringTable.iv();
+                    return StringTable.iv();
                 case ProxyProtocol.Socks5:
-                    return Commands.StringTable.iW();
+                    return StringTable.iW();
                 default:
-                    return Commands.StringTable.iw();
+                    return StringTable.iw();
             }
         }
 

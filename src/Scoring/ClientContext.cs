@@ -1,0 +1,45 @@
+using ByteUtil;
+
+namespace Scoring
+{
+	/// <summary>
+	/// A session of a component: it raises the data events of its owner (eventTarget, which
+	/// implements IRelayHandler) with a copy of the bytes that DataRelay passed on.
+	/// </summary>
+	internal class ClientContext : ResponseContext
+	{
+		protected ConnectionSettings eventTarget;
+
+		/// <summary>
+		/// Data that has been sent.
+		/// </summary>
+		public void B(byte[] data)
+		{
+			((IRelayHandler)eventTarget).OnDataSent(new MailBee.DataTransferEventArgs(data, this));
+		}
+
+		/// <summary>
+		/// Data that has been received.
+		/// </summary>
+		public void b(byte[] data)
+		{
+			((IRelayHandler)eventTarget).OnDataReceived(new MailBee.DataTransferEventArgs(data, this));
+		}
+
+		/// <summary>
+		/// Data about to be sent.
+		/// </summary>
+		public void A(byte[] data)
+		{
+			((IRelayHandler)eventTarget).OnDataSending(new MailBee.DataTransferEventArgs(data, this));
+		}
+
+		/// <summary>
+		/// Data just read from the connection, before the session processes it.
+		/// </summary>
+		public void a(byte[] data)
+		{
+			((IRelayHandler)eventTarget).OnDataReceiving(new MailBee.DataTransferEventArgs(data, this));
+		}
+	}
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using ByteUtil;
+using MailBee;
+using MailBee.Proxy;
+using Xunit;
+
+namespace Mail.Tests
+{
+	/// <summary>
+	/// The proxies are the ones .ci/run starts (tests/Mail.Tests/Hosts); MAIL_TEST_* variables
+	/// override their ports and login.
+	/// </summary>
+	public class ConnectionTests
+	{
+		private static string Setting(string name, string value)
+		{
+			return Environment.GetEnvironmentVariable(name) ?? value;
+		}
+
+		private static ProxyServer Proxy(ProxyProtocol protocol, string password)
+		{
+			ProxyServer proxy = new ProxyServer();
+			proxy.Protocol = protocol;
+			proxy.Name = Setting("MAIL_TEST_PROXY_HOST", "127.0.0.1");
+			proxy.Port = int.Parse(protocol == ProxyProtocol.Http ? Setting("MAIL_TEST_HTTP_PROXY_PORT", "18888")
+				: protocol == ProxyProtocol.Socks4 ? Setting("MAIL_TEST_SOCKS4_PORT", "11080") : Setting("MAIL_TEST_SOCKS5_PORT", "11081"));
+			proxy.AccountName = Setting("MAIL_TEST_PROXY_USER", "mailproxy");
+			proxy.Password = password ?? Setting("MAIL_TEST_PROXY_PASSWORD", "Proxy-Pass1");
+			return proxy;
+		}
+
+		/// <summary>
+		/// The far end: greets at once (so the greeting may ride in the proxy's reply), then echoes.
+		/// </summary>
+		private static int StartEchoServer()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			Task.Run(async () =>
+			{
+				using (TcpClient client = await listener.AcceptTcpClientAsync())
+				{
+					listener.Stop();
+					NetworkStream stream = client.GetStream();
+					byte[] buffer = Encoding.ASCII.GetBytes("220 echo\r\n");
+					await stream.WriteAsync(buffer, 0, buffer.Length);
+					buffer = new byte[256];
+					int read;
+					while ((read = await stream.ReadAsync(buffer, 0, buffer.Length)) > 0)
+					{
+						await stream.WriteAsync(buffer, 0, read);
+					}
+				}
+			});
+			return ((IPEndPoint)listener.LocalEndpoint).Port;
+		}
+
+		private static async Task<string> ReadLine(TransportConnection conn, bool async)
+		{
+			byte[] buffer = new byte[256];
+			int count = 0;
+			while (count < 2 || buffer[count - 1] != '\n')
+			{
+				int read = async ? await conn.B(buffer, count) : conn.A(buffer, count);
+				Assert.True(read > 0);
+				count += read;
+			}
+			return Encoding.ASCII.GetString(buffer, 0, count);
+		}
+
+		[Theory]
+		[InlineData(ProxyProtocol.Http, false)]
+		[InlineData(ProxyProtocol.Http, true)]
+		[InlineData(ProxyProtocol.Socks4, false)]
+		[InlineData(ProxyProtocol.Socks4, true)]
+		[InlineData(ProxyProtocol.Socks5, false)]
+		[InlineData(ProxyProtocol.Socks5, true)]
+		public async Task TunnelCarriesBytesBothWays(ProxyProtocol protocol, bool async)
+		{
+			int port = StartEchoServer();
+			TransportConnection conn = new TransportConnection(TopLevelProtocolType.Smtp, 10000);
+			if (async)
+			{
+				await conn.ConnectAsync("127.0.0.1", port, Proxy(protocol, null).CreateProxyClient());
+				Assert.Equal("220 echo\r\n", await ReadLine(conn, true));
+				await conn.c(Encoding.ASCII.GetBytes("ping\r\n"));
+			}
+			else
+			{
+				conn.Connect("127.0.0.1", port, Proxy(protocol, null).CreateProxyClient());
+				Assert.Equal("220 echo\r\n", await ReadLine(conn, false));
+				conn.a(Encoding.ASCII.GetBytes("ping\r\n"));
+			}
+			Assert.Equal("ping\r\n", await ReadLine(conn, async));
+			conn.Close();
+			// The end point is the proxy's; it and the host name stay readable after Close.
+			Assert.Equal(Proxy(protocol, null).Port, conn.GetRemoteEndPoint().Port);
+			Assert.Equal("127.0.0.1", conn.GetRemoteHostName());
+		}
+
+		[Theory]
+		[InlineData(ProxyProtocol.Http, false)]
+		[InlineData(ProxyProtocol.Socks5, true)]
+		public async Task WrongProxyPasswordIsRefused(ProxyProtocol protocol, bool async)
+		{
+			int port = StartEchoServer();
+			TransportConnection conn = new TransportConnection(TopLevelProtocolType.Smtp, 10000);
+			MailBeeException e = async
+				? await Assert.ThrowsAsync<MailBeeException>(() => conn.ConnectAsync("127.0.0.1", port, Proxy(protocol, "wrong").CreateProxyClient()))
+				: Assert.Throws<MailBeeException>(() => conn.Connect("127.0.0.1", port, Proxy(protocol, "wrong").CreateProxyClient()));
+			Assert.Equal(170, e.ErrorCode);
+		}
+
+		[Fact]
+		public void ProxySettingsRefuseBadValues()
+		{
+			ProxyServer proxy = new ProxyServer();
+			Assert.Null(proxy.CreateProxyClient());
+			Assert.Equal(23, Assert.Throws<MailBeeInvalidArgumentException>(() => proxy.Port = 65536).ErrorCode);
+			Assert.Equal(21, Assert.Throws<MailBeeInvalidArgumentException>(() => proxy.Password = null).ErrorCode);
+			proxy.Protocol = ProxyProtocol.Socks5;
+			Assert.Equal("SOCKS5", proxy.GetProtocolName());
+		}
+	}
+}
