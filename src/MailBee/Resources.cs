@@ -15,5 +15,6 @@ namespace MailBee
 		public string ErrorDesc_OutlookPstMissingAttachmentDescriptorItemFor0 { get { return "The sub-node {0} that holds the attachment content is missing."; } }
 		public string ErrorDesc_OutlookPstNotPstFile { get { return "The file is not a PST file."; } }
 		public string ErrorDesc_OutlookPstBlockNotFound0 { get { return "Block {0} is not in the block B-tree."; } }
+		public string ErrorDesc_ProxyRefused01 { get { return "The proxy server {0}:{1} refused to open the tunnel."; } }
 	}
 }

@@ -63,11 +63,17 @@ namespace App.Strings
 				125, 123, 92, 102, 108, 100, 114, 115, 108, 116, 92, 99, 102, 49, 92, 117, 108, 32, 92, 104, 116, 109, 108, 114,
 				116, 102, 48, 32, 60, 47, 65, 92, 104, 116, 109, 108, 114, 116, 102, 32, 125, 125, 92, 104, 116, 109, 108, 114,
 				116, 102, 48, 32, 60, 72, 69, 65, 68, 60, 47, 72, 69, 65, 68, 92, 104, 116, 109, 108, 114, 116, 102, 48,
-				32,
+				32, 67, 79, 78, 78, 69, 67, 84, 32, 123, 48, 125, 58, 123, 49, 125, 32, 72, 84, 84, 80, 47, 49, 46,
+				48, 13, 10, 123, 48, 125, 58, 123, 49, 125, 80, 114, 111, 120, 121, 45, 65, 117, 116, 104, 111, 114, 105, 122,
+				97, 116, 105, 111, 110, 58, 32, 66, 97, 115, 105, 99, 32, 123, 48, 125, 13, 10, 50, 48, 48, 83, 79, 67,
+				75, 83, 52, 83, 79, 67, 75, 83, 53, 72, 84, 84, 80, 94, 40, 63, 60, 97, 62, 92, 100, 123, 49, 44,
+				51, 125, 41, 92, 46, 40, 63, 60, 98, 62, 92, 100, 123, 49, 44, 51, 125, 41, 92, 46, 40, 63, 60, 99,
+				62, 92, 100, 123, 49, 44, 51, 125, 41, 92, 46, 40, 63, 60, 100, 62, 92, 100, 123, 49, 44, 51, 125, 41,
+				36, 97, 98, 99, 100,
 			};
 			EncodedData = new byte[15018 + added.Length];
 			added.CopyTo(EncodedData, 15018);
-			CachedStrings = new string[482];
+			CachedStrings = new string[494];
 		}
 
 		public static string gY() { return CachedStrings[365] ?? Decode(365, 15018, 0); }
@@ -187,5 +193,17 @@ namespace App.Strings
 		public static string jn() { return CachedStrings[479] ?? Decode(479, 16294, 5); }
 		public static string jO() { return CachedStrings[480] ?? Decode(480, 16299, 6); }
 		public static string jo() { return CachedStrings[481] ?? Decode(481, 16305, 10); }
+		public static string agU() { return CachedStrings[482] ?? Decode(482, 16315, 26); }
+		public static string aBP() { return CachedStrings[483] ?? Decode(483, 16341, 7); }
+		public static string agu() { return CachedStrings[484] ?? Decode(484, 16348, 32); }
+		public static string agV() { return CachedStrings[485] ?? Decode(485, 16380, 3); }
+		public static string iv() { return CachedStrings[486] ?? Decode(486, 16383, 6); }
+		public static string iW() { return CachedStrings[487] ?? Decode(487, 16389, 6); }
+		public static string iw() { return CachedStrings[488] ?? Decode(488, 16395, 4); }
+		public static string agv() { return CachedStrings[489] ?? Decode(489, 16399, 60); }
+		public static string agW() { return CachedStrings[490] ?? Decode(490, 16459, 1); }
+		public static string agw() { return CachedStrings[491] ?? Decode(491, 16460, 1); }
+		public static string agX() { return CachedStrings[492] ?? Decode(492, 16461, 1); }
+		public static string agx() { return CachedStrings[493] ?? Decode(493, 16462, 1); }
 	}
 }
