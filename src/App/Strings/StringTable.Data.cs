@@ -44,11 +44,68 @@ namespace App.Strings
 				32, 83, 69, 65, 82, 67, 72, 85, 73, 68, 32, 83, 79, 82, 84, 85, 73, 68, 86, 65, 76, 73, 68, 73,
 				84, 89, 85, 78, 83, 69, 76, 69, 67, 84, 85, 78, 83, 85, 66, 83, 67, 82, 73, 66, 69, 32, 34, 88,
 				76, 73, 83, 84, 49, 58, 42, 68, 79, 78, 69, 73, 68, 76, 69, 77, 79, 86, 69, 68, 69, 76, 69, 84,
-				69, 68,
+				69, 68, 123, 92, 114, 116, 102, 49, 92, 97, 110, 115, 105, 92, 109, 97, 99, 92, 100, 101, 102, 102, 48, 92,
+				100, 101, 102, 116, 97, 98, 55, 50, 48, 123, 92, 102, 111, 110, 116, 116, 98, 108, 59, 125, 123, 92, 102, 48,
+				92, 102, 110, 105, 108, 32, 92, 102, 114, 111, 109, 97, 110, 32, 92, 102, 115, 119, 105, 115, 115, 32, 92, 102,
+				109, 111, 100, 101, 114, 110, 32, 92, 102, 115, 99, 114, 105, 112, 116, 32, 92, 102, 100, 101, 99, 111, 114, 32,
+				77, 83, 32, 83, 97, 110, 115, 32, 83, 101, 114, 105, 102, 83, 121, 109, 98, 111, 108, 65, 114, 105, 97, 108,
+				84, 105, 109, 101, 115, 32, 78, 101, 119, 32, 82, 111, 109, 97, 110, 67, 111, 117, 114, 105, 101, 114, 123, 92,
+				99, 111, 108, 111, 114, 116, 98, 108, 92, 114, 101, 100, 48, 92, 103, 114, 101, 101, 110, 48, 92, 98, 108, 117,
+				101, 48, 13, 10, 92, 112, 97, 114, 32, 92, 112, 97, 114, 100, 92, 112, 108, 97, 105, 110, 92, 102, 48, 92,
+				102, 115, 50, 48, 92, 98, 92, 105, 92, 117, 92, 116, 97, 98, 92, 116, 120, 85, 83, 45, 65, 83, 67, 73,
+				73, 55, 99, 98, 99, 84, 97, 98, 108, 101, 32, 40, 123, 48, 125, 41, 10, 104, 105, 100, 85, 115, 101, 114,
+				82, 111, 111, 116, 58, 32, 123, 49, 125, 32, 45, 32, 48, 120, 123, 50, 125, 10, 75, 101, 121, 32, 115, 105,
+				122, 101, 58, 32, 123, 51, 125, 32, 45, 32, 48, 120, 123, 52, 125, 10, 86, 97, 108, 117, 101, 32, 115, 105,
+				122, 101, 58, 32, 123, 53, 125, 32, 45, 32, 48, 120, 123, 54, 125, 10, 104, 105, 100, 82, 111, 111, 116, 58,
+				32, 123, 55, 125, 32, 45, 32, 48, 120, 123, 56, 125, 10, 66, 108, 111, 99, 107, 32, 123, 48, 125, 32, 40,
+				48, 120, 123, 49, 125, 41, 10, 70, 105, 108, 101, 32, 111, 102, 102, 115, 101, 116, 58, 32, 123, 50, 125, 32,
+				40, 48, 120, 123, 51, 125, 41, 10, 82, 101, 102, 101, 114, 101, 110, 99, 101, 115, 58, 32, 123, 52, 125, 32,
+				40, 48, 120, 123, 53, 125, 32, 98, 105, 110, 58, 123, 54, 125, 41, 10, 83, 105, 122, 101, 58, 32, 123, 55,
+				125, 32, 40, 48, 120, 123, 56, 125, 41, 83, 117, 98, 45, 110, 111, 100, 101, 32, 123, 48, 125, 58, 32, 100,
+				97, 116, 97, 32, 98, 108, 111, 99, 107, 32, 123, 49, 125, 44, 32, 115, 117, 98, 45, 110, 111, 100, 101, 32,
+				98, 108, 111, 99, 107, 32, 123, 50, 125, 10, 68, 105, 115, 112, 108, 97, 121, 32, 110, 97, 109, 101, 58, 32,
+				123, 48, 125, 10, 65, 100, 100, 114, 101, 115, 115, 32, 116, 121, 112, 101, 58, 32, 123, 49, 125, 10, 69, 45,
+				109, 97, 105, 108, 32, 97, 100, 100, 114, 101, 115, 115, 58, 32, 123, 50, 125, 10, 83, 77, 84, 80, 72, 84,
+				77, 76, 49, 57, 47, 72, 84, 77, 76, 50, 55, 72, 69, 65, 68, 51, 52, 47, 72, 69, 65, 68, 52, 49,
+				66, 79, 68, 89, 53, 48, 47, 66, 79, 68, 89, 53, 56, 80, 54, 52, 47, 80, 55, 50, 83, 67, 82, 73,
+				80, 84, 50, 52, 49, 47, 83, 67, 82, 73, 80, 84, 50, 52, 57, 65, 56, 52, 47, 65, 57, 50, 70, 79,
+				78, 84, 49, 52, 56, 47, 70, 79, 78, 84, 49, 53, 54, 72, 49, 49, 54, 48, 47, 72, 49, 49, 54, 56,
+				84, 73, 84, 76, 69, 50, 48, 57, 47, 84, 73, 84, 76, 69, 50, 49, 55, 83, 84, 89, 76, 69, 49, 55,
+				55, 47, 83, 84, 89, 76, 69, 49, 56, 53, 72, 50, 47, 72, 50, 72, 51, 47, 72, 51, 72, 52, 47, 72,
+				52, 72, 53, 47, 72, 53, 72, 54, 47, 72, 54, 60, 33, 45, 45, 45, 45, 62, 92, 92, 92, 123, 92, 114,
+				116, 102, 49, 92, 97, 110, 115, 105, 92, 97, 110, 115, 105, 99, 112, 103, 49, 50, 53, 50, 92, 102, 114, 111,
+				109, 104, 116, 109, 108, 49, 32, 92, 100, 101, 102, 102, 48, 123, 92, 102, 111, 110, 116, 116, 98, 108, 123, 92,
+				102, 48, 92, 102, 115, 119, 105, 115, 115, 32, 65, 114, 105, 97, 108, 59, 125, 123, 92, 102, 49, 92, 102, 109,
+				111, 100, 101, 114, 110, 32, 67, 111, 117, 114, 105, 101, 114, 32, 78, 101, 119, 59, 125, 125, 123, 92, 99, 111,
+				108, 111, 114, 116, 98, 108, 92, 114, 101, 100, 48, 92, 103, 114, 101, 101, 110, 48, 92, 98, 108, 117, 101, 48,
+				59, 92, 114, 101, 100, 48, 92, 103, 114, 101, 101, 110, 48, 92, 98, 108, 117, 101, 50, 53, 53, 59, 125, 13,
+				10, 92, 112, 97, 114, 13, 10, 92, 112, 97, 114, 32, 123, 92, 123, 125, 92, 125, 123, 92, 42, 92, 104, 116,
+				109, 108, 116, 97, 103, 32, 125, 13, 10, 13, 10, 125, 92, 117, 63, 38, 110, 98, 115, 112, 59, 194, 160, 60,
+				33, 68, 79, 67, 84, 89, 80, 69, 13, 10, 13, 10, 60, 66, 62, 60, 83, 84, 82, 79, 78, 71, 125, 92,
+				104, 116, 109, 108, 114, 116, 102, 32, 92, 98, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 47, 66,
+				60, 73, 62, 60, 69, 77, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92, 105, 32, 92, 104, 116, 109, 108,
+				114, 116, 102, 48, 32, 60, 47, 73, 60, 47, 69, 77, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92, 105,
+				48, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 80, 62, 60, 80, 32, 125, 92, 104, 116, 109, 108,
+				114, 116, 102, 32, 92, 112, 97, 114, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 66, 82, 60, 72,
+				82, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92, 108, 105, 110, 101, 32, 92, 104, 116, 109, 108, 114, 116,
+				102, 48, 32, 60, 76, 73, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92, 112, 97, 114, 32, 92, 98, 117,
+				108, 108, 101, 116, 32, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 84, 68, 125, 92, 104, 116, 109,
+				108, 114, 116, 102, 32, 92, 116, 97, 98, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 65, 32, 125,
+				92, 104, 116, 109, 108, 114, 116, 102, 32, 123, 92, 102, 105, 101, 108, 100, 123, 92, 42, 92, 102, 108, 100, 105,
+				110, 115, 116, 123, 72, 89, 80, 69, 82, 76, 73, 78, 75, 32, 34, 34, 125, 125, 123, 92, 102, 108, 100, 114,
+				115, 108, 116, 92, 99, 102, 49, 92, 117, 108, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 47, 65,
+				92, 104, 116, 109, 108, 114, 116, 102, 32, 125, 125, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 72, 69,
+				65, 68, 60, 47, 72, 69, 65, 68, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 67, 79, 78, 78, 69, 67,
+				84, 32, 123, 48, 125, 58, 123, 49, 125, 32, 72, 84, 84, 80, 47, 49, 46, 48, 13, 10, 123, 48, 125, 58,
+				123, 49, 125, 80, 114, 111, 120, 121, 45, 65, 117, 116, 104, 111, 114, 105, 122, 97, 116, 105, 111, 110, 58, 32,
+				66, 97, 115, 105, 99, 32, 123, 48, 125, 13, 10, 50, 48, 48, 83, 79, 67, 75, 83, 52, 83, 79, 67, 75,
+				83, 53, 72, 84, 84, 80, 94, 40, 63, 60, 97, 62, 92, 100, 123, 49, 44, 51, 125, 41, 92, 46, 40, 63,
+				60, 98, 62, 92, 100, 123, 49, 44, 51, 125, 41, 92, 46, 40, 63, 60, 99, 62, 92, 100, 123, 49, 44, 51,
+				125, 41, 92, 46, 40, 63, 60, 100, 62, 92, 100, 123, 49, 44, 51, 125, 41, 36, 97, 98, 99, 100,
 			};
 			EncodedData = new byte[15018 + added.Length];
 			added.CopyTo(EncodedData, 15018);
-			CachedStrings = new string[494];
+			CachedStrings = new string[615];
 		}
 
 		public static string gY() { return CachedStrings[365] ?? Decode(365, 15018, 0); }
@@ -180,5 +237,126 @@ namespace App.Strings
 		public static string ahe() { return CachedStrings[491] ?? Decode(491, 15845, 4); }
 		public static string ahm() { return CachedStrings[492] ?? Decode(492, 15849, 4); }
 		public static string ahn() { return CachedStrings[493] ?? Decode(493, 15853, 7); }
+		public static string hS() { return CachedStrings[494] ?? Decode(494, 15860, 207); }
+		public static string hs() { return CachedStrings[495] ?? Decode(495, 16067, 8); }
+		public static string rx() { return CachedStrings[496] ?? Decode(496, 16075, 2); }
+		public static string rY() { return CachedStrings[497] ?? Decode(497, 16077, 2); }
+		public static string ry() { return CachedStrings[498] ?? Decode(498, 16079, 104); }
+		public static string me() { return CachedStrings[499] ?? Decode(499, 16183, 92); }
+		public static string DescriptorFormat() { return CachedStrings[500] ?? Decode(500, 16275, 49); }
+		public static string NamedPropertyFormat() { return CachedStrings[501] ?? Decode(501, 16324, 56); }
+		public static string EmptyValue() { return CachedStrings[502] ?? Decode(502, 16380, 0); }
+		public static string rX() { return CachedStrings[503] ?? Decode(503, 16380, 4); }
+		public static string uP() { return CachedStrings[504] ?? Decode(504, 16384, 4); }
+		public static string up() { return CachedStrings[505] ?? Decode(505, 16388, 2); }
+		public static string uQ() { return CachedStrings[506] ?? Decode(506, 16390, 5); }
+		public static string uq() { return CachedStrings[507] ?? Decode(507, 16395, 2); }
+		public static string uR() { return CachedStrings[508] ?? Decode(508, 16397, 4); }
+		public static string ur() { return CachedStrings[509] ?? Decode(509, 16401, 2); }
+		public static string uS() { return CachedStrings[510] ?? Decode(510, 16403, 5); }
+		public static string us() { return CachedStrings[511] ?? Decode(511, 16408, 2); }
+		public static string uT() { return CachedStrings[512] ?? Decode(512, 16410, 4); }
+		public static string ut() { return CachedStrings[513] ?? Decode(513, 16414, 2); }
+		public static string uU() { return CachedStrings[514] ?? Decode(514, 16416, 5); }
+		public static string lY() { return CachedStrings[515] ?? Decode(515, 16421, 2); }
+		public static string uu() { return CachedStrings[516] ?? Decode(516, 16423, 1); }
+		public static string uV() { return CachedStrings[517] ?? Decode(517, 16424, 2); }
+		public static string uv() { return CachedStrings[518] ?? Decode(518, 16426, 2); }
+		public static string lw() { return CachedStrings[519] ?? Decode(519, 16428, 2); }
+		public static string uW() { return CachedStrings[520] ?? Decode(520, 16430, 6); }
+		public static string uw() { return CachedStrings[521] ?? Decode(521, 16436, 3); }
+		public static string uX() { return CachedStrings[522] ?? Decode(522, 16439, 7); }
+		public static string ux() { return CachedStrings[523] ?? Decode(523, 16446, 3); }
+		public static string uY() { return CachedStrings[524] ?? Decode(524, 16449, 1); }
+		public static string uy() { return CachedStrings[525] ?? Decode(525, 16450, 2); }
+		public static string uZ() { return CachedStrings[526] ?? Decode(526, 16452, 2); }
+		public static string uz() { return CachedStrings[527] ?? Decode(527, 16454, 2); }
+		public static string VA() { return CachedStrings[528] ?? Decode(528, 16456, 4); }
+		public static string Va() { return CachedStrings[529] ?? Decode(529, 16460, 3); }
+		public static string VB() { return CachedStrings[530] ?? Decode(530, 16463, 5); }
+		public static string Vb() { return CachedStrings[531] ?? Decode(531, 16468, 3); }
+		public static string VC() { return CachedStrings[532] ?? Decode(532, 16471, 2); }
+		public static string Vc() { return CachedStrings[533] ?? Decode(533, 16473, 3); }
+		public static string VD() { return CachedStrings[534] ?? Decode(534, 16476, 3); }
+		public static string Vd() { return CachedStrings[535] ?? Decode(535, 16479, 3); }
+		public static string VE() { return CachedStrings[536] ?? Decode(536, 16482, 5); }
+		public static string Ve() { return CachedStrings[537] ?? Decode(537, 16487, 3); }
+		public static string VF() { return CachedStrings[538] ?? Decode(538, 16490, 6); }
+		public static string Vf() { return CachedStrings[539] ?? Decode(539, 16496, 3); }
+		public static string VG() { return CachedStrings[540] ?? Decode(540, 16499, 5); }
+		public static string Vg() { return CachedStrings[541] ?? Decode(541, 16504, 3); }
+		public static string VH() { return CachedStrings[542] ?? Decode(542, 16507, 6); }
+		public static string Vh() { return CachedStrings[543] ?? Decode(543, 16513, 3); }
+		public static string VI() { return CachedStrings[544] ?? Decode(544, 16516, 2); }
+		public static string Vi() { return CachedStrings[545] ?? Decode(545, 16518, 3); }
+		public static string VJ() { return CachedStrings[546] ?? Decode(546, 16521, 2); }
+		public static string Vj() { return CachedStrings[547] ?? Decode(547, 16523, 3); }
+		public static string VK() { return CachedStrings[548] ?? Decode(548, 16526, 2); }
+		public static string Vk() { return CachedStrings[549] ?? Decode(549, 16528, 3); }
+		public static string VL() { return CachedStrings[550] ?? Decode(550, 16531, 2); }
+		public static string Vl() { return CachedStrings[551] ?? Decode(551, 16533, 3); }
+		public static string VM() { return CachedStrings[552] ?? Decode(552, 16536, 2); }
+		public static string Vm() { return CachedStrings[553] ?? Decode(553, 16538, 3); }
+		public static string Jy() { return CachedStrings[554] ?? Decode(554, 16541, 4); }
+		public static string JZ() { return CachedStrings[555] ?? Decode(555, 16545, 3); }
+		public static string uj() { return CachedStrings[556] ?? Decode(556, 16548, 1); }
+		public static string MZ() { return CachedStrings[557] ?? Decode(557, 16549, 2); }
+		public static string Jz() { return CachedStrings[558] ?? Decode(558, 16551, 148); }
+		public static string VN() { return CachedStrings[559] ?? Decode(559, 16699, 6); }
+		public static string Vn() { return CachedStrings[560] ?? Decode(560, 16705, 5); }
+		public static string VO() { return CachedStrings[561] ?? Decode(561, 16710, 1); }
+		public static string MX() { return CachedStrings[562] ?? Decode(562, 16711, 2); }
+		public static string jd() { return CachedStrings[563] ?? Decode(563, 16713, 1); }
+		public static string Mx() { return CachedStrings[564] ?? Decode(564, 16714, 2); }
+		public static string jC() { return CachedStrings[565] ?? Decode(565, 16716, 11); }
+		public static string EV() { return CachedStrings[566] ?? Decode(566, 16727, 1); }
+		public static string Vo() { return CachedStrings[567] ?? Decode(567, 16728, 3); }
+		public static string jQ() { return CachedStrings[568] ?? Decode(568, 16731, 3); }
+		public static string jP() { return CachedStrings[569] ?? Decode(569, 16734, 2); }
+		public static string jp() { return CachedStrings[570] ?? Decode(570, 16736, 1); }
+		public static string VP() { return CachedStrings[571] ?? Decode(571, 16737, 6); }
+		public static string Vp() { return CachedStrings[572] ?? Decode(572, 16743, 2); }
+		public static string VQ() { return CachedStrings[573] ?? Decode(573, 16745, 9); }
+		public static string jA() { return CachedStrings[574] ?? Decode(574, 16754, 4); }
+		public static string jB() { return CachedStrings[575] ?? Decode(575, 16758, 3); }
+		public static string jb() { return CachedStrings[576] ?? Decode(576, 16761, 7); }
+		public static string jc() { return CachedStrings[577] ?? Decode(577, 16768, 23); }
+		public static string jD() { return CachedStrings[578] ?? Decode(578, 16791, 3); }
+		public static string jE() { return CachedStrings[579] ?? Decode(579, 16794, 3); }
+		public static string je() { return CachedStrings[580] ?? Decode(580, 16797, 3); }
+		public static string jF() { return CachedStrings[581] ?? Decode(581, 16800, 23); }
+		public static string jf() { return CachedStrings[582] ?? Decode(582, 16823, 3); }
+		public static string jG() { return CachedStrings[583] ?? Decode(583, 16826, 4); }
+		public static string jg() { return CachedStrings[584] ?? Decode(584, 16830, 24); }
+		public static string jH() { return CachedStrings[585] ?? Decode(585, 16854, 3); }
+		public static string Vq() { return CachedStrings[586] ?? Decode(586, 16857, 3); }
+		public static string jh() { return CachedStrings[587] ?? Decode(587, 16860, 25); }
+		public static string jI() { return CachedStrings[588] ?? Decode(588, 16885, 3); }
+		public static string VR() { return CachedStrings[589] ?? Decode(589, 16888, 3); }
+		public static string ji() { return CachedStrings[590] ?? Decode(590, 16891, 26); }
+		public static string jJ() { return CachedStrings[591] ?? Decode(591, 16917, 3); }
+		public static string jj() { return CachedStrings[592] ?? Decode(592, 16920, 34); }
+		public static string jK() { return CachedStrings[593] ?? Decode(593, 16954, 3); }
+		public static string jk() { return CachedStrings[594] ?? Decode(594, 16957, 25); }
+		public static string jL() { return CachedStrings[595] ?? Decode(595, 16982, 3); }
+		public static string jl() { return CachedStrings[596] ?? Decode(596, 16985, 40); }
+		public static string jM() { return CachedStrings[597] ?? Decode(597, 17025, 30); }
+		public static string jm() { return CachedStrings[598] ?? Decode(598, 17055, 3); }
+		public static string jN() { return CachedStrings[599] ?? Decode(599, 17058, 21); }
+		public static string jn() { return CachedStrings[600] ?? Decode(600, 17079, 5); }
+		public static string jO() { return CachedStrings[601] ?? Decode(601, 17084, 6); }
+		public static string jo() { return CachedStrings[602] ?? Decode(602, 17090, 10); }
+		public static string agU() { return CachedStrings[603] ?? Decode(603, 17100, 26); }
+		public static string aBP() { return CachedStrings[604] ?? Decode(604, 17126, 7); }
+		public static string agu() { return CachedStrings[605] ?? Decode(605, 17133, 32); }
+		public static string agV() { return CachedStrings[606] ?? Decode(606, 17165, 3); }
+		public static string iv() { return CachedStrings[607] ?? Decode(607, 17168, 6); }
+		public static string iW() { return CachedStrings[608] ?? Decode(608, 17174, 6); }
+		public static string iw() { return CachedStrings[609] ?? Decode(609, 17180, 4); }
+		public static string agv() { return CachedStrings[610] ?? Decode(610, 17184, 60); }
+		public static string agW() { return CachedStrings[611] ?? Decode(611, 17244, 1); }
+		public static string agw() { return CachedStrings[612] ?? Decode(612, 17245, 1); }
+		public static string agX() { return CachedStrings[613] ?? Decode(613, 17246, 1); }
+		public static string agx() { return CachedStrings[614] ?? Decode(614, 17247, 1); }
 	}
 }
