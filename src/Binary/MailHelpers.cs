@@ -505,7 +505,7 @@ namespace Binary
 			// as the fallback name.
 			if (attachment.IsMessageInside)
 			{
-				MailMessage innerMsg = attachment.a(true);
+				MailMessage innerMsg = attachment.GetEncapsulatedMessage();
 				if (null != innerMsg)
 					subject = innerMsg.Subject;
 			}
