@@ -190,7 +190,7 @@ namespace Binary
 				(mm < 10) ? string.Format(CultureInfo.InvariantCulture, "0{0}", mm.ToString(CultureInfo.InvariantCulture)) :
 				mm.ToString(CultureInfo.InvariantCulture));
 			// Invariant culture keeps day and month names in English whatever the thread culture.
-			string result = date.ToString("ddd, d MMM yyyy HH:mm:ss",CultureInfo.InvariantCulture);
+			string result = date.ToString("ddd, d MMM yyyy HH:mm:ss '+0000'",CultureInfo.InvariantCulture);
 			if (date.Kind != DateTimeKind.Utc)
 				result = result.Replace(" +0000", zon);
 			
@@ -258,28 +258,28 @@ namespace Binary
 					switch (zoneName)
 					{
 						case "est":
-							dt = dt.AddHours(-5);
+							dt = dt.AddHours(5);
 							break;
 						case "edt":
-							dt = dt.AddHours(-4);
+							dt = dt.AddHours(4);
 							break;
 						case "cst":
-							dt = dt.AddHours(-6);
+							dt = dt.AddHours(6);
 							break;
 						case "cdt":
-							dt = dt.AddHours(-5);
+							dt = dt.AddHours(5);
 							break;
 						case "mst":
-							dt = dt.AddHours(-7);
+							dt = dt.AddHours(7);
 							break;
 						case "mdt":
-							dt = dt.AddHours(-6);
+							dt = dt.AddHours(6);
 							break;
 						case "pst":
-							dt = dt.AddHours(-8);
+							dt = dt.AddHours(8);
 							break;
 						case "pdt":
-							dt = dt.AddHours(-7);
+							dt = dt.AddHours(7);
 							break;
 						default:
 							break;
@@ -798,11 +798,10 @@ namespace Binary
 						{
 							string line = currentLine.Substring(start, pos-start);
 							sb.AppendFormat(null,"{0}{1}", line,
-								(' ' == currentLine[pos]) ? StringTable.gY() : _lineEnd);
+								(' ' == currentLine[pos]) ? StringTable.EY() : _lineEnd);
 							start = pos;
-							// end advances from its previous value, not from pos, so the next
-							// window is measured from the old limit.
-							end += _wrapLength;
+							// The next window is measured from the break.
+							end = start + _wrapLength;
 						}
 					}
 				}
@@ -914,7 +913,6 @@ namespace Binary
 
 			if ((_targets & MailMergeTargets.Other) == MailMergeTargets.Other)
 			{
-				iRetVal += iReplaceCount;
 				foreach (MailBee.Mime.Header h in _message.Headers)
 				{
 					// Headers covered by the dedicated targets, plus return-path, are skipped
@@ -1283,7 +1281,7 @@ namespace Binary
 					int j = foundFirst + boundary.Length;
 					// Trailing '-' is passed over too, so a closing boundary ending in "--" is
 					// accepted as well.
-					for ( ; j < startFrom+countToLookAt; j++)
+					for ( ; j < offset+countToLookAt; j++)
 					{
 						// skip LWSPs
 						if ( (buffer[j] == '-') || (buffer[j] == (byte)'\t')
@@ -1377,7 +1375,7 @@ namespace Binary
 
 			if (bSlashSpec)
 			{
-				r = r.Replace (@"\\", string.Format(CultureInfo.InvariantCulture, @"\{0}", '\\'));
+				r = r.Replace (@"\", string.Format(CultureInfo.InvariantCulture, @"\{0}", '\\'));
 			}
 
 			//proceed with remaining chars

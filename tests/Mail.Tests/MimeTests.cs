@@ -8,7 +8,7 @@ namespace Mail.Tests
 {
 	public class MimeTests
 	{
-		private static MailMessage Load(string name)
+		internal static MailMessage Load(string name)
 		{
 			MailMessage message = new MailMessage();
 			message.LoadMessage(File.ReadAllBytes(Path.Combine("Data", "Mime", name)));
