@@ -69,11 +69,42 @@ namespace App.Strings
 				75, 83, 52, 83, 79, 67, 75, 83, 53, 72, 84, 84, 80, 94, 40, 63, 60, 97, 62, 92, 100, 123, 49, 44,
 				51, 125, 41, 92, 46, 40, 63, 60, 98, 62, 92, 100, 123, 49, 44, 51, 125, 41, 92, 46, 40, 63, 60, 99,
 				62, 92, 100, 123, 49, 44, 51, 125, 41, 92, 46, 40, 63, 60, 100, 62, 92, 100, 123, 49, 44, 51, 125, 41,
-				36, 97, 98, 99, 100,
+				36, 97, 98, 99, 100, 123, 48, 125, 109, 101, 115, 115, 97, 103, 101, 47, 114, 102, 99, 56, 50, 50, 9, 97,
+				112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 111, 99, 116, 101, 116, 45, 115, 116, 114, 101, 97, 109, 98,
+				105, 110, 120, 109, 108, 114, 116, 102, 104, 116, 109, 108, 116, 103, 122, 116, 97, 114, 105, 109, 97, 103, 101, 47,
+				103, 105, 102, 105, 109, 97, 103, 101, 47, 106, 112, 101, 103, 105, 109, 97, 103, 101, 47, 98, 109, 112, 97, 112,
+				112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 122, 105, 112, 118, 105, 100, 101, 111, 47, 109, 112, 101, 103, 116,
+				101, 120, 116, 47, 120, 109, 108, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 118, 110, 100, 46, 109,
+				115, 45, 112, 111, 119, 101, 114, 112, 111, 105, 110, 116, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47,
+				114, 116, 102, 97, 117, 100, 105, 111, 47, 109, 112, 101, 103, 97, 117, 100, 105, 111, 47, 119, 97, 118, 118, 105,
+				100, 101, 111, 47, 113, 117, 105, 99, 107, 116, 105, 109, 101, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110,
+				47, 120, 45, 116, 97, 114, 105, 109, 97, 103, 101, 47, 112, 106, 112, 101, 103, 100, 97, 116, 78, 111, 114, 109,
+				97, 108, 80, 114, 105, 118, 97, 116, 101, 110, 111, 114, 109, 97, 108, 112, 114, 105, 118, 97, 116, 101, 49, 32,
+				40, 72, 105, 103, 104, 101, 115, 116, 41, 50, 32, 40, 72, 105, 103, 104, 41, 76, 111, 119, 76, 111, 119, 101,
+				115, 116, 104, 105, 103, 104, 101, 115, 116, 108, 111, 119, 101, 115, 116, 103, 122, 101, 109, 108, 105, 109, 97, 103,
+				101, 47, 112, 110, 103, 105, 109, 97, 103, 101, 47, 116, 105, 102, 102, 97, 112, 112, 108, 105, 99, 97, 116, 105,
+				111, 110, 47, 112, 100, 102, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 109, 115, 119, 111, 114, 100,
+				97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 118, 110, 100, 46, 109, 115, 45, 101, 120, 99, 101, 108,
+				116, 101, 120, 116, 47, 99, 115, 115, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 120, 109, 108, 97,
+				112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 120, 45, 106, 97, 118, 97, 115, 99, 114, 105, 112, 116, 97,
+				117, 100, 105, 111, 47, 109, 105, 100, 105, 118, 105, 100, 101, 111, 47, 120, 45, 109, 115, 118, 105, 100, 101, 111,
+				97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 120, 45, 103, 122, 105, 112, 97, 112, 112, 108, 105, 99,
+				97, 116, 105, 111, 110, 47, 109, 115, 45, 116, 110, 101, 102, 116, 110, 101, 102, 67, 111, 109, 112, 97, 110, 121,
+				45, 67, 111, 110, 102, 105, 100, 101, 110, 116, 105, 97, 108, 80, 101, 114, 115, 111, 110, 97, 108, 99, 111, 109,
+				112, 97, 110, 121, 45, 99, 111, 110, 102, 105, 100, 101, 110, 116, 105, 97, 108, 112, 101, 114, 115, 111, 110, 97,
+				108, 72, 105, 103, 104, 101, 115, 116, 72, 105, 103, 104, 51, 32, 40, 78, 111, 114, 109, 97, 108, 41, 52, 32,
+				40, 76, 111, 119, 41, 53, 32, 40, 76, 111, 119, 101, 115, 116, 41, 104, 105, 103, 104, 108, 111, 119, 59, 32,
+				44, 32, 116, 101, 120, 116, 47, 112, 108, 97, 105, 110, 116, 101, 120, 116, 47, 104, 116, 109, 108, 112, 110, 103,
+				106, 112, 103, 116, 105, 102, 101, 120, 101, 99, 111, 109, 99, 108, 97, 115, 115, 98, 109, 112, 122, 105, 112, 109,
+				112, 101, 109, 112, 103, 99, 115, 115, 112, 112, 116, 116, 120, 116, 106, 115, 109, 112, 50, 107, 97, 114, 119, 97,
+				118, 97, 118, 105, 109, 111, 118, 103, 105, 102, 106, 112, 101, 103, 106, 112, 101, 116, 105, 102, 102, 100, 108, 108,
+				111, 99, 120, 115, 111, 112, 100, 102, 100, 111, 99, 109, 112, 101, 103, 120, 108, 115, 104, 116, 109, 120, 115, 108,
+				116, 101, 120, 116, 109, 112, 51, 109, 105, 100, 105, 109, 105, 100, 119, 97, 118, 101, 113, 116, 109, 111, 111, 118,
+				36, 36, 36,
 			};
 			EncodedData = new byte[15018 + added.Length];
 			added.CopyTo(EncodedData, 15018);
-			CachedStrings = new string[494];
+			CachedStrings = new string[599];
 		}
 
 		public static string gY() { return CachedStrings[365] ?? Decode(365, 15018, 0); }
@@ -205,5 +236,110 @@ namespace App.Strings
 		public static string agw() { return CachedStrings[491] ?? Decode(491, 16460, 1); }
 		public static string agX() { return CachedStrings[492] ?? Decode(492, 16461, 1); }
 		public static string agx() { return CachedStrings[493] ?? Decode(493, 16462, 1); }
+		public static string if_() { return CachedStrings[494] ?? Decode(494, 16463, 3); }
+		public static string Jx() { return CachedStrings[495] ?? Decode(495, 16466, 14); }
+		public static string SA() { return CachedStrings[496] ?? Decode(496, 16480, 1); }
+		public static string VU() { return CachedStrings[497] ?? Decode(497, 16481, 24); }
+		public static string WY() { return CachedStrings[498] ?? Decode(498, 16505, 3); }
+		public static string XK() { return CachedStrings[499] ?? Decode(499, 16508, 3); }
+		public static string XL() { return CachedStrings[500] ?? Decode(500, 16511, 3); }
+		public static string Xj() { return CachedStrings[501] ?? Decode(501, 16514, 4); }
+		public static string YA() { return CachedStrings[502] ?? Decode(502, 16518, 3); }
+		public static string YB() { return CachedStrings[503] ?? Decode(503, 16521, 3); }
+		public static string YC() { return CachedStrings[504] ?? Decode(504, 16524, 9); }
+		public static string YD() { return CachedStrings[505] ?? Decode(505, 16533, 10); }
+		public static string YE() { return CachedStrings[506] ?? Decode(506, 16543, 9); }
+		public static string YF() { return CachedStrings[507] ?? Decode(507, 16552, 15); }
+		public static string YG() { return CachedStrings[508] ?? Decode(508, 16567, 10); }
+		public static string YH() { return CachedStrings[509] ?? Decode(509, 16577, 8); }
+		public static string YI() { return CachedStrings[510] ?? Decode(510, 16585, 29); }
+		public static string YJ() { return CachedStrings[511] ?? Decode(511, 16614, 15); }
+		public static string YK() { return CachedStrings[512] ?? Decode(512, 16629, 10); }
+		public static string YL() { return CachedStrings[513] ?? Decode(513, 16639, 9); }
+		public static string YM() { return CachedStrings[514] ?? Decode(514, 16648, 15); }
+		public static string YN() { return CachedStrings[515] ?? Decode(515, 16663, 17); }
+		public static string YO() { return CachedStrings[516] ?? Decode(516, 16680, 11); }
+		public static string YP() { return CachedStrings[517] ?? Decode(517, 16691, 3); }
+		public static string YQ() { return CachedStrings[518] ?? Decode(518, 16694, 6); }
+		public static string YR() { return CachedStrings[519] ?? Decode(519, 16700, 7); }
+		public static string YS() { return CachedStrings[520] ?? Decode(520, 16707, 6); }
+		public static string YT() { return CachedStrings[521] ?? Decode(521, 16713, 7); }
+		public static string YU() { return CachedStrings[522] ?? Decode(522, 16720, 11); }
+		public static string YV() { return CachedStrings[523] ?? Decode(523, 16731, 8); }
+		public static string YW() { return CachedStrings[524] ?? Decode(524, 16739, 3); }
+		public static string YX() { return CachedStrings[525] ?? Decode(525, 16742, 6); }
+		public static string YY() { return CachedStrings[526] ?? Decode(526, 16748, 7); }
+		public static string YZ() { return CachedStrings[527] ?? Decode(527, 16755, 6); }
+		public static string Ya() { return CachedStrings[528] ?? Decode(528, 16761, 2); }
+		public static string Yb() { return CachedStrings[529] ?? Decode(529, 16763, 3); }
+		public static string Yc() { return CachedStrings[530] ?? Decode(530, 16766, 9); }
+		public static string Yd() { return CachedStrings[531] ?? Decode(531, 16775, 10); }
+		public static string Ye() { return CachedStrings[532] ?? Decode(532, 16785, 15); }
+		public static string Yf() { return CachedStrings[533] ?? Decode(533, 16800, 18); }
+		public static string Yg() { return CachedStrings[534] ?? Decode(534, 16818, 24); }
+		public static string Yh() { return CachedStrings[535] ?? Decode(535, 16842, 8); }
+		public static string Yi() { return CachedStrings[536] ?? Decode(536, 16850, 15); }
+		public static string Yj() { return CachedStrings[537] ?? Decode(537, 16865, 24); }
+		public static string Yk() { return CachedStrings[538] ?? Decode(538, 16889, 10); }
+		public static string Yl() { return CachedStrings[539] ?? Decode(539, 16899, 15); }
+		public static string Ym() { return CachedStrings[540] ?? Decode(540, 16914, 18); }
+		public static string Yn() { return CachedStrings[541] ?? Decode(541, 16932, 19); }
+		public static string Yo() { return CachedStrings[542] ?? Decode(542, 16951, 4); }
+		public static string Yp() { return CachedStrings[543] ?? Decode(543, 16955, 20); }
+		public static string Yq() { return CachedStrings[544] ?? Decode(544, 16975, 8); }
+		public static string Yr() { return CachedStrings[545] ?? Decode(545, 16983, 20); }
+		public static string Ys() { return CachedStrings[546] ?? Decode(546, 17003, 8); }
+		public static string Yt() { return CachedStrings[547] ?? Decode(547, 17011, 7); }
+		public static string Yu() { return CachedStrings[548] ?? Decode(548, 17018, 4); }
+		public static string Yv() { return CachedStrings[549] ?? Decode(549, 17022, 10); }
+		public static string Yw() { return CachedStrings[550] ?? Decode(550, 17032, 7); }
+		public static string Yx() { return CachedStrings[551] ?? Decode(551, 17039, 10); }
+		public static string Yy() { return CachedStrings[552] ?? Decode(552, 17049, 4); }
+		public static string Yz() { return CachedStrings[553] ?? Decode(553, 17053, 3); }
+		public static string gz() { return CachedStrings[554] ?? Decode(554, 17056, 2); }
+		public static string hW() { return CachedStrings[555] ?? Decode(555, 17058, 2); }
+		public static string wF() { return CachedStrings[556] ?? Decode(556, 17060, 10); }
+		public static string wf() { return CachedStrings[557] ?? Decode(557, 17070, 9); }
+		public static string xH() { return CachedStrings[558] ?? Decode(558, 17079, 3); }
+		public static string xI() { return CachedStrings[559] ?? Decode(559, 17082, 3); }
+		public static string xJ() { return CachedStrings[560] ?? Decode(560, 17085, 3); }
+		public static string xK() { return CachedStrings[561] ?? Decode(561, 17088, 3); }
+		public static string xL() { return CachedStrings[562] ?? Decode(562, 17091, 3); }
+		public static string xM() { return CachedStrings[563] ?? Decode(563, 17094, 5); }
+		public static string xN() { return CachedStrings[564] ?? Decode(564, 17099, 3); }
+		public static string xO() { return CachedStrings[565] ?? Decode(565, 17102, 3); }
+		public static string xP() { return CachedStrings[566] ?? Decode(566, 17105, 3); }
+		public static string xQ() { return CachedStrings[567] ?? Decode(567, 17108, 3); }
+		public static string xR() { return CachedStrings[568] ?? Decode(568, 17111, 3); }
+		public static string xS() { return CachedStrings[569] ?? Decode(569, 17114, 3); }
+		public static string xT() { return CachedStrings[570] ?? Decode(570, 17117, 3); }
+		public static string xU() { return CachedStrings[571] ?? Decode(571, 17120, 2); }
+		public static string xV() { return CachedStrings[572] ?? Decode(572, 17122, 3); }
+		public static string xW() { return CachedStrings[573] ?? Decode(573, 17125, 3); }
+		public static string xX() { return CachedStrings[574] ?? Decode(574, 17128, 3); }
+		public static string xY() { return CachedStrings[575] ?? Decode(575, 17131, 3); }
+		public static string xZ() { return CachedStrings[576] ?? Decode(576, 17134, 3); }
+		public static string xg() { return CachedStrings[577] ?? Decode(577, 17137, 3); }
+		public static string xh() { return CachedStrings[578] ?? Decode(578, 17140, 4); }
+		public static string xi() { return CachedStrings[579] ?? Decode(579, 17144, 3); }
+		public static string xj() { return CachedStrings[580] ?? Decode(580, 17147, 4); }
+		public static string xk() { return CachedStrings[581] ?? Decode(581, 17151, 3); }
+		public static string xl() { return CachedStrings[582] ?? Decode(582, 17154, 3); }
+		public static string xm() { return CachedStrings[583] ?? Decode(583, 17157, 2); }
+		public static string xn() { return CachedStrings[584] ?? Decode(584, 17159, 3); }
+		public static string xo() { return CachedStrings[585] ?? Decode(585, 17162, 3); }
+		public static string xp() { return CachedStrings[586] ?? Decode(586, 17165, 4); }
+		public static string xq() { return CachedStrings[587] ?? Decode(587, 17169, 3); }
+		public static string xr() { return CachedStrings[588] ?? Decode(588, 17172, 3); }
+		public static string xs() { return CachedStrings[589] ?? Decode(589, 17175, 3); }
+		public static string xt() { return CachedStrings[590] ?? Decode(590, 17178, 4); }
+		public static string xu() { return CachedStrings[591] ?? Decode(591, 17182, 3); }
+		public static string xv() { return CachedStrings[592] ?? Decode(592, 17185, 4); }
+		public static string xw() { return CachedStrings[593] ?? Decode(593, 17189, 3); }
+		public static string xx() { return CachedStrings[594] ?? Decode(594, 17192, 4); }
+		public static string xy() { return CachedStrings[595] ?? Decode(595, 17196, 2); }
+		public static string xz() { return CachedStrings[596] ?? Decode(596, 17198, 4); }
+		public static string yB() { return CachedStrings[597] ?? Decode(597, 17202, 1); }
+		public static string yb() { return CachedStrings[598] ?? Decode(598, 17203, 2); }
 	}
 }
