@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using App.Mail;
+using App.Text;
 using Binary;
 using Xunit;
 
@@ -59,6 +61,29 @@ namespace Mail.Tests
 			Assert.Equal("{\\rtf1 plain}", Window(Blob(0x414C454D, text.Length, text)));
 			Assert.Equal("", Window(Blob(0x12345678, text.Length, text)));
 			Assert.Equal("", Window(new byte[10]));
+		}
+
+		[Fact]
+		public void NameMapNamesPropertyIds()
+		{
+			NameMap names = new NameMap();
+			Assert.Equal("DisplayName", names["3001"]);
+			Assert.Equal("AttachFilename", names["3704"]);
+			Assert.Equal("Subject", new NameMap()["0037"]);
+			// Two ids lead to one name.
+			Assert.Equal(names["0012"], names["3a04"]);
+			Assert.Null(names["3707"]);
+			Assert.Null(names[""]);
+			Assert.Null(names[null]);
+		}
+
+		[Fact]
+		public void WrapperDescribesEmbeddedMessage()
+		{
+			Wrapper wrapper = new Wrapper();
+			Assert.Null(wrapper.ToString());
+			wrapper.SetInner(new WrappedItem());
+			Assert.StartsWith("Embedded message: ", wrapper.ToString());
 		}
 	}
 }
