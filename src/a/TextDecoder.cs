@@ -1,0 +1,15 @@
+using System;
+
+namespace a
+{
+	/// <summary>
+	/// Decodes the %XX escapes of a link (RFC 3986), so its parts can be read as text.
+	/// </summary>
+	internal static class TextDecoder
+	{
+		public static string a(string text)
+		{
+			return Uri.UnescapeDataString(text);
+		}
+	}
+}
