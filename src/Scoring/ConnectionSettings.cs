@@ -30,5 +30,21 @@ namespace Scoring
 		public abstract bool HasLogHandler();
 
 		public abstract void OnLogNewEntry(MailBee.LogNewEntryEventArgs e);
+
+		/// <summary>
+		/// Whether the owner raises events at all (bao).
+		/// </summary>
+		public bool IsEventsEnabled()
+		{
+			return bao;
+		}
+
+		/// <summary>
+		/// Whether raising events is held back for now (ban).
+		/// </summary>
+		public bool IsRaisingSuppressed()
+		{
+			return ban;
+		}
 	}
 }

@@ -8,7 +8,7 @@ namespace App.Imap
     using System.Threading.Tasks;
     using App.Strings;
 
-    internal partial class EnvelopeFetcher : Mail.Connection.ImapClientBase
+    internal partial class EnvelopeFetcher : global::Mail.Connection.ImapClientBase
     {
         // internal methods
         public MailBee.ImapMail.MessageIndexCollection SearchAndSortMessages(bool useUids, string condition, string charset, string sortCondition)
@@ -20,30 +20,30 @@ namespace App.Imap
             {
                 MailBee.LogMessageType type = MailBee.LogMessageType.Info;
 
-                ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapWillSort), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillSort), null, type, (ByteUtil.ResponseContext)this);
 
-                if (base.A(StringTable.Text3484()) == null)
+                if (base.GetCapability(StringTable.Text3484()) == null)
                 {
-                    MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(623, ((Scoring.ClientContext)this).l());
+                    MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(623, this.GetServerName());
                     throw exception;
                 }
             }
             else
             {
                 MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
-                ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapWillSearch), null, type2, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillSearch), null, type2, (ByteUtil.ResponseContext)this);
             }
-            ((Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildListCommand(isSort, useUids, condition, charset, sortCondition), true);
+            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildListCommand(isSort, useUids, condition, charset, sortCondition), true);
             MailBee.ImapMail.MessageIndexCollection indexes = this.CollectMessageIndexes(isSort, useUids);
             if (isSort)
             {
                 MailBee.LogMessageType type3 = MailBee.LogMessageType.Info;
-                ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapSortDone), null, type3, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSortDone), null, type3, (ByteUtil.ResponseContext)this);
             }
             else
             {
                 MailBee.LogMessageType type4 = MailBee.LogMessageType.Info;
-                ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapSearchDone), null, type4, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSearchDone), null, type4, (ByteUtil.ResponseContext)this);
             }
             return indexes;
         }
@@ -54,7 +54,7 @@ namespace App.Imap
         /// </summary>
         private bool IsEnvelopeMatch(e.FetchedItem item, EnvelopeFetchContext context)
         {
-            if (!(item.g().ContainsKey(StringTable.Text2620())) || ((item.g().Keys.Count == 2) && item.g().ContainsKey(StringTable.Text3201()) && ((int)context.A() > 1)))
+            if (!(item.GetAttributes().ContainsKey(StringTable.Text2620())) || ((item.GetAttributes().Keys.Count == 2) && item.GetAttributes().ContainsKey(StringTable.Text3201()) && ((int)context.A() > 1)))
             {
                 return false;
             }
@@ -69,26 +69,26 @@ namespace App.Imap
         private MailBee.ImapMail.Envelope CreateEnvelope(e.FetchedItem item)
         {
             MailBee.ImapMail.Envelope envelope = null;
-            if (item.C() != StringTable.Text3457())
+            if (item.GetKeyword() != StringTable.Text3457())
             {
                 return envelope;
             }
-            if (item.f())
+            if (item.HasData())
             {
                 // Data is decoded lazily, only on the first use of the item.
-                if (item.g() == null)
+                if (item.GetAttributes() == null)
                 {
-                    item.A(Binary.QuotaDecoder.B(item.d(), ((ByteUtil.ResponseContext)this).P()));
+                    item.SetAttributes(Binary.QuotaDecoder.Decode(item.GetData(), this.GetEncoding()));
                 }
-                EnvelopeFetchContext context = EnvelopeFetchContext.A(this.activeRequest, this.pendingRequests, item, this.requestedUids, this.requestedByUid);
+                EnvelopeFetchContext context = EnvelopeFetchContext.Find(this.activeRequest, this.pendingRequests, item, this.requestedUids, this.requestedByUid);
                 if (context != null && (context != null && this.IsEnvelopeMatch(item, context)))
                 {
-                    envelope = e.EnvelopeFactory.A(item.g(), item.b(), context.A(), context.a(), context.B(), context.b(), context.C(), ((ByteUtil.ResponseContext)this).P());
+                    envelope = e.EnvelopeFactory.A(item.GetAttributes(), item.GetNumber(), context.A(), context.a(), context.B(), context.b(), context.C(), this.GetEncoding());
                 }
                 return envelope;
             }
             envelope = new MailBee.ImapMail.Envelope();
-            envelope.A(item.b());
+            envelope.A(item.GetNumber());
             return envelope;
         }
 
@@ -112,7 +112,7 @@ namespace App.Imap
             // GetMessagePreview reads it after this call.
             this.indexNotFound = false;
             MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapWillDownloadEnvelopes), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillDownloadEnvelopes), null, type, (ByteUtil.ResponseContext)this);
             this.ValidateFolderNameNotEmpty(messageSet);
             if (useUids)
             {
@@ -125,16 +125,16 @@ namespace App.Imap
             string itemsPart;
             string headersPart;
             string bodyPart;
-            StringBuilder builder = new StringBuilder(Binary.CommandBuilder.A(envelopeItems, maxAncestor, dumpHeaders, preloadHeaders, out itemsPart, out headersPart, out bodyPart));
+            StringBuilder builder = new StringBuilder(Binary.CommandBuilder.BuildFetchItems(envelopeItems, maxAncestor, dumpHeaders, preloadHeaders, out itemsPart, out headersPart, out bodyPart));
             bool chunkHandlerAttached = false;
             bool envelopeHandlerAttached = false;
-            t handler = (t) ((object) ImapConnectionPool.b());
+            global::Mail.Connection.ImapChannel handler = (global::Mail.Connection.ImapChannel)connection.GetChannel();
             if (raiseEvents)
             {
-                if ((ImapSettings != null) && ((IImapEvents)(object)ImapSettings).WantsImapEnvelopeDataChunk())
+                if ((eventTarget != null) && ((IImapEvents)(object)eventTarget).WantsImapEnvelopeDataChunk())
                 {
                     chunkHandlerAttached = true;
-                    handler.A((Binary.BufferHandler)Delegate.Combine((Delegate)handler.n(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Combine((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 envelopeHandlerAttached = true;
                 handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Combine((Delegate)handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
@@ -147,8 +147,8 @@ namespace App.Imap
             this.activeRequest = new EnvelopeFetchContext(envelopeItems, itemsPart, headersPart, bodyPart, preloadHeaders, !strictValidation);
             try
             {
-                ((Mail.Connection.ImapClientBase)this).SendRawCommand(((fetchCommand + StringTable.Text458()) + messageSet + StringTable.Text3251()) + builder.ToString() + StringTable.Text796(), true);
-                ImapConnectionPool.b().C(ImapConnectionPool.b().bgf * 8);
+                ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(((fetchCommand + StringTable.Text458()) + messageSet + StringTable.Text3251()) + builder.ToString() + StringTable.Text796(), true);
+                connection.GetChannel().SetReceiveBufferSize(connection.GetChannel().ReceiveBufferSize * 8);
                 result = this.envelopeCollection;
                 succeeded = true;
             }
@@ -166,7 +166,7 @@ namespace App.Imap
                 }
                 if (chunkHandlerAttached)
                 {
-                    handler.A((Binary.BufferHandler)Delegate.Remove((Delegate)handler.n(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Remove((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 if (!this.isEnvelopeCollectionEnabled)
                 {
@@ -177,9 +177,9 @@ namespace App.Imap
             // are built here from the stored response items.
             if (!envelopeHandlerAttached)
             {
-                for (int i = 0; i < ((Scoring.ClientContext)this).M().b().R().Count; i++)
+                for (int i = 0; i < this.GetSession().GetProtocol().GetResponses().Count; i++)
                 {
-                    e.FetchedItem responseItem = (e.FetchedItem)(object)((Scoring.ClientContext)this).M().b().R().A(i);
+                    e.FetchedItem responseItem = (e.FetchedItem)(object)this.GetSession().GetProtocol().GetResponses().Get(i);
                     MailBee.ImapMail.Envelope envelope = this.CreateEnvelope(responseItem);
                     if (envelope != null)
                     {
@@ -194,7 +194,7 @@ namespace App.Imap
             {
                 if (!result[j].IsValid)
                 {
-                    MailBee.ImapMail.MailBeeImapInvalidEnvelopeException exception = new MailBee.ImapMail.MailBeeImapInvalidEnvelopeException(613, ((Scoring.ClientContext)this).l(), result[j]);
+                    MailBee.ImapMail.MailBeeImapInvalidEnvelopeException exception = new MailBee.ImapMail.MailBeeImapInvalidEnvelopeException(613, this.GetServerName(), result[j]);
                     if (strictValidation)
                     {
                         throw exception;
@@ -204,12 +204,12 @@ namespace App.Imap
                     // twice.
                     if (!envelopeHandlerAttached)
                     {
-                        this.C(exception);
+                        this.HandleError(exception);
                     }
                 }
             }
             MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
-            ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone), null, type2, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone), null, type2, (ByteUtil.ResponseContext)this);
             return result;
         }
 
@@ -227,7 +227,7 @@ namespace App.Imap
             }
             this.indexNotFound = false;
             MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapWillDownloadEnvelopes), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillDownloadEnvelopes), null, type, (ByteUtil.ResponseContext)this);
             if ((messageIds == null) || (messageIds.Length == 0))
             {
                 MailBee.MailBeeInvalidArgumentException exception = new MailBee.MailBeeInvalidArgumentException(0x16);
@@ -248,13 +248,13 @@ namespace App.Imap
             }
             bool chunkHandlerAttached = false;
             bool envelopeHandlerAttached = false;
-            t handler = (t) ((object) ImapConnectionPool.b());
+            global::Mail.Connection.ImapChannel handler = (global::Mail.Connection.ImapChannel)connection.GetChannel();
             if (raiseEvents)
             {
-                if ((ImapSettings != null) && ((IImapEvents)(object)ImapSettings).WantsImapEnvelopeDataChunk())
+                if ((eventTarget != null) && ((IImapEvents)(object)eventTarget).WantsImapEnvelopeDataChunk())
                 {
                     chunkHandlerAttached = true;
-                    handler.A((Binary.BufferHandler)Delegate.Combine((Delegate)handler.n(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Combine((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 envelopeHandlerAttached = true;
                 handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Combine((Delegate)handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
@@ -277,7 +277,7 @@ namespace App.Imap
                 int maxAncestor = (maxAncestorList == null) ? 0 : maxAncestorList[i];
                 string[] dumpHeaders = (dumpHeadersList == null) ? null : dumpHeadersList[i];
                 string[] preloadHeaders = (preloadHeadersList == null) ? null : preloadHeadersList[i];
-                StringBuilder builder = new StringBuilder(Binary.CommandBuilder.A(envelopeItems, maxAncestor, dumpHeaders, preloadHeaders, out itemsPart, out headersPart, out bodyPart));
+                StringBuilder builder = new StringBuilder(Binary.CommandBuilder.BuildFetchItems(envelopeItems, maxAncestor, dumpHeaders, preloadHeaders, out itemsPart, out headersPart, out bodyPart));
                 this.pendingRequests[i] = new EnvelopeFetchContext(envelopeItems, itemsPart, headersPart, bodyPart, preloadHeaders, !strictValidation);
                 commands[i] = ((fetchCommand + StringTable.Text458()) + messageIds[i].ToString() + StringTable.Text3251()) + builder.ToString() + StringTable.Text796();
             }
@@ -286,7 +286,7 @@ namespace App.Imap
                 // All fetches are sent as one batch, so the envelopes end up in a single
                 // collection.
                 this.ExecuteCommandBatch(commands, true);
-                ImapConnectionPool.b().C(ImapConnectionPool.b().bgf * 8);
+                connection.GetChannel().SetReceiveBufferSize(connection.GetChannel().ReceiveBufferSize * 8);
                 result = this.envelopeCollection;
                 succeeded = true;
             }
@@ -303,7 +303,7 @@ namespace App.Imap
                 }
                 if (chunkHandlerAttached)
                 {
-                    handler.A((Binary.BufferHandler)Delegate.Remove((Delegate)handler.n(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Remove((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 if (!this.isEnvelopeCollectionEnabled)
                 {
@@ -312,9 +312,9 @@ namespace App.Imap
             }
             if (!envelopeHandlerAttached)
             {
-                for (int j = 0; j < ((Scoring.ClientContext)this).M().b().R().Count; j++)
+                for (int j = 0; j < this.GetSession().GetProtocol().GetResponses().Count; j++)
                 {
-                    e.FetchedItem responseItem = (e.FetchedItem)(object)((Scoring.ClientContext)this).M().b().R().A(j);
+                    e.FetchedItem responseItem = (e.FetchedItem)(object)this.GetSession().GetProtocol().GetResponses().Get(j);
                     MailBee.ImapMail.Envelope envelope = this.CreateEnvelope(responseItem);
                     if (envelope != null)
                     {
@@ -328,19 +328,19 @@ namespace App.Imap
             {
                 if (!result[k].IsValid)
                 {
-                    MailBee.ImapMail.MailBeeImapInvalidEnvelopeException exception3 = new MailBee.ImapMail.MailBeeImapInvalidEnvelopeException(613, ((Scoring.ClientContext)this).l(), result[k]);
+                    MailBee.ImapMail.MailBeeImapInvalidEnvelopeException exception3 = new MailBee.ImapMail.MailBeeImapInvalidEnvelopeException(613, this.GetServerName(), result[k]);
                     if (strictValidation)
                     {
                         throw exception3;
                     }
                     if (!envelopeHandlerAttached)
                     {
-                        this.C(exception3);
+                        this.HandleError(exception3);
                     }
                 }
             }
             MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
-            ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone), null, type2, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone), null, type2, (ByteUtil.ResponseContext)this);
             return result;
         }
 
@@ -367,7 +367,7 @@ namespace App.Imap
             {
                 return null;
             }
-            MailBee.ImapMail.MailBeeImapMessageIndexNotFoundException exception = new MailBee.ImapMail.MailBeeImapMessageIndexNotFoundException(611, ((Scoring.ClientContext)this).l(), index, useUids);
+            MailBee.ImapMail.MailBeeImapMessageIndexNotFoundException exception = new MailBee.ImapMail.MailBeeImapMessageIndexNotFoundException(611, this.GetServerName(), index, useUids);
             throw exception;
         }
 
@@ -413,18 +413,18 @@ namespace App.Imap
         public MailBee.ImapMail.ImapNamespaceCollectionSet GetNamespaces()
         {
             MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapNamespace), null, type, (ByteUtil.ResponseContext)this);
-            if (base.A(StringTable.Text3493()) == null)
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapNamespace), null, type, (ByteUtil.ResponseContext)this);
+            if (base.GetCapability(StringTable.Text3493()) == null)
             {
-                MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(0x270, ((Scoring.ClientContext)this).l());
+                MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(0x270, this.GetServerName());
                 throw exception;
             }
-            ((Mail.Connection.ImapClientBase)this).SendRawCommand(StringTable.Text3494(), true);
+            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(StringTable.Text3494(), true);
             e.FetchedItem response = this.FindResponse(Binary.ConnectionState.Open, null, StringTable.Text3494(), true);
-            MailBee.ImapMail.ImapNamespaceCollectionSet set = MailBee.ImapMail.ImapNamespaceCollectionSet.A(response.d(), ((ByteUtil.ResponseContext)this).P());
+            MailBee.ImapMail.ImapNamespaceCollectionSet set = MailBee.ImapMail.ImapNamespaceCollectionSet.Parse(response.GetData(), this.GetEncoding());
             if (set == null)
             {
-                MailBee.MailBeeInvalidTextResponseException exception2 = new MailBee.MailBeeInvalidTextResponseException(0x79, ((Scoring.ClientContext)this).l(), response.ToString(), ((ByteUtil.ResponseContext)this).P());
+                MailBee.MailBeeInvalidTextResponseException exception2 = new MailBee.MailBeeInvalidTextResponseException(0x79, this.GetServerName(), response.ToString(), this.GetEncoding());
                 throw exception2;
             }
             return set;
@@ -435,7 +435,7 @@ namespace App.Imap
         /// </summary>
         public void DeleteMessages(string messageSet, bool useUids)
         {
-            this.SetMessageFlags(messageSet, useUids, Binary.CommandBuilder.A(MailBee.ImapMail.SystemMessageFlags.Deleted), MailBee.ImapMail.MessageFlagAction.Add, true);
+            this.SetMessageFlags(messageSet, useUids, Binary.CommandBuilder.FormatFlags(MailBee.ImapMail.SystemMessageFlags.Deleted), MailBee.ImapMail.MessageFlagAction.Add, true);
         }
 
         /// <summary>
@@ -501,9 +501,9 @@ namespace App.Imap
         public void SetMessageFlags(string messageSet, bool useUids, string flagList, MailBee.ImapMail.MessageFlagAction action, bool silent)
         {
             MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapSetMessageFlags), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSetMessageFlags), null, type, (ByteUtil.ResponseContext)this);
             this.ValidateFolderNameNotEmpty(messageSet);
-            ((Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildStoreFlagsCommand(messageSet, useUids, flagList, action, silent), true);
+            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildStoreFlagsCommand(messageSet, useUids, flagList, action, silent), true);
         }
 
         /// <summary>
@@ -527,7 +527,7 @@ namespace App.Imap
                 date = StringTable.Text1226() + date + StringTable.Text3502();
             }
             string flagsPart = ((flags == null) && (date == string.Empty)) ? string.Empty : (StringTable.Text2275() + flags + StringTable.Text3486());
-            return (StringTable.Text3503() + Binary.CommandBuilder.A(folderName, this.useUtf7Names) + StringTable.Text3502() + flagsPart + date + StringTable.Text2212() + size + (literalPlus ? StringTable.Text3504() : StringTable.Text995()));
+            return (StringTable.Text3503() + Binary.CommandBuilder.EncodeFolderName(folderName, this.useUtf7Names) + StringTable.Text3502() + flagsPart + date + StringTable.Text2212() + size + (literalPlus ? StringTable.Text3504() : StringTable.Text995()));
         }
 
         /// <summary>
@@ -539,14 +539,14 @@ namespace App.Imap
         {
             if (result != null)
             {
-                if (base.A(StringTable.Text3474()) == null)
+                if (base.GetCapability(StringTable.Text3474()) == null)
                 {
                     result.A(false);
                 }
                 else
                 {
                     e.FetchedItem response = this.FindResponse(Binary.ConnectionState.Opening, this.currentTag, StringTable.Text3505(), true);
-                    if (!this.TryParseAppendUid(response.F()[StringTable.Text3223()] as ArrayList, result))
+                    if (!this.TryParseAppendUid(response.GetResponseCodes()[StringTable.Text3223()] as ArrayList, result))
                     {
                         result.A(true);
                     }
@@ -557,18 +557,18 @@ namespace App.Imap
         public void UploadMessage(MailBee.Mime.MailMessage message, string folderName, string flags, string date, bool literalPlus, MailBee.ImapMail.UidPlusResult result)
         {
             MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapWillUploadMessageTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillUploadMessageTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
             this.ValidateFolderName(folderName);
-            ByteUtil.ByteSegment data = message.H();
-            if (literalPlus && (base.A(StringTable.Text3506()) == null))
+            ByteUtil.ByteSegment data = message.GetRawData();
+            if (literalPlus && (base.GetCapability(StringTable.Text3506()) == null))
             {
                 literalPlus = false;
             }
             if (!literalPlus)
             {
-                ((Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildAppendCommand(folderName, flags, date, data.Count(), false), true);
+                ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildAppendCommand(folderName, flags, date, data.Count(), false), true);
             }
-            ImapConnectionPool.b().M();
+            connection.GetChannel().BeginSend();
             // A server without the literal-plus capability gets the plain form instead:
             // literalPlus was cleared above when base.A found no such capability. The plain form
             // is sent through SendRawCommand; the literal-plus form is tagged and written
@@ -579,8 +579,8 @@ namespace App.Imap
                 // Both paths call M() after any non-literal command has gone out and before the
                 // message bytes are written.
                 string command = this.BuildTaggedCommand(this.BuildAppendCommand(folderName, flags, date, data.Count(), true), options);
-                ImapConnectionPool.b().A(command, options);
-                ImapConnectionPool.b().N();
+                connection.GetChannel().A(command, options);
+                connection.GetChannel().EndSend();
             }
             // Sends the message in pieces of at most MailBee.Global.TcpBufSize bytes, marking the
             // first and last piece. For example, 20000 bytes with a buffer of 8192 go as 8192,
@@ -601,8 +601,8 @@ namespace App.Imap
                     length = (data.Start() + data.Count()) - offset;
                     isLast = true;
                 }
-                ImapConnectionPool.b().A(data.Bytes(), offset, length, new e.FetchOptions(false, false, true, null, isFirst, isLast));
-                ImapConnectionPool.b().N();
+                connection.GetChannel().A(data.Bytes(), offset, length, new e.FetchOptions(false, false, true, null, isFirst, isLast));
+                connection.GetChannel().EndSend();
                 isFirst = false;
                 // This may step past the end on the last piece. That is harmless because the loop
                 // condition compares against Start + Count.
@@ -610,10 +610,10 @@ namespace App.Imap
             }
             // The tagged completion is read only after every byte has been written. The append UID
             // can be looked up only after that.
-            base.A(StringTable.Text464(), new e.FetchOptions(true, true, true, this.currentTag), true);
+            base.ExecuteCommand(StringTable.Text464(), new e.FetchOptions(true, true, true, this.currentTag), true);
             this.ApplyCopyUid(result);
             MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
-            ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapUploadMessageDone), null, type2, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapUploadMessageDone), null, type2, (ByteUtil.ResponseContext)this);
         }
 
         /// <summary>
@@ -664,7 +664,7 @@ namespace App.Imap
                     command = StringTable.Text3509();
                 }
             }
-            return (((command + StringTable.Text458()) + messageSet + StringTable.Text3470()) + Binary.CommandBuilder.A(folderName, this.useUtf7Names) + StringTable.Text1226());
+            return (((command + StringTable.Text458()) + messageSet + StringTable.Text3470()) + Binary.CommandBuilder.EncodeFolderName(folderName, this.useUtf7Names) + StringTable.Text1226());
         }
 
         /// <summary>
@@ -676,17 +676,17 @@ namespace App.Imap
         {
             if (result != null)
             {
-                if (base.A(StringTable.Text3474()) == null)
+                if (base.GetCapability(StringTable.Text3474()) == null)
                 {
                     result.A(false);
                 }
                 else
                 {
                     e.FetchedItem response = this.FindResponse(Binary.ConnectionState.Opening, this.currentTag, StringTable.Text3505(), true);
-                    if (!this.TryParseCopyUid(response.F()[StringTable.Text3224()] as ArrayList, result))
+                    if (!this.TryParseCopyUid(response.GetResponseCodes()[StringTable.Text3224()] as ArrayList, result))
                     {
                         response = this.FindResponse(Binary.ConnectionState.Open, null, StringTable.Text3505(), false);
-                        if ((response == null) || !this.TryParseCopyUid(response.F()[StringTable.Text3224()] as ArrayList, result))
+                        if ((response == null) || !this.TryParseCopyUid(response.GetResponseCodes()[StringTable.Text3224()] as ArrayList, result))
                         {
                             result.A(true);
                         }
@@ -705,26 +705,26 @@ namespace App.Imap
             if (!copy)
             {
                 type = MailBee.LogMessageType.Info;
-                ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
             }
             else
             {
                 type = MailBee.LogMessageType.Info;
-                ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapWillCopyMessagesTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillCopyMessagesTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
             }
             this.ValidateFolderName(folderName);
             this.ValidateFolderNameNotEmpty(messageSet);
-            ((Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildCopyCommand(messageSet, useUids, folderName, result, copy), true);
+            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildCopyCommand(messageSet, useUids, folderName, result, copy), true);
             this.ApplyMoveUid(result);
             if (copy)
             {
                 type = MailBee.LogMessageType.Info;
-                ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, type, (ByteUtil.ResponseContext)this);
             }
             else
             {
                 type = MailBee.LogMessageType.Info;
-                ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, type, (ByteUtil.ResponseContext)this);
             }
         }
 
@@ -773,7 +773,7 @@ namespace App.Imap
             string deletedUids = ((MailBee.ImapMail.UidCollection)(object)this.SearchAndSortMessages(true, StringTable.Text3511(), null, null)).ToString();
             if (deletedUids != string.Empty)
             {
-                this.SetMessageFlags(deletedUids, true, Binary.CommandBuilder.A(MailBee.ImapMail.SystemMessageFlags.Deleted), MailBee.ImapMail.MessageFlagAction.Remove, true);
+                this.SetMessageFlags(deletedUids, true, Binary.CommandBuilder.FormatFlags(MailBee.ImapMail.SystemMessageFlags.Deleted), MailBee.ImapMail.MessageFlagAction.Remove, true);
             }
             // This has to run after the clear above and before the expunge, or previously deleted
             // messages would be expunged too.
@@ -781,7 +781,7 @@ namespace App.Imap
             this.ExpungeFolder(null, false);
             if (deletedUids != string.Empty)
             {
-                this.SetMessageFlags(deletedUids, true, Binary.CommandBuilder.A(MailBee.ImapMail.SystemMessageFlags.Deleted), MailBee.ImapMail.MessageFlagAction.Add, true);
+                this.SetMessageFlags(deletedUids, true, Binary.CommandBuilder.FormatFlags(MailBee.ImapMail.SystemMessageFlags.Deleted), MailBee.ImapMail.MessageFlagAction.Add, true);
             }
         }
 
@@ -796,14 +796,14 @@ namespace App.Imap
             {
                 result = new MailBee.ImapMail.UidPlusResult();
             }
-            if (base.A(StringTable.Text3509()) != null)
+            if (base.GetCapability(StringTable.Text3509()) != null)
             {
                 this.CopyOrMoveMessages(messageSet, useUids, folderName, result, false);
             }
             else
             {
                 MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-                ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
                 this.CopyOrMoveMessages(messageSet, useUids, folderName, result, true);
                 // With source UIDs from the copy response, only those exact messages are flagged
                 // and expunged by UID.
@@ -822,7 +822,7 @@ namespace App.Imap
                     this.MoveByFlagAndExpunge(messageSet, useUids);
                 }
                 type = MailBee.LogMessageType.Info;
-                ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, type, (ByteUtil.ResponseContext)this);
             }
         }
 
@@ -834,31 +834,31 @@ namespace App.Imap
         public void Idle()
         {
             MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapWillIdle), null, type, (ByteUtil.ResponseContext)this);
-            if (base.A(StringTable.Text3493()) == null)
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillIdle), null, type, (ByteUtil.ResponseContext)this);
+            if (base.GetCapability(StringTable.Text3493()) == null)
             {
-                MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(0x26e, ((Scoring.ClientContext)this).l());
+                MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(0x26e, this.GetServerName());
                 throw exception;
             }
             // Reset before the command goes out, so a StopIdle from an earlier session does not
             // end this one at once.
             this.isIdling = false;
-            ((Mail.Connection.ImapClientBase)this).SendRawCommand(StringTable.Text3493(), true);
+            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(StringTable.Text3493(), true);
             // This flag stays set while idling and is cleared before the done command is sent.
             this.isExamineMode = true;
-            bool raiseIdling = (ImapSettings != null) && ImapSettings.ad() && ((IImapEvents)(object)ImapSettings).WantsImapIdling();
+            bool raiseIdling = (eventTarget != null) && eventTarget.IsEventsEnabled() && ((IImapEvents)(object)eventTarget).WantsImapIdling();
             while (!this.isIdling)
             {
-                if (ImapConnectionPool.b().A(0x2710))
+                if (connection.GetChannel().A(0x2710))
                 {
-                    ((Scoring.ClientContext)this).M().b().M();
-                    ((Scoring.ClientContext)this).M().b().k();
-                    ((Scoring.ClientContext)this).M().b().B(0);
-                    ((Scoring.ClientContext)this).M().b().D(0);
-                    this.g();
-                    ((Scoring.ClientContext)this).M().b().T();
+                    this.GetSession().GetProtocol().M();
+                    this.GetSession().GetProtocol().k();
+                    this.GetSession().GetProtocol().B(0);
+                    this.GetSession().GetProtocol().D(0);
+                    this.OnResponsesReceived();
+                    this.GetSession().GetProtocol().T();
                 }
-                else if (raiseIdling && !ImapSettings.ac())
+                else if (raiseIdling && !eventTarget.IsRaisingSuppressed())
                 {
                     this.OnIdling();
                 }
@@ -868,12 +868,12 @@ namespace App.Imap
             this.isIdling = false;
             this.isExamineMode = false;
             type = MailBee.LogMessageType.Info;
-            ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, type, (ByteUtil.ResponseContext)this);
             e.FetchOptions options = new e.FetchOptions(true, false, true, null);
             string command = this.BuildTaggedCommand(StringTable.Text3512(), options);
-            base.A(command, options, true);
+            base.ExecuteCommand(command, options, true);
             type = MailBee.LogMessageType.Info;
-            ImapLogger.a(string.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, type, (ByteUtil.ResponseContext)this);
         }
 
         /// <summary>
@@ -891,11 +891,10 @@ namespace App.Imap
         /// </summary>
         private void OnMessageDataReceived(e.FetchedItem item, byte[] buffer, int offset, int count, int position, ByteUtil.ResponseContext context)
         {
-            IImapEvents events = (IImapEvents)(object)ImapSettings;
-            I.ImapEventSource source = (I.ImapEventSource)(object)ImapSettings;
-            if ((events.WantsImapEnvelopeDataChunk() && !((Scoring.ConnectionSettings)source).ac()) && (item.C() == StringTable.Text3457()))
+            IImapEvents events = (IImapEvents)(object)eventTarget;
+            if ((events.WantsImapEnvelopeDataChunk() && !eventTarget.IsRaisingSuppressed()) && (item.GetKeyword() == StringTable.Text3457()))
             {
-                this.OnEnvelopeDataChunkReceived(item.b(), position, (count + position) - offset);
+                this.OnEnvelopeDataChunkReceived(item.GetNumber(), position, (count + position) - offset);
             }
         }
 
@@ -906,21 +905,20 @@ namespace App.Imap
         /// </summary>
         private void OnEnvelopeParsed(ByteUtil.IResponseLine line, ByteUtil.ResponseContext context)
         {
-            IImapEvents events = (IImapEvents)(object)ImapSettings;
-            I.ImapEventSource source = (I.ImapEventSource)(object)ImapSettings;
+            IImapEvents events = (IImapEvents)(object)eventTarget;
             e.FetchedItem item = (e.FetchedItem)(object)line;
             MailBee.ImapMail.Envelope envelope = this.CreateEnvelope(item);
             if (envelope != null)
             {
-                EnvelopeFetchContext fetchContext = EnvelopeFetchContext.A(this.activeRequest, this.pendingRequests, item, this.requestedUids, this.requestedByUid);
-                if (!envelope.IsValid && fetchContext != null && fetchContext.c() && ((ByteUtil.IDataSink)events).A() && !((Scoring.ConnectionSettings)source).ac())
+                EnvelopeFetchContext fetchContext = EnvelopeFetchContext.Find(this.activeRequest, this.pendingRequests, item, this.requestedUids, this.requestedByUid);
+                if (!envelope.IsValid && fetchContext != null && fetchContext.c() && ((ByteUtil.IDataSink)events).HasErrorHandler() && !eventTarget.IsRaisingSuppressed())
                 {
-                    MailBee.ImapMail.MailBeeImapInvalidEnvelopeException exception = new MailBee.ImapMail.MailBeeImapInvalidEnvelopeException(613, ((Scoring.ClientContext)this).l(), envelope);
-                    this.C(exception);
+                    MailBee.ImapMail.MailBeeImapInvalidEnvelopeException exception = new MailBee.ImapMail.MailBeeImapInvalidEnvelopeException(613, this.GetServerName(), envelope);
+                    this.HandleError(exception);
                 }
-                if (events.WantsImapEnvelopeDownloaded() && !((Scoring.ConnectionSettings)source).ac())
+                if (events.WantsImapEnvelopeDownloaded() && !eventTarget.IsRaisingSuppressed())
                 {
-                    MailBee.ImapMail.ImapEnvelopeDownloadedEventArgs args = new MailBee.ImapMail.ImapEnvelopeDownloadedEventArgs(item.b(), ((ByteUtil.IResponseLine)item).a().Length, envelope, context);
+                    MailBee.ImapMail.ImapEnvelopeDownloadedEventArgs args = new MailBee.ImapMail.ImapEnvelopeDownloadedEventArgs(item.GetNumber(), ((ByteUtil.IResponseLine)item).GetLine().Length, envelope, context);
                     this.OnEnvelopeDownloaded(args);
                     envelope = args.DownloadedEnvelope;
                     if (envelope == null)
@@ -941,21 +939,21 @@ namespace App.Imap
         private Task ThrowInvalidResponseAsync(e.FetchedItem item, bool useRawText)
         {
             string text;
-            text = useRawText ? item.D() : item.ToString();
-            MailBeeInvalidTextResponseException exception = new MailBeeInvalidTextResponseException(0x79, ((Scoring.ClientContext)this).l(), text, ((ByteUtil.ResponseContext)this).P());
-            return this.c(exception);
+            text = useRawText ? item.GetText() : item.ToString();
+            MailBeeInvalidTextResponseException exception = new MailBeeInvalidTextResponseException(0x79, this.GetServerName(), text, this.GetEncoding());
+            return this.ReportErrorAsync(exception);
         }
 
-        public override Task<bool> SelectFolderAsync(string command, bool flag)
+        public override Task<bool> ExecuteCommandAsync(string command, bool flag)
         {
-            return base.B(command, new e.FetchOptions(true, true, false, null), flag);
+            return base.ExecuteCommandAsync(command, new e.FetchOptions(true, true, false, null), flag);
         }
 
         /// <summary>
         /// options must have at least as many entries as commands. Each command is tagged with its
         /// matching options.
         /// </summary>
-        public Task<bool> ExecuteCommandsWithContextAsync(string[] commands, ByteUtil.AppendOptions[] options, bool flag)
+        public Task<bool> ExecuteCommandsWithTagsAsync(string[] commands, ByteUtil.AppendOptions[] options, bool flag)
         {
             string[] taggedCommands = new string[commands.Length];
             for (int i = 0; i < commands.Length; i++)
@@ -965,35 +963,35 @@ namespace App.Imap
             return this.ExecuteCommandsAsync(taggedCommands, options, flag);
         }
 
-        public override Task<bool> SelectFolderWithContextAsync(string command, bool flag)
+        public override Task<bool> SendRawCommandAsync(string command, bool flag)
         {
-            return base.b(command, new e.FetchOptions(true, true, false, null), flag);
+            return base.SendRawCommandAsync(command, new e.FetchOptions(true, true, false, null), flag);
         }
 
-        public virtual Task<bool> ExecuteCommandsDefaultAsync(string[] commands, bool flag)
+        public virtual Task<bool> ExecuteCommandBatchAsync(string[] commands, bool flag)
         {
             ByteUtil.AppendOptions[] options = new ByteUtil.AppendOptions[commands.Length];
             for (int i = 0; i < commands.Length; i++)
             {
                 options[i] = new e.FetchOptions(true, true, false, null);
             }
-            return this.ExecuteCommandsWithContextAsync(commands, options, flag);
+            return this.ExecuteCommandsWithTagsAsync(commands, options, flag);
         }
 
-        public Task LoginAsync()
+        public Task RequestCapabilitiesAsync()
         {
-            MailBee.SaslMethod method = ProtocolOptions.E();
-            return this.AuthenticateAsync(method);
+            MailBee.SaslMethod method = options.GetSaslMethod();
+            return this.GetCapabilitiesAsync(method);
         }
 
         /// <summary>
         /// Logs in only when biu is null. Otherwise it returns an already completed task.
         /// </summary>
-        private Task EnsureLoggedInAsync()
+        private Task EnsureCapabilitiesAsync()
         {
-            if (this.biu == null)
+            if (this.capabilities == null)
             {
-                return this.LoginAsync();
+                return this.RequestCapabilitiesAsync();
             }
             return Task.FromResult<int>(0);
         }

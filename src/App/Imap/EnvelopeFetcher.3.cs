@@ -9,7 +9,7 @@ namespace App.Imap
 	using App.Strings;
 	using Binary;
 	using ByteUtil;
-	using Mail.Connection;
+	using global::Mail.Connection;
 	using Scoring;
 	using e;
 
@@ -66,9 +66,9 @@ namespace App.Imap
 							// otherwise folderName is passed to the UID expunge command as its
 							// argument.
 							if (folderName == null)
-								pendingStep = fetcher.Logger.WriteAsync(string.Format(Resources.Instance.Log_ImapExpunge, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
+								pendingStep = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapExpunge, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
 							else
-								pendingStep = fetcher.Logger.WriteAsync(string.Format(Resources.Instance.Log_ImapExpunge0, folderName), null, LogMessageType.Info, fetcher).GetAwaiter();
+								pendingStep = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapExpunge0, folderName), null, LogMessageType.Info, fetcher).GetAwaiter();
 
 							if (!pendingStep.IsCompleted)
 							{
@@ -85,7 +85,7 @@ namespace App.Imap
 
 						if (folderName == null)
 						{
-							pendingCommand = fetcher.SelectFolderWithContextAsync(StringTable.ExpungeCommand(), true).GetAwaiter();
+							pendingCommand = fetcher.SendRawCommandAsync(StringTable.ExpungeCommand(), true).GetAwaiter();
 							if (!pendingCommand.IsCompleted)
 							{
 								State = state = 2;
@@ -95,9 +95,9 @@ namespace App.Imap
 							}
 							pendingCommand.GetResult();
 						}
-						else if (fetcher.FindCapability(StringTable.UidPlusCapability()) != null)
+						else if (fetcher.GetCapability(StringTable.UidPlusCapability()) != null)
 						{
-							pendingCommand = fetcher.SelectFolderWithContextAsync(StringTable.UidExpungeCommand() + folderName, true).GetAwaiter();
+							pendingCommand = fetcher.SendRawCommandAsync(StringTable.UidExpungeCommand() + folderName, true).GetAwaiter();
 							if (!pendingCommand.IsCompleted)
 							{
 								State = state = 4;
@@ -112,7 +112,7 @@ namespace App.Imap
 							// In strict mode a missing capability is an error; otherwise the
 							// slower fallback expunge is used.
 							if (strictMode)
-								throw new MailBeeProtocolExtensionNotSupportedException(620, ((ClientContext)fetcher).GetErrorContext());
+								throw new MailBeeProtocolExtensionNotSupportedException(620, fetcher.GetServerName());
 
 							pendingStep = fetcher.ExpungeUidsFallbackAsync(folderName).GetAwaiter();
 							if (!pendingStep.IsCompleted)
@@ -174,7 +174,7 @@ namespace App.Imap
 						TaskAwaiter pendingLog;
 						if (state != 0)
 						{
-							pendingLog = fetcher.Logger.WriteAsync(string.Format(Resources.Instance.Log_ImapFolderStatus0, folderName), null, LogMessageType.Info, fetcher).GetAwaiter();
+							pendingLog = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapFolderStatus0, folderName), null, LogMessageType.Info, fetcher).GetAwaiter();
 							if (!pendingLog.IsCompleted)
 							{
 								State = state = 0;
@@ -195,7 +195,7 @@ namespace App.Imap
 						fetcher.ValidateFolderName(folderName);
 						// The folder name is encoded according to useUtf7Names before it is put
 						// into the command text.
-						pendingCommand = fetcher.SelectFolderWithContextAsync(StringTable.StatusCommand() + CommandBuilder.EncodeFolderName(folderName, fetcher.useUtf7Names) + StringTable.StatusItems(), true).GetAwaiter();
+						pendingCommand = fetcher.SendRawCommandAsync(StringTable.StatusCommand() + CommandBuilder.EncodeFolderName(folderName, fetcher.useUtf7Names) + StringTable.StatusItems(), true).GetAwaiter();
 						if (!pendingCommand.IsCompleted)
 						{
 							State = state = 1;
@@ -215,11 +215,11 @@ namespace App.Imap
 					// The STATUS reply is looked up among the untagged responses of the command
 					// just completed.
 					FetchedItem response = fetcher.FindResponse(ConnectionState.Open, null, StringTable.StatusResponse(), true);
-					FolderStatus status = FolderStatus.Parse(response.GetText(), ((ResponseContext)fetcher).GetResponseOptions());
+					FolderStatus status = FolderStatus.Parse(response.GetData(), fetcher.GetEncoding());
 					// A reply that cannot be parsed becomes a protocol exception carrying the raw
 					// response text, rather than a null result.
 					if (status == null)
-						throw new MailBeeInvalidTextResponseException(121, ((ClientContext)fetcher).GetErrorContext(), response.ToString(), ((ResponseContext)fetcher).GetResponseOptions());
+						throw new MailBeeInvalidTextResponseException(121, fetcher.GetServerName(), response.ToString(), fetcher.GetEncoding());
 
 					result = status;
 				}
@@ -273,7 +273,7 @@ namespace App.Imap
 							TaskAwaiter pendingLog;
 							if (state != 0)
 							{
-								pendingLog = fetcher.Logger.WriteAsync(string.Format(Resources.Instance.Log_ImapFolderQuota0, folderName), null, LogMessageType.Info, fetcher).GetAwaiter();
+								pendingLog = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapFolderQuota0, folderName), null, LogMessageType.Info, fetcher).GetAwaiter();
 								if (!pendingLog.IsCompleted)
 								{
 									State = state = 0;
@@ -297,10 +297,10 @@ namespace App.Imap
 
 							// The capability check comes after the log write and before any
 							// command, so an unsupported server fails without network traffic.
-							if (fetcher.FindCapability(StringTable.QuotaCapability()) == null)
-								throw new MailBeeProtocolExtensionNotSupportedException(621, ((ClientContext)fetcher).GetErrorContext());
+							if (fetcher.GetCapability(StringTable.QuotaCapability()) == null)
+								throw new MailBeeProtocolExtensionNotSupportedException(621, fetcher.GetServerName());
 
-							pendingCommand = fetcher.SelectFolderWithContextAsync(StringTable.GetQuotaRootCommand() + CommandBuilder.EncodeFolderName(folderName, fetcher.useUtf7Names) + StringTable.ClosingQuote(), true).GetAwaiter();
+							pendingCommand = fetcher.SendRawCommandAsync(StringTable.GetQuotaRootCommand() + CommandBuilder.EncodeFolderName(folderName, fetcher.useUtf7Names) + StringTable.ClosingQuote(), true).GetAwaiter();
 							if (!pendingCommand.IsCompleted)
 							{
 								State = state = 1;
@@ -388,7 +388,7 @@ namespace App.Imap
 						{
 							if (state != 0)
 							{
-								pendingLog = fetcher.Logger.WriteAsync(string.Format(Resources.Instance.Log_ImapWillDownloadFoldersOf0Matching1, referenceName, pattern), null, LogMessageType.Info, fetcher).GetAwaiter();
+								pendingLog = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapWillDownloadFoldersOf0Matching1, referenceName, pattern), null, LogMessageType.Info, fetcher).GetAwaiter();
 								if (!pendingLog.IsCompleted)
 								{
 									State = state = 0;
@@ -416,7 +416,7 @@ namespace App.Imap
 							// commandText is kept in a field because CollectFolders needs it after
 							// resumption to pick out the matching untagged lines.
 							commandText = subscribedOnly ? StringTable.LsubCommand() : (fetcher.useLegacyNamespace ? StringTable.LegacyListCommand() : StringTable.ListCommand());
-							pendingCommand = fetcher.SelectFolderWithContextAsync(commandText + StringTable.OpeningQuote() + CommandBuilder.EncodeFolderName(referenceName, fetcher.useUtf7Names) + StringTable.ArgumentSeparator() + CommandBuilder.EncodeFolderName(pattern, fetcher.useUtf7Names) + StringTable.ClosingQuote(), true).GetAwaiter();
+							pendingCommand = fetcher.SendRawCommandAsync(commandText + StringTable.OpeningQuote() + CommandBuilder.EncodeFolderName(referenceName, fetcher.useUtf7Names) + StringTable.ArgumentSeparator() + CommandBuilder.EncodeFolderName(pattern, fetcher.useUtf7Names) + StringTable.ClosingQuote(), true).GetAwaiter();
 							if (!pendingCommand.IsCompleted)
 							{
 								State = state = 1;
@@ -434,7 +434,7 @@ namespace App.Imap
 						pendingCommand.GetResult();
 
 						folders = fetcher.CollectFolders(commandText);
-						pendingLog = fetcher.Logger.WriteAsync(string.Format(Resources.Instance.Log_ImapDownloadFoldersDone, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
+						pendingLog = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapDownloadFoldersDone, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
 						if (!pendingLog.IsCompleted)
 						{
 							State = state = 2;
@@ -515,9 +515,9 @@ namespace App.Imap
 								// messages and collection mode are used after each resumption.
 								useSort = sortKeys != null;
 								if (useSort)
-									pendingLog = fetcher.Logger.WriteAsync(string.Format(Resources.Instance.Log_ImapWillSort, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
+									pendingLog = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapWillSort, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
 								else
-									pendingLog = fetcher.Logger.WriteAsync(string.Format(Resources.Instance.Log_ImapWillSearch, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
+									pendingLog = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapWillSearch, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
 
 								if (!pendingLog.IsCompleted)
 								{
@@ -531,10 +531,10 @@ namespace App.Imap
 
 							// SORT requires server support; SEARCH is assumed to be always
 							// available.
-							if (useSort && fetcher.FindCapability(StringTable.SortCapability()) == null)
-								throw new MailBeeProtocolExtensionNotSupportedException(623, ((ClientContext)fetcher).GetErrorContext());
+							if (useSort && fetcher.GetCapability(StringTable.SortCapability()) == null)
+								throw new MailBeeProtocolExtensionNotSupportedException(623, fetcher.GetServerName());
 
-							pendingCommand = fetcher.SelectFolderWithContextAsync(fetcher.BuildListCommand(useSort, searchAll, charset, criteria, sortKeys), true).GetAwaiter();
+							pendingCommand = fetcher.SendRawCommandAsync(fetcher.BuildListCommand(useSort, searchAll, criteria, charset, sortKeys), true).GetAwaiter();
 							if (!pendingCommand.IsCompleted)
 							{
 								State = state = 2;
@@ -553,9 +553,9 @@ namespace App.Imap
 
 						results = fetcher.CollectMessageIndexes(useSort, searchAll);
 						if (useSort)
-							pendingLog = fetcher.Logger.WriteAsync(string.Format(Resources.Instance.Log_ImapSortDone, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
+							pendingLog = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapSortDone, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
 						else
-							pendingLog = fetcher.Logger.WriteAsync(string.Format(Resources.Instance.Log_ImapSearchDone, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
+							pendingLog = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapSearchDone, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
 
 						if (!pendingLog.IsCompleted)
 						{
@@ -648,7 +648,7 @@ namespace App.Imap
 									fetcher.envelopeCollection = null;
 
 								fetcher.indexNotFound = false;
-								pendingStep = fetcher.Logger.WriteAsync(string.Format(Resources.Instance.Log_ImapWillDownloadEnvelopes, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
+								pendingStep = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapWillDownloadEnvelopes, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
 								if (!pendingStep.IsCompleted)
 								{
 									State = state = 0;
@@ -672,10 +672,10 @@ namespace App.Imap
 							fetchItems = new StringBuilder(CommandBuilder.BuildFetchItems(parts, maxCount, headers, fields, out envelopeItems, out headerItems, out extraItems));
 							hasProgressHandler = false;
 							eventsAttached = false;
-							eventSource = (ImapChannel)fetcher.Connection.GetChannel();
+							eventSource = (ImapChannel)fetcher.connection.GetChannel();
 							if (hasEventHandlers)
 							{
-								if (fetcher.EventTarget != null && ((IImapEvents)fetcher.EventTarget).WantsImapEnvelopeDataChunk())
+								if (fetcher.eventTarget != null && ((IImapEvents)fetcher.eventTarget).WantsImapEnvelopeDataChunk())
 								{
 									hasProgressHandler = true;
 									// The data-chunk progress handler is attached only when the
@@ -705,7 +705,7 @@ namespace App.Imap
 						{
 							if (state != 1)
 							{
-								pendingCommand = fetcher.SelectFolderWithContextAsync(fetchCommand + StringTable.Separator() + folderName + StringTable.ItemListOpen() + fetchItems.ToString() + StringTable.ItemListClose(), true).GetAwaiter();
+								pendingCommand = fetcher.SendRawCommandAsync(fetchCommand + StringTable.Separator() + folderName + StringTable.ItemListOpen() + fetchItems.ToString() + StringTable.ItemListClose(), true).GetAwaiter();
 								if (!pendingCommand.IsCompleted)
 								{
 									State = state = 1;
@@ -723,7 +723,7 @@ namespace App.Imap
 							pendingCommand.GetResult();
 							// The receive buffer grows eightfold each time this succeeds; repeated
 							// calls therefore keep making it larger.
-							fetcher.Connection.GetChannel().SetReceiveBufferSize(fetcher.Connection.GetChannel().ReceiveBufferSize * 8);
+							fetcher.connection.GetChannel().SetReceiveBufferSize(fetcher.connection.GetChannel().ReceiveBufferSize * 8);
 							envelopes = fetcher.envelopeCollection;
 							succeeded = true;
 						}
@@ -761,9 +761,9 @@ namespace App.Imap
 						{
 							// The session's last response holds every fetched item; items that
 							// give no envelope are dropped without error.
-							for (int i = 0; i < ((ClientContext)fetcher).GetSession().GetLastResponse().GetFetchedItems().Count; i++)
+							for (int i = 0; i < fetcher.GetSession().GetProtocol().GetResponses().Count; i++)
 							{
-								FetchedItem item = (FetchedItem)((ClientContext)fetcher).GetSession().GetLastResponse().GetFetchedItems().ItemAt(i);
+								FetchedItem item = (FetchedItem)fetcher.GetSession().GetProtocol().GetResponses().Get(i);
 								Envelope envelope = fetcher.CreateEnvelope(item);
 								if (envelope != null)
 								{
@@ -793,7 +793,7 @@ namespace App.Imap
 							if (envelopes[index].IsValid)
 								continue;
 
-							MailBeeImapInvalidEnvelopeException error = new MailBeeImapInvalidEnvelopeException(613, ((ClientContext)fetcher).GetErrorContext(), envelopes[index]);
+							MailBeeImapInvalidEnvelopeException error = new MailBeeImapInvalidEnvelopeException(613, fetcher.GetServerName(), envelopes[index]);
 							// With skipInvalid set, the first invalid envelope aborts the whole
 							// download instead of only being reported.
 							if (skipInvalid)
@@ -815,7 +815,7 @@ namespace App.Imap
 							pendingStep.GetResult();
 						}
 
-						pendingStep = fetcher.Logger.WriteAsync(string.Format(Resources.Instance.Log_ImapDownloadEnvelopesDone, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
+						pendingStep = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapDownloadEnvelopesDone, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
 						if (!pendingStep.IsCompleted)
 						{
 							State = state = 3;
@@ -849,30 +849,6 @@ namespace App.Imap
 			{
 				builder.SetStateMachine(stateMachine);
 			}
-		}
-
-		[StructLayout(LayoutKind.Auto)]
-		private partial struct DownloadEnvelopeSetStateMachine : IAsyncStateMachine
-		{
-			public int State;
-			public AsyncTaskMethodBuilder<EnvelopeCollection> builder;
-			public EnvelopeFetcher owner;
-			public long[] sizes;
-			public EnvelopeParts[] parts;
-			public int[] counts;
-			public string[][] fieldLists;
-			public string[][] fieldSets;
-			public bool useExtendedEnvelope;
-			public bool hasCallbacks;
-			public bool skipInvalid;
-			private bool completed;
-			private bool hasHandlers;
-			private ImapChannel eventSource;
-			private bool hasStartHandler;
-			private EnvelopeCollection envelopes;
-			private int index;
-			private TaskAwaiter awaiterPlain;
-			private TaskAwaiter<bool> awaiterBool;
 		}
 	}
 }

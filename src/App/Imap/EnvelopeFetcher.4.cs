@@ -16,24 +16,24 @@ namespace App.Imap
 {
     internal partial class EnvelopeFetcher : ImapClientBase
     {
-        private async Task CopyOrMoveMessagesAsync(string flags, bool isUidCopy, string mailbox, UidPlusResult uidPlusResult, bool isCopy)
+        public async Task CopyOrMoveMessagesAsync(string flags, bool isUidCopy, string mailbox, UidPlusResult uidPlusResult, bool isCopy)
         {
             if (isCopy)
-                await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapWillCopyMessagesTo0, mailbox), null, LogMessageType.Info, this);
+                await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillCopyMessagesTo0, mailbox), null, LogMessageType.Info, this);
             else
-                await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, mailbox), null, LogMessageType.Info, this);
+                await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, mailbox), null, LogMessageType.Info, this);
             // Both names are validated before any server command is built.
             ValidateFolderName(mailbox);
             ValidateFolderNameNotEmpty(flags);
 
-            await SelectFolderWithContextAsync(BuildCopyCommand(flags, isUidCopy, mailbox, uidPlusResult, isCopy), true);
+            await SendRawCommandAsync(BuildCopyCommand(flags, isUidCopy, mailbox, uidPlusResult, isCopy), true);
             // Runs only after the command completes, so the result holds the server's response
             // data.
             ApplyMoveUid(uidPlusResult);
             if (isCopy)
-                await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, LogMessageType.Info, this);
+                await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, LogMessageType.Info, this);
             else
-                await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, LogMessageType.Info, this);
+                await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, LogMessageType.Info, this);
         }
 
         private async Task DeleteAndExpungeMessagesAsync(string folder, bool isUidMode)
@@ -45,18 +45,18 @@ namespace App.Imap
 
             // An empty UID list skips both flag changes, leaving nothing to clear or restore.
             if (uidList != String.Empty)
-                await B(uidList, true, CommandBuilder.A(SystemMessageFlags.Deleted), MessageFlagAction.Remove, true);
+                await SetMessageFlagsAsync(uidList, true, CommandBuilder.FormatFlags(SystemMessageFlags.Deleted), MessageFlagAction.Remove, true);
 
-            await F(folder, isUidMode);
-            await e(null, false);
+            await DeleteMessagesAsync(folder, isUidMode);
+            await ExpungeFolderAsync(null, false);
 
             // This must run after the purge. Restoring the flag earlier would purge these messages
             // too.
             if (uidList != String.Empty)
-                await B(uidList, true, CommandBuilder.A(SystemMessageFlags.Deleted), MessageFlagAction.Add, true);
+                await SetMessageFlagsAsync(uidList, true, CommandBuilder.FormatFlags(SystemMessageFlags.Deleted), MessageFlagAction.Add, true);
         }
 
-        private async Task MoveMessagesAsync(string folder, bool isUid, string destinationFolder, UidPlusResult uidPlusResult)
+        public async Task MoveMessagesAsync(string folder, bool isUid, string destinationFolder, UidPlusResult uidPlusResult)
         {
             // A null result is replaced so the copy step always has an object to fill with UIDPLUS
             // data.
@@ -65,9 +65,9 @@ namespace App.Imap
 
             // When this capability lookup returns null, the move is emulated by copy, mark and
             // purge. Otherwise the server moves directly.
-            if (base.A(StringTable.ahm()) == null)
+            if (base.GetCapability(StringTable.ahm()) == null)
             {
-                await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, destinationFolder), null, LogMessageType.Info, this);
+                await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, destinationFolder), null, LogMessageType.Info, this);
 
                 // Copy
                 await CopyOrMoveMessagesAsync(folder, isUid, destinationFolder, uidPlusResult, true);
@@ -77,8 +77,8 @@ namespace App.Imap
                 if (uidPlusResult.IsSupported && uidPlusResult.SrcUidString != null && uidPlusResult.SrcUidString != String.Empty)
                 {
                     // Just Delete all marked as deleted
-                    await F(uidPlusResult.SrcUidString, true);
-                    await e(uidPlusResult.SrcUidString, true);
+                    await DeleteMessagesAsync(uidPlusResult.SrcUidString, true);
+                    await ExpungeFolderAsync(uidPlusResult.SrcUidString, true);
                 }
                 else
                 {
@@ -87,8 +87,8 @@ namespace App.Imap
                     if (folder == StringTable.ZH())
                     {
                         // Just Delete all marked as deleted
-                        await F(StringTable.ZH(), isUid);
-                        await e(null, false);
+                        await DeleteMessagesAsync(StringTable.ZH(), isUid);
+                        await ExpungeFolderAsync(null, false);
                     }
                     else
                     {
@@ -96,7 +96,7 @@ namespace App.Imap
                     }
                 }
 
-                await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, LogMessageType.Info, this);
+                await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, LogMessageType.Info, this);
             }
             else
             {
@@ -104,57 +104,57 @@ namespace App.Imap
             }
         }
 
-        private async Task IdleAsync()
+        public async Task IdleAsync()
         {
-            await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapWillIdle), null, LogMessageType.Info, this);
+            await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillIdle), null, LogMessageType.Info, this);
 
             // Idling requires this capability. Without it, an exception is thrown before any
             // folder command is sent.
-            if (base.A(StringTable.ahe()) == null)
-                throw new MailBeeProtocolExtensionNotSupportedException(622, ((ClientContext)this).l());
+            if (base.GetCapability(StringTable.ahe()) == null)
+                throw new MailBeeProtocolExtensionNotSupportedException(622, GetServerName());
 
             // This is reset before the loop because the loop runs until another path sets it to
             // true.
             isIdling = false;
-            await SelectFolderWithContextAsync(StringTable.ahe(), true);
+            await SendRawCommandAsync(StringTable.ahe(), true);
 
             isExamineMode = true;
-            bool needsRestart = azp != null && azp.ad() && ((IImapEvents)azp).WantsImapIdling();
+            bool needsRestart = eventTarget != null && eventTarget.IsEventsEnabled() && ((IImapEvents)eventTarget).WantsImapIdling();
 
             while (!isIdling)
             {
                 // Waits up to 10000 ms per pass. A timeout falls through to the idling
                 // notification.
-                if (await bhv.b().A(10000, false))
+                if (await connection.GetChannel().A(10000, false))
                 {
-                    ((ClientContext)this).M().b().M();
-                    ((ClientContext)this).M().b().k();
-                    await ((ClientContext)this).M().b().E(0);
-                    await ((ClientContext)this).M().b().F(0);
-                    g();
-                    ((ClientContext)this).M().b().T();
+                    GetSession().GetProtocol().M();
+                    GetSession().GetProtocol().k();
+                    await GetSession().GetProtocol().E(0);
+                    await GetSession().GetProtocol().F(0);
+                    OnResponsesReceived();
+                    GetSession().GetProtocol().T();
                 }
                 else
                 {
                     // OnIdling is raised once per timed-out wait, only when the handler asked for
                     // idling events.
-                    if (needsRestart && !azp.ac())
+                    if (needsRestart && !eventTarget.IsRaisingSuppressed())
                         OnIdling();
                 }
             }
 
-            ((ClientContext)this).M().B().L();
+            GetSession().B().L();
             // Both flags are cleared so a later call starts from a non-idling state.
             isIdling = false;
             isExamineMode = false;
 
-            await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, LogMessageType.Info, this);
+            await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, LogMessageType.Info, this);
             var options = new global::e.FetchOptions(true, false, true, null);
             string tag = BuildTaggedCommand(StringTable.ahO(), options);
 
-            await base.B(tag, options, true);
+            await base.ExecuteCommandAsync(tag, options, true);
 
-            await azr.B(String.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, LogMessageType.Info, this);
+            await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, LogMessageType.Info, this);
         }
 
         protected delegate void EnvelopeDataChunkHandler(int p0, int p1, int p2, ResponseContext p3);

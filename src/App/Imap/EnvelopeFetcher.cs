@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using MailBee;
-using MailBee.TextProcessing;
 using MailBee.ImapMail;
 using MailBee.Security;
 using ByteUtil;
@@ -630,7 +629,7 @@ namespace App.Imap
 			{
 				case ResultCode.Ok:
 					return true;
-				case ResultCode.Continue:
+				case ResultCode.Continuation:
 					return true;
 				case ResultCode.No:
 					// NO throws only on request, but BAD always throws. BYE is always turned into
@@ -1031,7 +1030,7 @@ namespace App.Imap
 		{
 			this.logger.WriteLine(String.Format(Resources.Instance.Log_ImapManageFolder0, folderName), null, LogMessageType.Info, this);
 			this.ValidateFolderName(folderName);
-			this.SendRawCommand(StringTable.CreateCommand() + CommandBuilder.QuoteFolderName(folderName, this.useUtf7Names) + StringTable.CommandEnd(), true);
+			this.SendRawCommand(StringTable.CreateCommand() + CommandBuilder.EncodeFolderName(folderName, this.useUtf7Names) + StringTable.CommandEnd(), true);
 		}
 		/// <summary>
 		/// Deletes a folder from a user store.
@@ -1040,7 +1039,7 @@ namespace App.Imap
 		{
 			this.logger.WriteLine(String.Format(Resources.Instance.Log_ImapManageFolder0, folderName), null, LogMessageType.Info, this);
 			this.ValidateFolderName(folderName);
-			this.SendRawCommand(StringTable.DeleteCommand() + CommandBuilder.QuoteFolderName(folderName, this.useUtf7Names) + StringTable.CommandEnd(), true);
+			this.SendRawCommand(StringTable.DeleteCommand() + CommandBuilder.EncodeFolderName(folderName, this.useUtf7Names) + StringTable.CommandEnd(), true);
 		}
 		/// <summary>
 		/// Renames a folder in a user store.
@@ -1050,7 +1049,7 @@ namespace App.Imap
 			this.logger.WriteLine(String.Format(Resources.Instance.Log_ImapRenameFolder0To1, sourceFolder, destinationFolder), null, LogMessageType.Info, this);
 			this.ValidateFolderName(sourceFolder);
 			this.ValidateFolderName(destinationFolder);
-			this.SendRawCommand(StringTable.RenameCommand() + CommandBuilder.QuoteFolderName(sourceFolder, this.useUtf7Names) + StringTable.ArgumentSeparator() + CommandBuilder.QuoteFolderName(destinationFolder, this.useUtf7Names) + StringTable.CommandEnd(), true);
+			this.SendRawCommand(StringTable.RenameCommand() + CommandBuilder.EncodeFolderName(sourceFolder, this.useUtf7Names) + StringTable.ArgumentSeparator() + CommandBuilder.EncodeFolderName(destinationFolder, this.useUtf7Names) + StringTable.CommandEnd(), true);
 		}
 		/// <summary>
 		/// Subscribes to a folder in a user store.
@@ -1059,7 +1058,7 @@ namespace App.Imap
 		{
 			this.logger.WriteLine(String.Format(Resources.Instance.Log_ImapManageFolder0, folderName), null, LogMessageType.Info, this);
 			this.ValidateFolderName(folderName);
-			this.SendRawCommand(StringTable.SubscribeCommand() + CommandBuilder.QuoteFolderName(folderName, this.useUtf7Names) + StringTable.CommandEnd(), true);
+			this.SendRawCommand(StringTable.SubscribeCommand() + CommandBuilder.EncodeFolderName(folderName, this.useUtf7Names) + StringTable.CommandEnd(), true);
 		}
 		/// <summary>
 		/// Unsubscribes from a folder in a user store.
@@ -1068,7 +1067,7 @@ namespace App.Imap
 		{
 			this.logger.WriteLine(String.Format(Resources.Instance.Log_ImapManageFolder0, folderName), null, LogMessageType.Info, this);
 			this.ValidateFolderName(folderName);
-			this.SendRawCommand(StringTable.UnsubscribeCommand() + CommandBuilder.QuoteFolderName(folderName, this.useUtf7Names) + StringTable.CommandEnd(), true);
+			this.SendRawCommand(StringTable.UnsubscribeCommand() + CommandBuilder.EncodeFolderName(folderName, this.useUtf7Names) + StringTable.CommandEnd(), true);
 		}
 		/// <summary>
 		/// Selects a folder within a user store. Throws an exception if the command fails.
@@ -1085,7 +1084,7 @@ namespace App.Imap
 			this.ResetSelection();
 			try
 			{
-				this.SendRawCommand(command + StringTable.CommandSeparator() + CommandBuilder.QuoteFolderName(folderName, this.useUtf7Names) + StringTable.CommandEnd(), true);
+				this.SendRawCommand(command + StringTable.CommandSeparator() + CommandBuilder.EncodeFolderName(folderName, this.useUtf7Names) + StringTable.CommandEnd(), true);
 				// This is reached only when the command did not throw. After a failure, the
 				// selection stays cleared and no folder counts as selected.
 				this.isFolderSelected = true;
@@ -1183,7 +1182,7 @@ namespace App.Imap
 		{
 			this.logger.WriteLine(String.Format(Resources.Instance.Log_ImapFolderStatus0, folderName), null, LogMessageType.Info, this);
 			this.ValidateFolderName(folderName);
-			this.SendRawCommand(StringTable.StatusCommand() + CommandBuilder.QuoteFolderName(folderName, this.useUtf7Names) + StringTable.StatusItems(), true);
+			this.SendRawCommand(StringTable.StatusCommand() + CommandBuilder.EncodeFolderName(folderName, this.useUtf7Names) + StringTable.StatusItems(), true);
 			e.FetchedItem item = this.FindResponse(ConnectionState.Open, null, StringTable.StatusKeyword(), true);
 			FolderStatus status = FolderStatus.Parse(item.GetData(), this.GetEncoding());
 			if (status == null)
@@ -1252,7 +1251,7 @@ namespace App.Imap
 			{
 				throw new MailBeeProtocolExtensionNotSupportedException(621, GetServerName());
 			}
-			this.SendRawCommand(StringTable.GetQuotaRootCommand() + CommandBuilder.QuoteFolderName(folderName, this.useUtf7Names) + StringTable.CommandEnd(), true);
+			this.SendRawCommand(StringTable.GetQuotaRootCommand() + CommandBuilder.EncodeFolderName(folderName, this.useUtf7Names) + StringTable.CommandEnd(), true);
 			return ReadFolderQuota();
 		}
 
@@ -1301,7 +1300,7 @@ namespace App.Imap
 			}
 			// Subscribed-only listing always uses LSUB, even when legacy XLIST mode is on.
 			string command = ((subscribedOnly) ? StringTable.LsubCommand() : ((this.useLegacyNamespace) ? StringTable.XListKeyword() : StringTable.ListCommand()));
-			this.SendRawCommand(command + StringTable.CommandSeparator() + CommandBuilder.QuoteFolderName(reference, this.useUtf7Names) + StringTable.ArgumentSeparator() + CommandBuilder.QuoteFolderName(pattern, this.useUtf7Names) + StringTable.CommandEnd(), true);
+			this.SendRawCommand(command + StringTable.CommandSeparator() + CommandBuilder.EncodeFolderName(reference, this.useUtf7Names) + StringTable.ArgumentSeparator() + CommandBuilder.EncodeFolderName(pattern, this.useUtf7Names) + StringTable.CommandEnd(), true);
 			FolderCollection folders = this.CollectFolders(command);
 			logger.WriteLine(String.Format(Resources.Instance.Log_ImapDownloadFoldersDone), null, LogMessageType.Info, this);
 			return folders;

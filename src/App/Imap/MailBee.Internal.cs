@@ -15,7 +15,7 @@ namespace App.Imap {
         /// its own FETCH command, so messages can ask for different parts, preview lengths or
         /// header lists.
         /// </summary>
-        async private System.Threading.Tasks.Task<MailBee.ImapMail.EnvelopeCollection> DownloadEnvelopesByUid(long[] vnIndexes, bool bIndexesAreUids, MailBee.ImapMail.EnvelopeParts[] vnParts, int[] nPreviewLengths, string[][] aszHeaderFields, string[][] aszHeaderFieldsNot, bool bThrowIfResponseIndexIsBad, bool bUseEvents) {
+        public async System.Threading.Tasks.Task<MailBee.ImapMail.EnvelopeCollection> DownloadEnvelopesByUidAsync(long[] vnIndexes, bool bIndexesAreUids, MailBee.ImapMail.EnvelopeParts[] vnParts, int[] nPreviewLengths, string[][] aszHeaderFields, string[][] aszHeaderFieldsNot, bool bThrowIfResponseIndexIsBad, bool bUseEvents) {
             if (this.isEnvelopeCollectionEnabled) {
                 this.envelopeCollection = null;
             }
@@ -32,13 +32,13 @@ namespace App.Imap {
             string strCommand = (bIndexesAreUids ? StringTable.UidFetchCommand() : StringTable.FetchCommand());
             bool flag = false;
             bool flag1 = false;
-            ProtocolChannel channel = this.connection.GetChannel();
+            ImapChannel channel = this.connection.GetChannel();
             // In event mode, envelopes are built by ProcessEnvelopeAsync while chunks arrive.
             // Otherwise they are built afterwards from the parsed response items.
             if (bUseEvents) {
                 if (this.imapEvents != null && this.imapEvents.WantsImapEnvelopeDataChunk()) {
                     flag = true;
-                    channel.SetDataHandler((BufferHandler)Delegate.Combine(channel.GetDataHandler(), new BufferHandler(this.OnMessageDataReceived)));
+                    channel.SetBufferHandler((BufferHandler)Delegate.Combine(channel.GetBufferHandler(), new BufferHandler(this.OnMessageDataReceived)));
                 }
                 flag1 = true;
                 channel.SetChunkHandler((ChunkHandler)Delegate.Combine(channel.GetChunkHandler(), new ChunkHandler(this.ProcessEnvelopeAsync)));
@@ -69,8 +69,8 @@ namespace App.Imap {
                 strArrays[i] = string.Concat(new string[] { strCommand, StringTable.Separator(), vnIndexes[i].ToString(), StringTable.ItemListOpen(), stringBuilder.ToString(), StringTable.ItemListClose() });
             }
             try {
-                await this.ExecuteCommandsDefaultAsync(strArrays, true);
-                this.connection.GetChannel().SetTimeout(this.connection.GetChannel().Timeout * 8);
+                await this.ExecuteCommandBatchAsync(strArrays, true);
+                this.connection.GetChannel().SetReceiveBufferSize(this.connection.GetChannel().ReceiveBufferSize * 8);
                 envelopeCollection1 = this.envelopeCollection;
                 flag2 = true;
             } finally {
@@ -82,7 +82,7 @@ namespace App.Imap {
                     channel.SetChunkHandler((ChunkHandler)Delegate.Remove(channel.GetChunkHandler(), new ChunkHandler(this.ProcessEnvelopeAsync)));
                 }
                 if (flag) {
-                    channel.SetDataHandler((BufferHandler)Delegate.Remove(channel.GetDataHandler(), new BufferHandler(this.OnMessageDataReceived)));
+                    channel.SetBufferHandler((BufferHandler)Delegate.Remove(channel.GetBufferHandler(), new BufferHandler(this.OnMessageDataReceived)));
                 }
                 // When collection is not enabled, the field is dropped here, but the local
                 // reference still holds the result.
@@ -93,8 +93,8 @@ namespace App.Imap {
             // With no chunk handler attached, envelopes are built here from the whole response.
             // Items that CreateEnvelope rejects (null) are skipped.
             if (!flag1) {
-                for (int j = 0; j < this.GetReader().GetResponse().GetItems().Count; j++) {
-                    FetchedItem item = (FetchedItem)this.GetReader().GetResponse().GetItems().GetItem(j);
+                for (int j = 0; j < this.GetSession().GetProtocol().GetResponses().Count; j++) {
+                    FetchedItem item = (FetchedItem)this.GetSession().GetProtocol().GetResponses().Get(j);
                     Envelope envelope = this.CreateEnvelope(item);
                     if (envelope != null) {
                         envelopeCollection1.Add(envelope);
@@ -112,7 +112,7 @@ namespace App.Imap {
                         throw mailBeeImapInvalidEnvelopeException;
                     }
                     if (!flag1) {
-                        await this.RaiseErrorAsync(mailBeeImapInvalidEnvelopeException);
+                        await this.ReportErrorAsync(mailBeeImapInvalidEnvelopeException);
                     }
                 }
             }
@@ -121,7 +121,7 @@ namespace App.Imap {
             return envelopeCollection2;
         }
 
-        async private System.Threading.Tasks.Task<MailBee.Mime.MailMessage> GetMessagePreview(long lIndex, bool bIndexIsUid, int nPreviewLength, bool bThrowIfResponseIndexIsBad) {
+        public async System.Threading.Tasks.Task<MailBee.Mime.MailMessage> GetMessagePreviewAsync(long lIndex, bool bIndexIsUid, int nPreviewLength, bool bThrowIfResponseIndexIsBad) {
             // For a sequence number, a negative index counts from the end: with 50 messages, -1
             // becomes 50 and -2 becomes 49. A negative UID is left unchanged.
             if (lIndex < (long)0 && !bIndexIsUid) {
@@ -147,7 +147,7 @@ namespace App.Imap {
         /// Previews keep the order of the envelopes returned, which can differ from the order in
         /// strMessageSet.
         /// </summary>
-        async private System.Threading.Tasks.Task<MailBee.Mime.MailMessageCollection> GetMessagePreviews(string strMessageSet, bool bUid, int nPreviewLength, bool bThrowIfResponseIndexIsBad) {
+        public async System.Threading.Tasks.Task<MailBee.Mime.MailMessageCollection> GetMessagePreviewsAsync(string strMessageSet, bool bUid, int nPreviewLength, bool bThrowIfResponseIndexIsBad) {
             EnvelopeCollection envelopeCollection = await this.DownloadEnvelopesAsync(strMessageSet, bUid, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, nPreviewLength, null, null, bThrowIfResponseIndexIsBad, true);
             MailBee.Mime.MailMessageCollection mailMessageCollection = new MailBee.Mime.MailMessageCollection();
             for (int i = 0; i < envelopeCollection.Count; i++) {
@@ -157,7 +157,7 @@ namespace App.Imap {
             return mailMessageCollection1;
         }
 
-        async private System.Threading.Tasks.Task<long> DownloadMessagesSizeInBytesAsync() {
+        public async System.Threading.Tasks.Task<long> DownloadMessagesSizeInBytesAsync() {
             EnvelopeCollection envelopeCollection = await this.DownloadEnvelopesAsync(StringTable.AllMessagesSet(), false, MailBee.ImapMail.EnvelopeParts.Rfc822Size, 0, null, null, false, false);
             long num = (long)0;
             // Sizes of -1 or less mark a size that was not received, and they are left out of the
@@ -171,16 +171,16 @@ namespace App.Imap {
             return num;
         }
 
-        async private System.Threading.Tasks.Task<ImapNamespaceCollectionSet> GetNamespaces() {
+        public async System.Threading.Tasks.Task<ImapNamespaceCollectionSet> GetNamespacesAsync() {
             await this.logger.WriteAsync(string.Format(MailBee.Resources.Instance.Log_ImapNamespace, new object[0]), null, LogMessageType.Info, this);
             // NAMESPACE is an extension, so it is refused before sending when the capability is
             // missing.
-            if (this.FindCapability(StringTable.NamespaceCapability()) == null) {
+            if (this.GetCapability(StringTable.NamespaceCapability()) == null) {
                 throw new MailBeeProtocolExtensionNotSupportedException(624, this.GetServerName());
             }
-            await this.SelectFolderWithContextAsync(StringTable.NamespaceCommand(), true);
+            await this.SendRawCommandAsync(StringTable.NamespaceCommand(), true);
             FetchedItem namespaceResponse = this.FindResponse(ConnectionState.Open, null, StringTable.NamespaceCommand(), true);
-            ImapNamespaceCollectionSet imapNamespaceCollectionSet = ImapNamespaceCollectionSet.Parse(namespaceResponse.GetText(), this.GetEncoding());
+            ImapNamespaceCollectionSet imapNamespaceCollectionSet = ImapNamespaceCollectionSet.Parse(namespaceResponse.GetData(), this.GetEncoding());
             // A reply that cannot be parsed is reported with its raw text instead of returning
             // null.
             if (imapNamespaceCollectionSet == null) {
@@ -190,26 +190,26 @@ namespace App.Imap {
             return imapNamespaceCollectionSet1;
         }
 
-        async private System.Threading.Tasks.Task SetMessageFlags(string strMessageSet, bool bUid, string strFlagList, MailBee.ImapMail.MessageFlagAction nAction, bool bSilent) {
+        public async System.Threading.Tasks.Task SetMessageFlagsAsync(string strMessageSet, bool bUid, string strFlagList, MailBee.ImapMail.MessageFlagAction nAction, bool bSilent) {
             await this.logger.WriteAsync(string.Format(MailBee.Resources.Instance.Log_ImapSetMessageFlags, new object[0]), null, LogMessageType.Info, this);
             this.ValidateFolderNameNotEmpty(strMessageSet);
-            await this.SelectFolderWithContextAsync(this.BuildStoreFlagsCommand(strMessageSet, bUid, strFlagList, nAction, bSilent), true);
+            await this.SendRawCommandAsync(this.BuildStoreFlagsCommand(strMessageSet, bUid, strFlagList, nAction, bSilent), true);
         }
 
-        async private System.Threading.Tasks.Task UploadMessage(MailBee.Mime.MailMessage oMessage, string strMailbox, string strFlags, string strDate, bool bUseLiteralPlus, UidPlusResult oUidPlus) {
+        public async System.Threading.Tasks.Task UploadMessageAsync(MailBee.Mime.MailMessage oMessage, string strMailbox, string strFlags, string strDate, bool bUseLiteralPlus, UidPlusResult oUidPlus) {
             await this.logger.WriteAsync(string.Format(MailBee.Resources.Instance.Log_ImapWillUploadMessageTo0, strMailbox), null, LogMessageType.Info, this);
             this.ValidateFolderName(strMailbox);
             ByteSegment messageData = oMessage.GetRawData();
             // LITERAL+ is used only if the server advertises it; otherwise this falls back to the
             // synchronizing form, which waits for the server's continuation before the data is
             // sent.
-            if (bUseLiteralPlus && this.FindCapability(StringTable.LiteralPlusCapability()) == null) {
+            if (bUseLiteralPlus && this.GetCapability(StringTable.LiteralPlusCapability()) == null) {
                 bUseLiteralPlus = false;
             }
             // Without LITERAL+, the APPEND command with the literal size goes through the normal
             // command path first, and the message bytes follow after it.
             if (!bUseLiteralPlus) {
-                await this.SelectFolderWithContextAsync(this.BuildAppendCommand(strMailbox, strFlags, strDate, messageData.Count(), false), true);
+                await this.SendRawCommandAsync(this.BuildAppendCommand(strMailbox, strFlags, strDate, messageData.Count(), false), true);
             }
             this.connection.GetChannel().BeginSend();
             // With LITERAL+, the tagged APPEND is written directly and the bytes follow at once,
@@ -245,7 +245,7 @@ namespace App.Imap {
             }
             // The literal terminator completes the APPEND, and the tagged reply is read and
             // checked against the current tag.
-            await this.SendAndCheckAsync(StringTable.LiteralTerminator(), new FetchOptions(true, true, true, this.currentTag), true);
+            await this.ExecuteCommandAsync(StringTable.LiteralTerminator(), new FetchOptions(true, true, true, this.currentTag), true);
             this.ApplyCopyUid(oUidPlus);
             await this.logger.WriteAsync(string.Format(MailBee.Resources.Instance.Log_ImapUploadMessageDone, new object[0]), null, LogMessageType.Info, this);
         }

@@ -1,0 +1,39 @@
+using ByteUtil;
+
+namespace e
+{
+	/// <summary>
+	/// Ends a command on its tagged completion, or on a continuation request, which the command
+	/// sent last is waiting for.
+	/// </summary>
+	internal class ImapCommandHandler : IResponseHandler
+	{
+		private App.Imap.EnvelopeFetcher client;
+
+		public ImapCommandHandler(App.Imap.EnvelopeFetcher client)
+		{
+			this.client = client;
+		}
+
+		public bool IsCompletion(FetchedItem item, string lastTag)
+		{
+			return item.IsContinuation() || item.GetTag() != "*";
+		}
+	}
+
+	/// <summary>
+	/// The IMAP words that the base's TLS and login steps send.
+	/// </summary>
+	internal class ImapKeywords
+	{
+		public static ImapKeywords Create()
+		{
+			return new ImapKeywords();
+		}
+
+		public string StartTls()
+		{
+			return "STARTTLS";
+		}
+	}
+}
