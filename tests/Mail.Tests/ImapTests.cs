@@ -52,6 +52,20 @@ namespace Mail.Tests
 			return name;
 		}
 
+		internal static MailBee.Mime.MailMessage Message(string subject)
+		{
+			MailBee.Mime.MailMessage message = new MailBee.Mime.MailMessage();
+			message.LoadMessage(System.Text.Encoding.ASCII.GetBytes("From: Ann <ann@example.com>\r\nTo: bob@example.com\r\nSubject: " + subject + "\r\nDate: Mon, 14 Dec 2026 06:00:00 +0000\r\n\r\nHello, " + subject + ".\r\n"));
+			return message;
+		}
+
+		internal static UidPlusResult Upload(EnvelopeFetcher client, string folder, string subject, string flags)
+		{
+			UidPlusResult result = new UidPlusResult();
+			client.UploadMessage(Message(subject), folder, flags, null, false, result);
+			return result;
+		}
+
 		[Fact]
 		public void GreetingGivesCapabilitiesAndLoginMethods()
 		{
@@ -150,6 +164,117 @@ namespace Mail.Tests
 			Assert.Contains("status FLAGS", seen);
 			Assert.Contains("message EXISTS 0", seen);
 			Assert.Equal("disconnected True", seen[seen.Count - 1]);
+		}
+
+		[Fact]
+		public void CreatesRenamesSubscribesAndDeletesFolders()
+		{
+			EnvelopeFetcher client = Open();
+			string name = NewFolder(client);
+			client.RenameFolder(name, name + "Caf\u00e9");
+			client.SubscribeFolder(name + "Caf\u00e9");
+			Assert.NotNull(client.ListFolders(true, "", name + "*").Find(name + "Caf\u00e9"));
+			Assert.Equal(name + "Caf&AOk-", client.ListFolders(false, "", name + "*")[0].RawName);
+			client.UnsubscribeFolder(name + "Caf\u00e9");
+			Assert.Empty(client.ListFolders(true, "", name + "*"));
+			client.DeleteFolder(name + "Caf\u00e9");
+			Assert.Empty(client.ListFolders(false, "", name + "*"));
+			client.Disconnect();
+		}
+
+		[Fact]
+		public void RefusedFolderCommandsThrow()
+		{
+			EnvelopeFetcher client = Open();
+			string name = NewFolder(client);
+			Assert.Throws<MailBeeImapNegativeResponseException>(() => client.CreateFolder(name));
+			Assert.Throws<MailBeeImapNegativeResponseException>(() => client.SelectFolder(name + "x", false));
+			Assert.False(client.IsFolderSelectedState());
+			Assert.Throws<MailBeeInvalidStateException>(() => client.EnsureSelected());
+			client.DeleteFolder(name);
+			client.Disconnect();
+		}
+
+		[Fact]
+		public void SelectsAndExaminesWithCountersAndFlags()
+		{
+			EnvelopeFetcher client = Open();
+			string name = NewFolder(client);
+			Upload(client, name, "one", "\\Seen");
+			Upload(client, name, "two", null);
+			client.SelectFolder(name, false);
+			Assert.True(client.IsFolderSelectedState());
+			Assert.False(client.IsExamineModeState());
+			Assert.Equal(2, client.GetMessageCount());
+			Assert.Equal(2, client.GetRecentCount());
+			Assert.True(client.GetUidValidity() > 0);
+			Assert.Equal(3, client.GetUidNext());
+			Assert.Contains("\\*", client.GetPermanentFlags().Keywords);
+			Assert.DoesNotContain("\\*", client.GetSelectedFlags().Keywords);
+			Assert.Equal(SystemMessageFlags.Seen | SystemMessageFlags.Answered | SystemMessageFlags.Flagged | SystemMessageFlags.Deleted | SystemMessageFlags.Draft, client.GetSelectedFlags().SystemFlags);
+			client.CloseFolder(false);
+			Assert.False(client.IsFolderSelectedState());
+			client.SelectFolder(name, true);
+			Assert.True(client.IsExamineModeState());
+			Assert.Equal(2, client.GetMessageCount());
+			client.CloseFolder(true);
+			Assert.False(client.IsFolderSelectedState());
+			client.DeleteFolder(name);
+			client.Disconnect();
+		}
+
+		[Fact]
+		public void ExpungesByUidThenAll()
+		{
+			EnvelopeFetcher client = Open();
+			string name = NewFolder(client);
+			for (int i = 0; i < 3; i++)
+			{
+				Upload(client, name, "m" + i, "\\Deleted");
+			}
+			client.SelectFolder(name, false);
+			client.ExpungeFolder("2", true);
+			Assert.Equal(2, client.GetMessageCount());
+			Assert.Equal("1,3", client.SearchAndSortMessages(true, null, null, null).ToString());
+			client.ExpungeFolder(null, true);
+			Assert.Equal(0, client.GetMessageCount());
+			client.CloseFolder(false);
+			client.DeleteFolder(name);
+			client.Disconnect();
+		}
+
+		[Fact]
+		public void FolderStatusQuotaListsAndNamespaces()
+		{
+			Imap imap = Create(SslStartupMode.Manual, Port());
+			imap.Client.Connect();
+			Assert.Throws<MailBeeProtocolExtensionNotSupportedException>(() => imap.Client.GetNamespaces());
+			imap.Client.Login();
+			EnvelopeFetcher client = imap.Client;
+			string name = NewFolder(client);
+			Upload(client, name, "one", null);
+			FolderStatus status = client.GetFolderStatus(name);
+			Assert.Equal(name, status.Name);
+			Assert.Equal(1, status.MessageCount);
+			Assert.Equal(1, status.UnseenCount);
+			Assert.Equal(2, status.UidNext);
+			FolderQuota quota = client.GetFolderQuota(name);
+			Assert.Equal("User quota", quota.QuotaName);
+			Assert.Equal(10240, quota.StorageLimit);
+			Assert.Equal(1000, quota.MessageLimit);
+			Assert.True(quota.MessageUsage >= 1);
+			FolderCollection all = client.ListFolders(false, null, null);
+			Assert.Equal(FolderFlags.Trash | FolderFlags.HasNoChildren, all.Find("Trash").Flags);
+			Assert.Equal("/", all.Find("INBOX").Delimiter);
+			Assert.NotNull(client.ListFolders(true, "", "*").Find("Sent"));
+			client.SetLegacyNamespace(true);
+			Assert.False(client.IsLegacyNamespace());
+			ImapNamespaceCollectionSet namespaces = client.GetNamespaces();
+			Assert.Equal("", namespaces.PersonalNamespaces[0].Prefix);
+			Assert.Equal("/", namespaces.PersonalNamespaces[0].Delimiter);
+			Assert.Empty(namespaces.SharedNamespaces);
+			client.DeleteFolder(name);
+			client.Disconnect();
 		}
 	}
 }

@@ -414,7 +414,7 @@ namespace App.Imap
         {
             MailBee.LogMessageType type = MailBee.LogMessageType.Info;
             logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapNamespace), null, type, (ByteUtil.ResponseContext)this);
-            if (base.GetCapability(StringTable.Text3493()) == null)
+            if (base.GetCapability(StringTable.Text3494()) == null)
             {
                 MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(0x270, this.GetServerName());
                 throw exception;
@@ -845,7 +845,7 @@ namespace App.Imap
             this.isIdling = false;
             ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(StringTable.Text3493(), true);
             // This flag stays set while idling and is cleared before the done command is sent.
-            this.isExamineMode = true;
+            this.idleInProgress = true;
             bool raiseIdling = (eventTarget != null) && eventTarget.IsEventsEnabled() && ((IImapEvents)(object)eventTarget).WantsImapIdling();
             while (!this.isIdling)
             {
@@ -866,7 +866,7 @@ namespace App.Imap
             // Reset again after the loop so the next call starts clean. Then the tagged done
             // command ends the idle and waits for its completion.
             this.isIdling = false;
-            this.isExamineMode = false;
+            this.idleInProgress = false;
             type = MailBee.LogMessageType.Info;
             logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, type, (ByteUtil.ResponseContext)this);
             e.FetchOptions options = new e.FetchOptions(true, false, true, null);

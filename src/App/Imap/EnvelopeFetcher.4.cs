@@ -118,7 +118,7 @@ namespace App.Imap
             isIdling = false;
             await SendRawCommandAsync(StringTable.ahe(), true);
 
-            isExamineMode = true;
+            idleInProgress = true;
             bool needsRestart = eventTarget != null && eventTarget.IsEventsEnabled() && ((IImapEvents)eventTarget).WantsImapIdling();
 
             while (!isIdling)
@@ -146,7 +146,7 @@ namespace App.Imap
             GetSession().B().L();
             // Both flags are cleared so a later call starts from a non-idling state.
             isIdling = false;
-            isExamineMode = false;
+            idleInProgress = false;
 
             await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, LogMessageType.Info, this);
             var options = new global::e.FetchOptions(true, false, true, null);

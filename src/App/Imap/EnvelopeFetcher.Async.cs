@@ -16,6 +16,11 @@ namespace App.Imap
 	/// </summary>
 	internal partial class EnvelopeFetcher : ImapClientBase
 	{
+		/// <summary>
+		/// Set while IDLE runs.
+		/// </summary>
+		private bool idleInProgress;
+
 		private partial struct ExpungeStateMachine
 		{
 			public int State;

@@ -392,10 +392,10 @@ namespace App.Imap
 						{
 							if (item.GetResponseCodes().ContainsKey(StringTable.PermanentFlagsKeyword()))
 							{
-								this.selectedFlags = (MessageFlagSet)item.GetResponseCodes()[StringTable.PermanentFlagsKeyword()];
-								if (this.selectedFlags == null)
+								this.permanentFlags = (MessageFlagSet)item.GetResponseCodes()[StringTable.PermanentFlagsKeyword()];
+								if (this.permanentFlags == null)
 								{
-									this.selectedFlags = new MessageFlagSet();
+									this.permanentFlags = new MessageFlagSet();
 									// Only the first problem found in one status response is
 									// reported. Later checks on the same item stay silent.
 									if (!reported)
@@ -468,15 +468,15 @@ namespace App.Imap
 							// a parse failure: an empty set and a report.
 							if (item.GetData() == null || item.GetData().Count == 0)
 							{
-								this.permanentFlags = null;
+								this.selectedFlags = null;
 							}
 							else
 							{
-								this.permanentFlags = MessageFlagSet.Parse(item.GetData()[0] as ArrayList, GetEncoding());
+								this.selectedFlags = MessageFlagSet.Parse(item.GetData()[0] as ArrayList, GetEncoding());
 							}
-							if (this.permanentFlags == null)
+							if (this.selectedFlags == null)
 							{
-								this.permanentFlags = new MessageFlagSet();
+								this.selectedFlags = new MessageFlagSet();
 								this.ReportInvalidResponse(item, false);
 							}
 						}
@@ -1088,6 +1088,7 @@ namespace App.Imap
 				// This is reached only when the command did not throw. After a failure, the
 				// selection stays cleared and no folder counts as selected.
 				this.isFolderSelected = true;
+				this.isExamineMode = readOnly;
 			}
 			finally
 			{
