@@ -1,4 +1,7 @@
 using System.Collections;
+using System.IO;
+using MailBee.AntiSpam;
+using MailBee.Mime;
 using Scoring;
 using Xunit;
 
@@ -13,6 +16,13 @@ namespace Mail.Tests
 			return token;
 		}
 
+		private static MailMessage Load(string name)
+		{
+			MailMessage message = new MailMessage();
+			message.LoadMessage(File.ReadAllBytes(Path.Combine("Data", "Bayes", name)));
+			return message;
+		}
+
 		private static string Words(ArrayList tokens)
 		{
 			string[] words = new string[tokens.Count];
@@ -20,7 +30,7 @@ namespace Mail.Tests
 			{
 				words[i] = ((F)tokens[i]).A;
 			}
-			return string.Join(" ", words);
+			return string.Join("|", words);
 		}
 
 		[Fact]
@@ -44,7 +54,47 @@ namespace Mail.Tests
 			tokens.Add(Token("money", 0.9));
 			TokenSelector selector = new TokenSelector();
 			selector.SelectTokens(tokens);
-			Assert.Equal("offer maybe prize from*ann today money", Words(selector.GetUnmarkedTokens()));
+			Assert.Equal("offer|maybe|prize|from*ann|today|money", Words(selector.GetUnmarkedTokens()));
+		}
+
+		[Fact]
+		public void TokenizerGivesHeaderBodyAndMarkupWords()
+		{
+			MessageTokenizer tokenizer = new MessageTokenizer(new BayesFilter(), Load("tokens.eml"), false);
+			ArrayList tokens = tokenizer.GetTokens();
+			// Header words carry their prefix, the Received header gives its address; the comment,
+			// the link, the font and image attributes and the tag names come before the text, whose
+			// entities are decoded (a code below 33 stays as written).
+			Assert.Equal("from*ann|from*shop.example|subject*sale|subject*today|mailer*mailer|mailer*2|mailer*10.1.2.3"
+				+ "|hidden|words|http://shop.example/deals/spring.html|shop.example|deals|comic sans|red|color*ff0000|logo.png"
+				+ "|tag*p|tag*font|tag*a|tag*img|tag*i|tag*b|big|sale|caf\u00e9|shoes|faq|&#1|now", Words(tokens));
+			// Duplicates are merged into the first one with their count.
+			Assert.Equal(2, ((F)tokens[0]).gyd);
+			Assert.Equal(2, ((F)tokens[11]).gyd);
+			// Asking again parses nothing twice.
+			Assert.Equal(29, tokenizer.GetTokens().Count);
+		}
+
+		[Theory]
+		[InlineData(BayesAlgorithm.ChiSquareAlgorithm)]
+		[InlineData(BayesAlgorithm.GrahamAlgorithm)]
+		public void FilterLearnsSpamAndHamAndScoresNewMessages(BayesAlgorithm algorithm)
+		{
+			BayesFilter filter = new BayesFilter();
+			filter.Algorithm = algorithm;
+			Assert.Equal(50, filter.Classify(Load("new-spam.eml")));
+			foreach (string name in new string[] { "spam1.eml", "spam2.eml", "spam3.eml" })
+			{
+				filter.Learn(Load(name), true);
+			}
+			foreach (string name in new string[] { "ham1.eml", "ham2.eml", "ham3.eml" })
+			{
+				filter.Learn(Load(name), false);
+			}
+			int spam = filter.Classify(Load("new-spam.eml"));
+			int ham = filter.Classify(Load("new-ham.eml"));
+			Assert.True(spam >= 90, "spam scored " + spam);
+			Assert.True(ham <= 10, "ham scored " + ham);
 		}
 	}
 }
