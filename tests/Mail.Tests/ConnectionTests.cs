@@ -1,11 +1,16 @@
 using System;
+using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
 using ByteUtil;
 using MailBee;
 using MailBee.Proxy;
+using MailBee.Security;
 using Xunit;
 
 namespace Mail.Tests
@@ -34,9 +39,10 @@ namespace Mail.Tests
 		}
 
 		/// <summary>
-		/// The far end: greets at once (so the greeting may ride in the proxy's reply), then echoes.
+		/// The far end: greets at once (so the greeting may ride in the proxy's reply), then echoes;
+		/// with a certificate, all of it over TLS.
 		/// </summary>
-		private static int StartEchoServer()
+		private static int StartEchoServer(X509Certificate2 certificate = null)
 		{
 			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();
@@ -45,7 +51,13 @@ namespace Mail.Tests
 				using (TcpClient client = await listener.AcceptTcpClientAsync())
 				{
 					listener.Stop();
-					NetworkStream stream = client.GetStream();
+					Stream stream = client.GetStream();
+					if (certificate != null)
+					{
+						SslStream ssl = new SslStream(stream);
+						await ssl.AuthenticateAsServerAsync(certificate);
+						stream = ssl;
+					}
 					byte[] buffer = Encoding.ASCII.GetBytes("220 echo\r\n");
 					await stream.WriteAsync(buffer, 0, buffer.Length);
 					buffer = new byte[256];
@@ -100,6 +112,38 @@ namespace Mail.Tests
 			// The end point is the proxy's; it and the host name stay readable after Close.
 			Assert.Equal(Proxy(protocol, null).Port, conn.GetRemoteEndPoint().Port);
 			Assert.Equal("127.0.0.1", conn.GetRemoteHostName());
+		}
+
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public async Task DirectConnectionStartsTls(bool async)
+		{
+			X509Certificate2 certificate;
+			using (RSA key = RSA.Create(2048))
+			{
+				CertificateRequest request = new CertificateRequest("CN=localhost", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+				certificate = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
+			}
+			int port = StartEchoServer(certificate);
+			TransportConnection conn = new TransportConnection(TopLevelProtocolType.Imap, 10000);
+			RemoteCertificateValidationCallback trust = (sender, cert, chain, errors) => cert.GetCertHashString() == certificate.GetCertHashString();
+			if (async)
+			{
+				await conn.ConnectAsync("127.0.0.1", port, null);
+				await conn.StartTlsAsync(SecurityProtocol.Auto, trust);
+			}
+			else
+			{
+				conn.Connect("127.0.0.1", port, null);
+				conn.StartTls(SecurityProtocol.Auto, trust);
+			}
+			Assert.Equal("220 echo\r\n", await ReadLine(conn, async));
+			conn.a(Encoding.ASCII.GetBytes("tls\r\n"));
+			Assert.Equal("tls\r\n", await ReadLine(conn, async));
+			Assert.Equal(port, conn.GetRemoteEndPoint().Port);
+			Assert.Equal(TopLevelProtocolType.Imap, conn.GetProtocol());
+			conn.Close();
 		}
 
 		[Theory]

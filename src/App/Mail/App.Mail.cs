@@ -9,7 +9,7 @@ namespace App.Mail
     using System.Net;
     using System.Threading;
 
-    internal class SmtpConnectionOptions : ResponseReader
+    internal class SmtpConnectionOptions : ServerSettings
     {
         public const int DefaultPort = 25;
         public const int ImplicitSslPort = 0x1d1;
