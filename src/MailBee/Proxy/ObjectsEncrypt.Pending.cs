@@ -1,11 +1,5 @@
 // Placeholders for types that other areas own, so that ObjectsEncrypt_2018761_obf.cs compiles
 // before they land. The owner deletes a line here when its real type comes into the build.
-namespace MailBee.Mime
-{
-	public class MailMessage { }
-	public class EmailAddressCollection { }
-}
-
 namespace MailBee.ImapMail
 {
 	public class ImapMessageStatusEventArgs : System.EventArgs { }
