@@ -313,11 +313,36 @@ namespace App.Strings
 				102, 65, 116, 116, 97, 99, 104, 109, 101, 110, 116, 67, 111, 110, 116, 97, 99, 116, 80, 104, 111, 116, 111, 117,
 				110, 107, 110, 111, 119, 110, 112, 114, 111, 112, 101, 114, 116, 105, 101, 115, 99, 111, 110, 116, 101, 110, 116, 115,
 				46, 100, 97, 116, 111, 108, 101, 51, 55, 48, 101, 51, 55, 48, 55, 69, 109, 98, 101, 100, 100, 101, 100, 32,
-				109, 101, 115, 115, 97, 103, 101, 58, 32,
+				109, 101, 115, 115, 97, 103, 101, 58, 32, 102, 114, 111, 109, 42, 115, 117, 98, 106, 101, 99, 116, 42, 109, 97,
+				105, 108, 101, 114, 42, 82, 101, 99, 101, 105, 118, 101, 100, 92, 98, 92, 100, 123, 49, 44, 51, 125, 40, 63,
+				58, 92, 46, 92, 100, 123, 49, 44, 51, 125, 41, 123, 51, 125, 92, 98, 104, 116, 116, 112, 58, 47, 47, 91,
+				94, 92, 115, 34, 39, 60, 62, 93, 43, 40, 63, 60, 61, 104, 114, 101, 102, 92, 115, 42, 61, 92, 115, 42,
+				91, 34, 39, 93, 63, 41, 91, 94, 34, 39, 92, 115, 62, 93, 43, 40, 63, 60, 61, 102, 97, 99, 101, 92,
+				115, 42, 61, 92, 115, 42, 91, 34, 39, 93, 63, 41, 91, 94, 34, 39, 62, 93, 43, 40, 63, 60, 61, 92,
+				98, 99, 111, 108, 111, 114, 92, 115, 42, 61, 92, 115, 42, 91, 34, 39, 93, 63, 41, 91, 97, 45, 122, 93,
+				43, 92, 98, 35, 91, 48, 45, 57, 97, 45, 102, 93, 123, 54, 125, 40, 63, 60, 61, 92, 98, 115, 105, 122,
+				101, 92, 115, 42, 61, 92, 115, 42, 91, 34, 39, 93, 63, 41, 91, 43, 45, 93, 63, 92, 100, 43, 40, 63,
+				60, 61, 92, 98, 115, 114, 99, 92, 115, 42, 61, 92, 115, 42, 91, 34, 39, 93, 63, 41, 91, 94, 34, 39,
+				92, 115, 62, 93, 43, 40, 63, 60, 61, 60, 41, 91, 97, 45, 122, 93, 91, 97, 45, 122, 48, 45, 57, 93,
+				42, 104, 116, 116, 112, 58, 47, 47, 91, 97, 45, 122, 48, 45, 57, 45, 93, 43, 40, 63, 58, 92, 46, 91,
+				97, 45, 122, 48, 45, 57, 45, 93, 43, 41, 43, 91, 94, 47, 93, 43, 34, 39, 99, 111, 108, 111, 114, 42,
+				116, 97, 103, 42, 60, 33, 45, 45, 91, 92, 115, 92, 83, 93, 42, 63, 45, 45, 62, 60, 91, 94, 62, 93,
+				42, 62, 38, 110, 98, 115, 112, 59, 38, 97, 109, 112, 59, 38, 108, 116, 59, 60, 38, 103, 116, 59, 62, 38,
+				99, 111, 112, 121, 59, 194, 169, 38, 114, 101, 103, 59, 194, 174, 38, 116, 114, 97, 100, 101, 59, 226, 132, 162,
+				38, 101, 117, 114, 111, 59, 226, 130, 172, 38, 112, 111, 117, 110, 100, 59, 194, 163, 38, 113, 117, 111, 116, 59,
+				38, 97, 112, 111, 115, 59, 39, 38, 91, 108, 114, 93, 100, 113, 117, 111, 59, 34, 38, 91, 108, 114, 93, 115,
+				113, 117, 111, 59, 39, 38, 35, 120, 91, 48, 45, 57, 97, 45, 102, 93, 43, 59, 38, 35, 91, 48, 45, 57,
+				93, 43, 59, 38, 91, 97, 45, 122, 93, 43, 59, 32, 10,
 			};
 			EncodedData = new byte[15018 + added.Length];
 			added.CopyTo(EncodedData, 15018);
-			CachedStrings = new string[1134];
+			Patch(351, new byte[] { 38 });
+			CachedStrings = new string[1184];
+		}
+
+		private static void Patch(int offset, byte[] bytes)
+		{
+			bytes.CopyTo(EncodedData, offset);
 		}
 
 		public static string gY() { return CachedStrings[365] ?? Decode(365, 15018, 0); }
@@ -1089,5 +1114,55 @@ namespace App.Strings
 		public static string abt() { return CachedStrings[1131] ?? Decode(1131, 22297, 4); }
 		public static string abj() { return CachedStrings[1132] ?? Decode(1132, 22301, 4); }
 		public static string WrapperPrefix() { return CachedStrings[1133] ?? Decode(1133, 22305, 18); }
+		public static string aaS() { return CachedStrings[1134] ?? Decode(1134, 22323, 5); }
+		public static string aas() { return CachedStrings[1135] ?? Decode(1135, 22328, 8); }
+		public static string aaT() { return CachedStrings[1136] ?? Decode(1136, 22336, 7); }
+		public static string JV() { return CachedStrings[1137] ?? Decode(1137, 22343, 8); }
+		public static string aat() { return CachedStrings[1138] ?? Decode(1138, 22351, 27); }
+		public static string aaU() { return CachedStrings[1139] ?? Decode(1139, 22378, 17); }
+		public static string aau() { return CachedStrings[1140] ?? Decode(1140, 22395, 30); }
+		public static string aaV() { return CachedStrings[1141] ?? Decode(1141, 22425, 28); }
+		public static string aav() { return CachedStrings[1142] ?? Decode(1142, 22453, 32); }
+		public static string aaW() { return CachedStrings[1143] ?? Decode(1143, 22485, 12); }
+		public static string aaw() { return CachedStrings[1144] ?? Decode(1144, 22497, 31); }
+		public static string aaX() { return CachedStrings[1145] ?? Decode(1145, 22528, 31); }
+		public static string aax() { return CachedStrings[1146] ?? Decode(1146, 22559, 20); }
+		public static string aaY() { return CachedStrings[1147] ?? Decode(1147, 22579, 7); }
+		public static string aay() { return CachedStrings[1148] ?? Decode(1148, 22586, 27); }
+		public static string aaZ() { return CachedStrings[1149] ?? Decode(1149, 22613, 5); }
+		public static string lP() { return CachedStrings[1150] ?? Decode(1150, 22618, 1); }
+		public static string XB() { return CachedStrings[1151] ?? Decode(1151, 22619, 1); }
+		public static string aaz() { return CachedStrings[1152] ?? Decode(1152, 22620, 6); }
+		public static string aBA() { return CachedStrings[1153] ?? Decode(1153, 22626, 4); }
+		public static string aBa() { return CachedStrings[1154] ?? Decode(1154, 22630, 15); }
+		public static string aBB() { return CachedStrings[1155] ?? Decode(1155, 22645, 7); }
+		public static string aBb() { return CachedStrings[1156] ?? Decode(1156, 22652, 6); }
+		public static string gu() { return CachedStrings[1157] ?? Decode(1157, 22658, 5); }
+		public static string aBC() { return CachedStrings[1158] ?? Decode(1158, 22663, 4); }
+		public static string aBc() { return CachedStrings[1159] ?? Decode(1159, 22667, 1); }
+		public static string aBD() { return CachedStrings[1160] ?? Decode(1160, 22668, 4); }
+		public static string aBd() { return CachedStrings[1161] ?? Decode(1161, 22672, 1); }
+		public static string aBE() { return CachedStrings[1162] ?? Decode(1162, 22673, 6); }
+		public static string aBe() { return CachedStrings[1163] ?? Decode(1163, 22679, 2); }
+		public static string aBF() { return CachedStrings[1164] ?? Decode(1164, 22681, 5); }
+		public static string aBf() { return CachedStrings[1165] ?? Decode(1165, 22686, 2); }
+		public static string aBG() { return CachedStrings[1166] ?? Decode(1166, 22688, 7); }
+		public static string aBg() { return CachedStrings[1167] ?? Decode(1167, 22695, 3); }
+		public static string aBH() { return CachedStrings[1168] ?? Decode(1168, 22698, 6); }
+		public static string aBh() { return CachedStrings[1169] ?? Decode(1169, 22704, 3); }
+		public static string aBI() { return CachedStrings[1170] ?? Decode(1170, 22707, 7); }
+		public static string aBi() { return CachedStrings[1171] ?? Decode(1171, 22714, 2); }
+		public static string gV() { return CachedStrings[1172] ?? Decode(1172, 22716, 6); }
+		public static string aBJ() { return CachedStrings[1173] ?? Decode(1173, 22722, 6); }
+		public static string HE() { return CachedStrings[1174] ?? Decode(1174, 22728, 1); }
+		public static string aBj() { return CachedStrings[1175] ?? Decode(1175, 22729, 10); }
+		public static string Hd() { return CachedStrings[1176] ?? Decode(1176, 22739, 1); }
+		public static string aBK() { return CachedStrings[1177] ?? Decode(1177, 22740, 10); }
+		public static string uK() { return CachedStrings[1178] ?? Decode(1178, 22750, 1); }
+		public static string aBk() { return CachedStrings[1179] ?? Decode(1179, 22751, 13); }
+		public static string aBL() { return CachedStrings[1180] ?? Decode(1180, 22764, 9); }
+		public static string aBl() { return CachedStrings[1181] ?? Decode(1181, 22773, 8); }
+		public static string aBM() { return CachedStrings[1182] ?? Decode(1182, 22781, 1); }
+		public static string vS() { return CachedStrings[1183] ?? Decode(1183, 22782, 1); }
 	}
 }
