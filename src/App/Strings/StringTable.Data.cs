@@ -233,11 +233,41 @@ namespace App.Strings
 				101, 110, 55, 102, 102, 102, 65, 116, 116, 97, 99, 104, 109, 101, 110, 116, 67, 111, 110, 116, 97, 99, 116, 80,
 				104, 111, 116, 111, 117, 110, 107, 110, 111, 119, 110, 112, 114, 111, 112, 101, 114, 116, 105, 101, 115, 99, 111, 110,
 				116, 101, 110, 116, 115, 46, 100, 97, 116, 111, 108, 101, 51, 55, 48, 101, 51, 55, 48, 55, 69, 109, 98, 101,
-				100, 100, 101, 100, 32, 109, 101, 115, 115, 97, 103, 101, 58, 32,
+				100, 100, 101, 100, 32, 109, 101, 115, 115, 97, 103, 101, 58, 32, 72, 84, 77, 76, 49, 57, 47, 72, 84, 77,
+				76, 50, 55, 72, 69, 65, 68, 51, 52, 47, 72, 69, 65, 68, 52, 49, 66, 79, 68, 89, 53, 48, 47, 66,
+				79, 68, 89, 53, 56, 80, 54, 52, 47, 80, 55, 50, 83, 67, 82, 73, 80, 84, 50, 52, 49, 47, 83, 67,
+				82, 73, 80, 84, 50, 52, 57, 65, 56, 52, 47, 65, 57, 50, 70, 79, 78, 84, 49, 52, 56, 47, 70, 79,
+				78, 84, 49, 53, 54, 72, 49, 49, 54, 48, 47, 72, 49, 49, 54, 56, 84, 73, 84, 76, 69, 50, 48, 57,
+				47, 84, 73, 84, 76, 69, 50, 49, 55, 83, 84, 89, 76, 69, 49, 55, 55, 47, 83, 84, 89, 76, 69, 49,
+				56, 53, 72, 50, 47, 72, 50, 72, 51, 47, 72, 51, 72, 52, 47, 72, 52, 72, 53, 47, 72, 53, 72, 54,
+				47, 72, 54, 60, 33, 45, 45, 45, 45, 62, 92, 92, 92, 123, 92, 114, 116, 102, 49, 92, 97, 110, 115, 105,
+				92, 97, 110, 115, 105, 99, 112, 103, 49, 50, 53, 50, 92, 102, 114, 111, 109, 104, 116, 109, 108, 49, 32, 92,
+				100, 101, 102, 102, 48, 123, 92, 102, 111, 110, 116, 116, 98, 108, 123, 92, 102, 48, 92, 102, 115, 119, 105, 115,
+				115, 32, 65, 114, 105, 97, 108, 59, 125, 123, 92, 102, 49, 92, 102, 109, 111, 100, 101, 114, 110, 32, 67, 111,
+				117, 114, 105, 101, 114, 32, 78, 101, 119, 59, 125, 125, 123, 92, 99, 111, 108, 111, 114, 116, 98, 108, 92, 114,
+				101, 100, 48, 92, 103, 114, 101, 101, 110, 48, 92, 98, 108, 117, 101, 48, 59, 92, 114, 101, 100, 48, 92, 103,
+				114, 101, 101, 110, 48, 92, 98, 108, 117, 101, 50, 53, 53, 59, 125, 13, 10, 92, 112, 97, 114, 13, 10, 92,
+				112, 97, 114, 32, 123, 92, 123, 125, 92, 125, 123, 92, 42, 92, 104, 116, 109, 108, 116, 97, 103, 32, 125, 13,
+				10, 13, 10, 125, 92, 117, 63, 38, 110, 98, 115, 112, 59, 194, 160, 60, 33, 68, 79, 67, 84, 89, 80, 69,
+				13, 10, 13, 10, 60, 66, 62, 60, 83, 84, 82, 79, 78, 71, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32,
+				92, 98, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 47, 66, 60, 73, 62, 60, 69, 77, 125, 92,
+				104, 116, 109, 108, 114, 116, 102, 32, 92, 105, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 47, 73,
+				60, 47, 69, 77, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92, 105, 48, 32, 92, 104, 116, 109, 108, 114,
+				116, 102, 48, 32, 60, 80, 62, 60, 80, 32, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92, 112, 97, 114,
+				32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 66, 82, 60, 72, 82, 125, 92, 104, 116, 109, 108, 114,
+				116, 102, 32, 92, 108, 105, 110, 101, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 76, 73, 125, 92,
+				104, 116, 109, 108, 114, 116, 102, 32, 92, 112, 97, 114, 32, 92, 98, 117, 108, 108, 101, 116, 32, 32, 92, 104,
+				116, 109, 108, 114, 116, 102, 48, 32, 60, 84, 68, 125, 92, 104, 116, 109, 108, 114, 116, 102, 32, 92, 116, 97,
+				98, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 65, 32, 125, 92, 104, 116, 109, 108, 114, 116, 102,
+				32, 123, 92, 102, 105, 101, 108, 100, 123, 92, 42, 92, 102, 108, 100, 105, 110, 115, 116, 123, 72, 89, 80, 69,
+				82, 76, 73, 78, 75, 32, 34, 34, 125, 125, 123, 92, 102, 108, 100, 114, 115, 108, 116, 92, 99, 102, 49, 92,
+				117, 108, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 47, 65, 92, 104, 116, 109, 108, 114, 116, 102,
+				32, 125, 125, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 72, 69, 65, 68, 60, 47, 72, 69, 65, 68,
+				92, 104, 116, 109, 108, 114, 116, 102, 48, 32,
 			};
 			EncodedData = new byte[15018 + added.Length];
 			added.CopyTo(EncodedData, 15018);
-			CachedStrings = new string[910];
+			CachedStrings = new string[1009];
 		}
 
 		public static string gY() { return CachedStrings[365] ?? Decode(365, 15018, 0); }
@@ -785,5 +815,104 @@ namespace App.Strings
 		public static string abt() { return CachedStrings[907] ?? Decode(907, 20382, 4); }
 		public static string abj() { return CachedStrings[908] ?? Decode(908, 20386, 4); }
 		public static string WrapperPrefix() { return CachedStrings[909] ?? Decode(909, 20390, 18); }
+		public static string uP() { return CachedStrings[910] ?? Decode(910, 20408, 4); }
+		public static string up() { return CachedStrings[911] ?? Decode(911, 20412, 2); }
+		public static string uQ() { return CachedStrings[912] ?? Decode(912, 20414, 5); }
+		public static string uq() { return CachedStrings[913] ?? Decode(913, 20419, 2); }
+		public static string uR() { return CachedStrings[914] ?? Decode(914, 20421, 4); }
+		public static string ur() { return CachedStrings[915] ?? Decode(915, 20425, 2); }
+		public static string uS() { return CachedStrings[916] ?? Decode(916, 20427, 5); }
+		public static string us() { return CachedStrings[917] ?? Decode(917, 20432, 2); }
+		public static string uT() { return CachedStrings[918] ?? Decode(918, 20434, 4); }
+		public static string ut() { return CachedStrings[919] ?? Decode(919, 20438, 2); }
+		public static string uU() { return CachedStrings[920] ?? Decode(920, 20440, 5); }
+		public static string lY() { return CachedStrings[921] ?? Decode(921, 20445, 2); }
+		public static string uu() { return CachedStrings[922] ?? Decode(922, 20447, 1); }
+		public static string uV() { return CachedStrings[923] ?? Decode(923, 20448, 2); }
+		public static string uv() { return CachedStrings[924] ?? Decode(924, 20450, 2); }
+		public static string lw() { return CachedStrings[925] ?? Decode(925, 20452, 2); }
+		public static string uW() { return CachedStrings[926] ?? Decode(926, 20454, 6); }
+		public static string uw() { return CachedStrings[927] ?? Decode(927, 20460, 3); }
+		public static string uX() { return CachedStrings[928] ?? Decode(928, 20463, 7); }
+		public static string ux() { return CachedStrings[929] ?? Decode(929, 20470, 3); }
+		public static string uY() { return CachedStrings[930] ?? Decode(930, 20473, 1); }
+		public static string uy() { return CachedStrings[931] ?? Decode(931, 20474, 2); }
+		public static string uZ() { return CachedStrings[932] ?? Decode(932, 20476, 2); }
+		public static string uz() { return CachedStrings[933] ?? Decode(933, 20478, 2); }
+		public static string VA() { return CachedStrings[934] ?? Decode(934, 20480, 4); }
+		public static string Va() { return CachedStrings[935] ?? Decode(935, 20484, 3); }
+		public static string VB() { return CachedStrings[936] ?? Decode(936, 20487, 5); }
+		public static string Vb() { return CachedStrings[937] ?? Decode(937, 20492, 3); }
+		public static string VC() { return CachedStrings[938] ?? Decode(938, 20495, 2); }
+		public static string Vc() { return CachedStrings[939] ?? Decode(939, 20497, 3); }
+		public static string VD() { return CachedStrings[940] ?? Decode(940, 20500, 3); }
+		public static string Vd() { return CachedStrings[941] ?? Decode(941, 20503, 3); }
+		public static string VE() { return CachedStrings[942] ?? Decode(942, 20506, 5); }
+		public static string Ve() { return CachedStrings[943] ?? Decode(943, 20511, 3); }
+		public static string VF() { return CachedStrings[944] ?? Decode(944, 20514, 6); }
+		public static string Vf() { return CachedStrings[945] ?? Decode(945, 20520, 3); }
+		public static string VG() { return CachedStrings[946] ?? Decode(946, 20523, 5); }
+		public static string Vg() { return CachedStrings[947] ?? Decode(947, 20528, 3); }
+		public static string VH() { return CachedStrings[948] ?? Decode(948, 20531, 6); }
+		public static string Vh() { return CachedStrings[949] ?? Decode(949, 20537, 3); }
+		public static string VI() { return CachedStrings[950] ?? Decode(950, 20540, 2); }
+		public static string Vi() { return CachedStrings[951] ?? Decode(951, 20542, 3); }
+		public static string VJ() { return CachedStrings[952] ?? Decode(952, 20545, 2); }
+		public static string Vj() { return CachedStrings[953] ?? Decode(953, 20547, 3); }
+		public static string VK() { return CachedStrings[954] ?? Decode(954, 20550, 2); }
+		public static string Vk() { return CachedStrings[955] ?? Decode(955, 20552, 3); }
+		public static string VL() { return CachedStrings[956] ?? Decode(956, 20555, 2); }
+		public static string Vl() { return CachedStrings[957] ?? Decode(957, 20557, 3); }
+		public static string VM() { return CachedStrings[958] ?? Decode(958, 20560, 2); }
+		public static string Vm() { return CachedStrings[959] ?? Decode(959, 20562, 3); }
+		public static string Jy() { return CachedStrings[960] ?? Decode(960, 20565, 4); }
+		public static string JZ() { return CachedStrings[961] ?? Decode(961, 20569, 3); }
+		public static string uj() { return CachedStrings[962] ?? Decode(962, 20572, 1); }
+		public static string MZ() { return CachedStrings[963] ?? Decode(963, 20573, 2); }
+		public static string Jz() { return CachedStrings[964] ?? Decode(964, 20575, 148); }
+		public static string VN() { return CachedStrings[965] ?? Decode(965, 20723, 6); }
+		public static string Vn() { return CachedStrings[966] ?? Decode(966, 20729, 5); }
+		public static string VO() { return CachedStrings[967] ?? Decode(967, 20734, 1); }
+		public static string MX() { return CachedStrings[968] ?? Decode(968, 20735, 2); }
+		public static string jd() { return CachedStrings[969] ?? Decode(969, 20737, 1); }
+		public static string Mx() { return CachedStrings[970] ?? Decode(970, 20738, 2); }
+		public static string jC() { return CachedStrings[971] ?? Decode(971, 20740, 11); }
+		public static string EV() { return CachedStrings[972] ?? Decode(972, 20751, 1); }
+		public static string Vo() { return CachedStrings[973] ?? Decode(973, 20752, 3); }
+		public static string jQ() { return CachedStrings[974] ?? Decode(974, 20755, 3); }
+		public static string jP() { return CachedStrings[975] ?? Decode(975, 20758, 2); }
+		public static string jp() { return CachedStrings[976] ?? Decode(976, 20760, 1); }
+		public static string VP() { return CachedStrings[977] ?? Decode(977, 20761, 6); }
+		public static string Vp() { return CachedStrings[978] ?? Decode(978, 20767, 2); }
+		public static string VQ() { return CachedStrings[979] ?? Decode(979, 20769, 9); }
+		public static string jA() { return CachedStrings[980] ?? Decode(980, 20778, 4); }
+		public static string jB() { return CachedStrings[981] ?? Decode(981, 20782, 3); }
+		public static string jb() { return CachedStrings[982] ?? Decode(982, 20785, 7); }
+		public static string jc() { return CachedStrings[983] ?? Decode(983, 20792, 23); }
+		public static string jD() { return CachedStrings[984] ?? Decode(984, 20815, 3); }
+		public static string jE() { return CachedStrings[985] ?? Decode(985, 20818, 3); }
+		public static string je() { return CachedStrings[986] ?? Decode(986, 20821, 3); }
+		public static string jF() { return CachedStrings[987] ?? Decode(987, 20824, 23); }
+		public static string jf() { return CachedStrings[988] ?? Decode(988, 20847, 3); }
+		public static string jG() { return CachedStrings[989] ?? Decode(989, 20850, 4); }
+		public static string jg() { return CachedStrings[990] ?? Decode(990, 20854, 24); }
+		public static string jH() { return CachedStrings[991] ?? Decode(991, 20878, 3); }
+		public static string Vq() { return CachedStrings[992] ?? Decode(992, 20881, 3); }
+		public static string jh() { return CachedStrings[993] ?? Decode(993, 20884, 25); }
+		public static string jI() { return CachedStrings[994] ?? Decode(994, 20909, 3); }
+		public static string VR() { return CachedStrings[995] ?? Decode(995, 20912, 3); }
+		public static string ji() { return CachedStrings[996] ?? Decode(996, 20915, 26); }
+		public static string jJ() { return CachedStrings[997] ?? Decode(997, 20941, 3); }
+		public static string jj() { return CachedStrings[998] ?? Decode(998, 20944, 34); }
+		public static string jK() { return CachedStrings[999] ?? Decode(999, 20978, 3); }
+		public static string jk() { return CachedStrings[1000] ?? Decode(1000, 20981, 25); }
+		public static string jL() { return CachedStrings[1001] ?? Decode(1001, 21006, 3); }
+		public static string jl() { return CachedStrings[1002] ?? Decode(1002, 21009, 40); }
+		public static string jM() { return CachedStrings[1003] ?? Decode(1003, 21049, 30); }
+		public static string jm() { return CachedStrings[1004] ?? Decode(1004, 21079, 3); }
+		public static string jN() { return CachedStrings[1005] ?? Decode(1005, 21082, 21); }
+		public static string jn() { return CachedStrings[1006] ?? Decode(1006, 21103, 5); }
+		public static string jO() { return CachedStrings[1007] ?? Decode(1007, 21108, 6); }
+		public static string jo() { return CachedStrings[1008] ?? Decode(1008, 21114, 10); }
 	}
 }
