@@ -263,11 +263,86 @@ namespace App.Strings
 				82, 76, 73, 78, 75, 32, 34, 34, 125, 125, 123, 92, 102, 108, 100, 114, 115, 108, 116, 92, 99, 102, 49, 92,
 				117, 108, 32, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 47, 65, 92, 104, 116, 109, 108, 114, 116, 102,
 				32, 125, 125, 92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 60, 72, 69, 65, 68, 60, 47, 72, 69, 65, 68,
-				92, 104, 116, 109, 108, 114, 116, 102, 48, 32,
+				92, 104, 116, 109, 108, 114, 116, 102, 48, 32, 55, 99, 98, 99, 84, 97, 98, 108, 101, 32, 40, 123, 48, 125,
+				41, 10, 104, 105, 100, 85, 115, 101, 114, 82, 111, 111, 116, 58, 32, 123, 49, 125, 32, 45, 32, 48, 120, 123,
+				50, 125, 10, 75, 101, 121, 32, 115, 105, 122, 101, 58, 32, 123, 51, 125, 32, 45, 32, 48, 120, 123, 52, 125,
+				10, 86, 97, 108, 117, 101, 32, 115, 105, 122, 101, 58, 32, 123, 53, 125, 32, 45, 32, 48, 120, 123, 54, 125,
+				10, 104, 105, 100, 82, 111, 111, 116, 58, 32, 123, 55, 125, 32, 45, 32, 48, 120, 123, 56, 125, 10, 66, 108,
+				111, 99, 107, 32, 123, 48, 125, 32, 40, 48, 120, 123, 49, 125, 41, 10, 70, 105, 108, 101, 32, 111, 102, 102,
+				115, 101, 116, 58, 32, 123, 50, 125, 32, 40, 48, 120, 123, 51, 125, 41, 10, 82, 101, 102, 101, 114, 101, 110,
+				99, 101, 115, 58, 32, 123, 52, 125, 32, 40, 48, 120, 123, 53, 125, 32, 98, 105, 110, 58, 123, 54, 125, 41,
+				10, 83, 105, 122, 101, 58, 32, 123, 55, 125, 32, 40, 48, 120, 123, 56, 125, 41, 83, 117, 98, 45, 110, 111,
+				100, 101, 32, 123, 48, 125, 58, 32, 100, 97, 116, 97, 32, 98, 108, 111, 99, 107, 32, 123, 49, 125, 44, 32,
+				115, 117, 98, 45, 110, 111, 100, 101, 32, 98, 108, 111, 99, 107, 32, 123, 50, 125, 10, 68, 105, 115, 112, 108,
+				97, 121, 32, 110, 97, 109, 101, 58, 32, 123, 48, 125, 10, 65, 100, 100, 114, 101, 115, 115, 32, 116, 121, 112,
+				101, 58, 32, 123, 49, 125, 10, 69, 45, 109, 97, 105, 108, 32, 97, 100, 100, 114, 101, 115, 115, 58, 32, 123,
+				50, 125, 10, 83, 77, 84, 80, 67, 79, 78, 78, 69, 67, 84, 32, 123, 48, 125, 58, 123, 49, 125, 32, 72,
+				84, 84, 80, 47, 49, 46, 48, 13, 10, 123, 48, 125, 58, 123, 49, 125, 80, 114, 111, 120, 121, 45, 65, 117,
+				116, 104, 111, 114, 105, 122, 97, 116, 105, 111, 110, 58, 32, 66, 97, 115, 105, 99, 32, 123, 48, 125, 13, 10,
+				50, 48, 48, 83, 79, 67, 75, 83, 52, 83, 79, 67, 75, 83, 53, 72, 84, 84, 80, 94, 40, 63, 60, 97,
+				62, 92, 100, 123, 49, 44, 51, 125, 41, 92, 46, 40, 63, 60, 98, 62, 92, 100, 123, 49, 44, 51, 125, 41,
+				92, 46, 40, 63, 60, 99, 62, 92, 100, 123, 49, 44, 51, 125, 41, 92, 46, 40, 63, 60, 100, 62, 92, 100,
+				123, 49, 44, 51, 125, 41, 36, 97, 98, 99, 100, 123, 48, 125, 109, 101, 115, 115, 97, 103, 101, 47, 114, 102,
+				99, 56, 50, 50, 9, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 111, 99, 116, 101, 116, 45, 115,
+				116, 114, 101, 97, 109, 98, 105, 110, 120, 109, 108, 114, 116, 102, 104, 116, 109, 108, 116, 103, 122, 116, 97, 114,
+				105, 109, 97, 103, 101, 47, 103, 105, 102, 105, 109, 97, 103, 101, 47, 106, 112, 101, 103, 105, 109, 97, 103, 101,
+				47, 98, 109, 112, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 122, 105, 112, 118, 105, 100, 101, 111,
+				47, 109, 112, 101, 103, 116, 101, 120, 116, 47, 120, 109, 108, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110,
+				47, 118, 110, 100, 46, 109, 115, 45, 112, 111, 119, 101, 114, 112, 111, 105, 110, 116, 97, 112, 112, 108, 105, 99,
+				97, 116, 105, 111, 110, 47, 114, 116, 102, 97, 117, 100, 105, 111, 47, 109, 112, 101, 103, 97, 117, 100, 105, 111,
+				47, 119, 97, 118, 118, 105, 100, 101, 111, 47, 113, 117, 105, 99, 107, 116, 105, 109, 101, 97, 112, 112, 108, 105,
+				99, 97, 116, 105, 111, 110, 47, 120, 45, 116, 97, 114, 105, 109, 97, 103, 101, 47, 112, 106, 112, 101, 103, 100,
+				97, 116, 78, 111, 114, 109, 97, 108, 80, 114, 105, 118, 97, 116, 101, 110, 111, 114, 109, 97, 108, 112, 114, 105,
+				118, 97, 116, 101, 49, 32, 40, 72, 105, 103, 104, 101, 115, 116, 41, 50, 32, 40, 72, 105, 103, 104, 41, 76,
+				111, 119, 76, 111, 119, 101, 115, 116, 104, 105, 103, 104, 101, 115, 116, 108, 111, 119, 101, 115, 116, 103, 122, 101,
+				109, 108, 105, 109, 97, 103, 101, 47, 112, 110, 103, 105, 109, 97, 103, 101, 47, 116, 105, 102, 102, 97, 112, 112,
+				108, 105, 99, 97, 116, 105, 111, 110, 47, 112, 100, 102, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47,
+				109, 115, 119, 111, 114, 100, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 118, 110, 100, 46, 109, 115,
+				45, 101, 120, 99, 101, 108, 116, 101, 120, 116, 47, 99, 115, 115, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111,
+				110, 47, 120, 109, 108, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 120, 45, 106, 97, 118, 97, 115,
+				99, 114, 105, 112, 116, 97, 117, 100, 105, 111, 47, 109, 105, 100, 105, 118, 105, 100, 101, 111, 47, 120, 45, 109,
+				115, 118, 105, 100, 101, 111, 97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 120, 45, 103, 122, 105, 112,
+				97, 112, 112, 108, 105, 99, 97, 116, 105, 111, 110, 47, 109, 115, 45, 116, 110, 101, 102, 116, 110, 101, 102, 67,
+				111, 109, 112, 97, 110, 121, 45, 67, 111, 110, 102, 105, 100, 101, 110, 116, 105, 97, 108, 80, 101, 114, 115, 111,
+				110, 97, 108, 99, 111, 109, 112, 97, 110, 121, 45, 99, 111, 110, 102, 105, 100, 101, 110, 116, 105, 97, 108, 112,
+				101, 114, 115, 111, 110, 97, 108, 72, 105, 103, 104, 101, 115, 116, 72, 105, 103, 104, 51, 32, 40, 78, 111, 114,
+				109, 97, 108, 41, 52, 32, 40, 76, 111, 119, 41, 53, 32, 40, 76, 111, 119, 101, 115, 116, 41, 104, 105, 103,
+				104, 108, 111, 119, 59, 32, 44, 32, 116, 101, 120, 116, 47, 112, 108, 97, 105, 110, 116, 101, 120, 116, 47, 104,
+				116, 109, 108, 112, 110, 103, 106, 112, 103, 116, 105, 102, 101, 120, 101, 99, 111, 109, 99, 108, 97, 115, 115, 98,
+				109, 112, 122, 105, 112, 109, 112, 101, 109, 112, 103, 99, 115, 115, 112, 112, 116, 116, 120, 116, 106, 115, 109, 112,
+				50, 107, 97, 114, 119, 97, 118, 97, 118, 105, 109, 111, 118, 103, 105, 102, 106, 112, 101, 103, 106, 112, 101, 116,
+				105, 102, 102, 100, 108, 108, 111, 99, 120, 115, 111, 112, 100, 102, 100, 111, 99, 109, 112, 101, 103, 120, 108, 115,
+				104, 116, 109, 120, 115, 108, 116, 101, 120, 116, 109, 112, 51, 109, 105, 100, 105, 109, 105, 100, 119, 97, 118, 101,
+				113, 116, 109, 111, 111, 118, 36, 36, 36, 102, 114, 111, 109, 42, 115, 117, 98, 106, 101, 99, 116, 42, 109, 97,
+				105, 108, 101, 114, 42, 82, 101, 99, 101, 105, 118, 101, 100, 92, 98, 92, 100, 123, 49, 44, 51, 125, 40, 63,
+				58, 92, 46, 92, 100, 123, 49, 44, 51, 125, 41, 123, 51, 125, 92, 98, 104, 116, 116, 112, 58, 47, 47, 91,
+				94, 92, 115, 34, 39, 60, 62, 93, 43, 40, 63, 60, 61, 104, 114, 101, 102, 92, 115, 42, 61, 92, 115, 42,
+				91, 34, 39, 93, 63, 41, 91, 94, 34, 39, 92, 115, 62, 93, 43, 40, 63, 60, 61, 102, 97, 99, 101, 92,
+				115, 42, 61, 92, 115, 42, 91, 34, 39, 93, 63, 41, 91, 94, 34, 39, 62, 93, 43, 40, 63, 60, 61, 92,
+				98, 99, 111, 108, 111, 114, 92, 115, 42, 61, 92, 115, 42, 91, 34, 39, 93, 63, 41, 91, 97, 45, 122, 93,
+				43, 92, 98, 35, 91, 48, 45, 57, 97, 45, 102, 93, 123, 54, 125, 40, 63, 60, 61, 92, 98, 115, 105, 122,
+				101, 92, 115, 42, 61, 92, 115, 42, 91, 34, 39, 93, 63, 41, 91, 43, 45, 93, 63, 92, 100, 43, 40, 63,
+				60, 61, 92, 98, 115, 114, 99, 92, 115, 42, 61, 92, 115, 42, 91, 34, 39, 93, 63, 41, 91, 94, 34, 39,
+				92, 115, 62, 93, 43, 40, 63, 60, 61, 60, 41, 91, 97, 45, 122, 93, 91, 97, 45, 122, 48, 45, 57, 93,
+				42, 104, 116, 116, 112, 58, 47, 47, 91, 97, 45, 122, 48, 45, 57, 45, 93, 43, 40, 63, 58, 92, 46, 91,
+				97, 45, 122, 48, 45, 57, 45, 93, 43, 41, 43, 91, 94, 47, 93, 43, 34, 39, 99, 111, 108, 111, 114, 42,
+				116, 97, 103, 42, 60, 33, 45, 45, 91, 92, 115, 92, 83, 93, 42, 63, 45, 45, 62, 60, 91, 94, 62, 93,
+				42, 62, 38, 110, 98, 115, 112, 59, 38, 97, 109, 112, 59, 38, 108, 116, 59, 60, 38, 103, 116, 59, 62, 38,
+				99, 111, 112, 121, 59, 194, 169, 38, 114, 101, 103, 59, 194, 174, 38, 116, 114, 97, 100, 101, 59, 226, 132, 162,
+				38, 101, 117, 114, 111, 59, 226, 130, 172, 38, 112, 111, 117, 110, 100, 59, 194, 163, 38, 113, 117, 111, 116, 59,
+				38, 97, 112, 111, 115, 59, 39, 38, 91, 108, 114, 93, 100, 113, 117, 111, 59, 34, 38, 91, 108, 114, 93, 115,
+				113, 117, 111, 59, 39, 38, 35, 120, 91, 48, 45, 57, 97, 45, 102, 93, 43, 59, 38, 35, 91, 48, 45, 57,
+				93, 43, 59, 38, 91, 97, 45, 122, 93, 43, 59, 32, 10,
 			};
 			EncodedData = new byte[15018 + added.Length];
 			added.CopyTo(EncodedData, 15018);
-			CachedStrings = new string[1009];
+			Patch(351, new byte[] { 38 });
+			CachedStrings = new string[1184];
+		}
+
+		private static void Patch(int offset, byte[] bytes)
+		{
+			bytes.CopyTo(EncodedData, offset);
 		}
 
 		public static string gY() { return CachedStrings[365] ?? Decode(365, 15018, 0); }
@@ -914,5 +989,180 @@ namespace App.Strings
 		public static string jn() { return CachedStrings[1006] ?? Decode(1006, 21103, 5); }
 		public static string jO() { return CachedStrings[1007] ?? Decode(1007, 21108, 6); }
 		public static string jo() { return CachedStrings[1008] ?? Decode(1008, 21114, 10); }
+		public static string rx() { return CachedStrings[1009] ?? Decode(1009, 21124, 2); }
+		public static string rY() { return CachedStrings[1010] ?? Decode(1010, 21126, 2); }
+		public static string ry() { return CachedStrings[1011] ?? Decode(1011, 21128, 104); }
+		public static string me() { return CachedStrings[1012] ?? Decode(1012, 21232, 92); }
+		public static string DescriptorFormat() { return CachedStrings[1013] ?? Decode(1013, 21324, 49); }
+		public static string NamedPropertyFormat() { return CachedStrings[1014] ?? Decode(1014, 21373, 56); }
+		public static string EmptyValue() { return CachedStrings[1015] ?? Decode(1015, 21429, 0); }
+		public static string rX() { return CachedStrings[1016] ?? Decode(1016, 21429, 4); }
+		public static string agU() { return CachedStrings[1017] ?? Decode(1017, 21433, 26); }
+		public static string aBP() { return CachedStrings[1018] ?? Decode(1018, 21459, 7); }
+		public static string agu() { return CachedStrings[1019] ?? Decode(1019, 21466, 32); }
+		public static string agV() { return CachedStrings[1020] ?? Decode(1020, 21498, 3); }
+		public static string iv() { return CachedStrings[1021] ?? Decode(1021, 21501, 6); }
+		public static string iW() { return CachedStrings[1022] ?? Decode(1022, 21507, 6); }
+		public static string iw() { return CachedStrings[1023] ?? Decode(1023, 21513, 4); }
+		public static string agv() { return CachedStrings[1024] ?? Decode(1024, 21517, 60); }
+		public static string agW() { return CachedStrings[1025] ?? Decode(1025, 21577, 1); }
+		public static string agw() { return CachedStrings[1026] ?? Decode(1026, 21578, 1); }
+		public static string agX() { return CachedStrings[1027] ?? Decode(1027, 21579, 1); }
+		public static string agx() { return CachedStrings[1028] ?? Decode(1028, 21580, 1); }
+		public static string if_() { return CachedStrings[1029] ?? Decode(1029, 21581, 3); }
+		public static string Jx() { return CachedStrings[1030] ?? Decode(1030, 21584, 14); }
+		public static string SA() { return CachedStrings[1031] ?? Decode(1031, 21598, 1); }
+		public static string VU() { return CachedStrings[1032] ?? Decode(1032, 21599, 24); }
+		public static string WY() { return CachedStrings[1033] ?? Decode(1033, 21623, 3); }
+		public static string XK() { return CachedStrings[1034] ?? Decode(1034, 21626, 3); }
+		public static string XL() { return CachedStrings[1035] ?? Decode(1035, 21629, 3); }
+		public static string Xj() { return CachedStrings[1036] ?? Decode(1036, 21632, 4); }
+		public static string YA() { return CachedStrings[1037] ?? Decode(1037, 21636, 3); }
+		public static string YB() { return CachedStrings[1038] ?? Decode(1038, 21639, 3); }
+		public static string YC() { return CachedStrings[1039] ?? Decode(1039, 21642, 9); }
+		public static string YD() { return CachedStrings[1040] ?? Decode(1040, 21651, 10); }
+		public static string YE() { return CachedStrings[1041] ?? Decode(1041, 21661, 9); }
+		public static string YF() { return CachedStrings[1042] ?? Decode(1042, 21670, 15); }
+		public static string YG() { return CachedStrings[1043] ?? Decode(1043, 21685, 10); }
+		public static string YH() { return CachedStrings[1044] ?? Decode(1044, 21695, 8); }
+		public static string YI() { return CachedStrings[1045] ?? Decode(1045, 21703, 29); }
+		public static string YJ() { return CachedStrings[1046] ?? Decode(1046, 21732, 15); }
+		public static string YK() { return CachedStrings[1047] ?? Decode(1047, 21747, 10); }
+		public static string YL() { return CachedStrings[1048] ?? Decode(1048, 21757, 9); }
+		public static string YM() { return CachedStrings[1049] ?? Decode(1049, 21766, 15); }
+		public static string YN() { return CachedStrings[1050] ?? Decode(1050, 21781, 17); }
+		public static string YO() { return CachedStrings[1051] ?? Decode(1051, 21798, 11); }
+		public static string YP() { return CachedStrings[1052] ?? Decode(1052, 21809, 3); }
+		public static string YQ() { return CachedStrings[1053] ?? Decode(1053, 21812, 6); }
+		public static string YR() { return CachedStrings[1054] ?? Decode(1054, 21818, 7); }
+		public static string YS() { return CachedStrings[1055] ?? Decode(1055, 21825, 6); }
+		public static string YT() { return CachedStrings[1056] ?? Decode(1056, 21831, 7); }
+		public static string YU() { return CachedStrings[1057] ?? Decode(1057, 21838, 11); }
+		public static string YV() { return CachedStrings[1058] ?? Decode(1058, 21849, 8); }
+		public static string YW() { return CachedStrings[1059] ?? Decode(1059, 21857, 3); }
+		public static string YX() { return CachedStrings[1060] ?? Decode(1060, 21860, 6); }
+		public static string YY() { return CachedStrings[1061] ?? Decode(1061, 21866, 7); }
+		public static string YZ() { return CachedStrings[1062] ?? Decode(1062, 21873, 6); }
+		public static string Ya() { return CachedStrings[1063] ?? Decode(1063, 21879, 2); }
+		public static string Yb() { return CachedStrings[1064] ?? Decode(1064, 21881, 3); }
+		public static string Yc() { return CachedStrings[1065] ?? Decode(1065, 21884, 9); }
+		public static string Yd() { return CachedStrings[1066] ?? Decode(1066, 21893, 10); }
+		public static string Ye() { return CachedStrings[1067] ?? Decode(1067, 21903, 15); }
+		public static string Yf() { return CachedStrings[1068] ?? Decode(1068, 21918, 18); }
+		public static string Yg() { return CachedStrings[1069] ?? Decode(1069, 21936, 24); }
+		public static string Yh() { return CachedStrings[1070] ?? Decode(1070, 21960, 8); }
+		public static string Yi() { return CachedStrings[1071] ?? Decode(1071, 21968, 15); }
+		public static string Yj() { return CachedStrings[1072] ?? Decode(1072, 21983, 24); }
+		public static string Yk() { return CachedStrings[1073] ?? Decode(1073, 22007, 10); }
+		public static string Yl() { return CachedStrings[1074] ?? Decode(1074, 22017, 15); }
+		public static string Ym() { return CachedStrings[1075] ?? Decode(1075, 22032, 18); }
+		public static string Yn() { return CachedStrings[1076] ?? Decode(1076, 22050, 19); }
+		public static string Yo() { return CachedStrings[1077] ?? Decode(1077, 22069, 4); }
+		public static string Yp() { return CachedStrings[1078] ?? Decode(1078, 22073, 20); }
+		public static string Yq() { return CachedStrings[1079] ?? Decode(1079, 22093, 8); }
+		public static string Yr() { return CachedStrings[1080] ?? Decode(1080, 22101, 20); }
+		public static string Ys() { return CachedStrings[1081] ?? Decode(1081, 22121, 8); }
+		public static string Yt() { return CachedStrings[1082] ?? Decode(1082, 22129, 7); }
+		public static string Yu() { return CachedStrings[1083] ?? Decode(1083, 22136, 4); }
+		public static string Yv() { return CachedStrings[1084] ?? Decode(1084, 22140, 10); }
+		public static string Yw() { return CachedStrings[1085] ?? Decode(1085, 22150, 7); }
+		public static string Yx() { return CachedStrings[1086] ?? Decode(1086, 22157, 10); }
+		public static string Yy() { return CachedStrings[1087] ?? Decode(1087, 22167, 4); }
+		public static string Yz() { return CachedStrings[1088] ?? Decode(1088, 22171, 3); }
+		public static string gz() { return CachedStrings[1089] ?? Decode(1089, 22174, 2); }
+		public static string hW() { return CachedStrings[1090] ?? Decode(1090, 22176, 2); }
+		public static string wF() { return CachedStrings[1091] ?? Decode(1091, 22178, 10); }
+		public static string wf() { return CachedStrings[1092] ?? Decode(1092, 22188, 9); }
+		public static string xH() { return CachedStrings[1093] ?? Decode(1093, 22197, 3); }
+		public static string xI() { return CachedStrings[1094] ?? Decode(1094, 22200, 3); }
+		public static string xJ() { return CachedStrings[1095] ?? Decode(1095, 22203, 3); }
+		public static string xK() { return CachedStrings[1096] ?? Decode(1096, 22206, 3); }
+		public static string xL() { return CachedStrings[1097] ?? Decode(1097, 22209, 3); }
+		public static string xM() { return CachedStrings[1098] ?? Decode(1098, 22212, 5); }
+		public static string xN() { return CachedStrings[1099] ?? Decode(1099, 22217, 3); }
+		public static string xO() { return CachedStrings[1100] ?? Decode(1100, 22220, 3); }
+		public static string xP() { return CachedStrings[1101] ?? Decode(1101, 22223, 3); }
+		public static string xQ() { return CachedStrings[1102] ?? Decode(1102, 22226, 3); }
+		public static string xR() { return CachedStrings[1103] ?? Decode(1103, 22229, 3); }
+		public static string xS() { return CachedStrings[1104] ?? Decode(1104, 22232, 3); }
+		public static string xT() { return CachedStrings[1105] ?? Decode(1105, 22235, 3); }
+		public static string xU() { return CachedStrings[1106] ?? Decode(1106, 22238, 2); }
+		public static string xV() { return CachedStrings[1107] ?? Decode(1107, 22240, 3); }
+		public static string xW() { return CachedStrings[1108] ?? Decode(1108, 22243, 3); }
+		public static string xX() { return CachedStrings[1109] ?? Decode(1109, 22246, 3); }
+		public static string xY() { return CachedStrings[1110] ?? Decode(1110, 22249, 3); }
+		public static string xZ() { return CachedStrings[1111] ?? Decode(1111, 22252, 3); }
+		public static string xg() { return CachedStrings[1112] ?? Decode(1112, 22255, 3); }
+		public static string xh() { return CachedStrings[1113] ?? Decode(1113, 22258, 4); }
+		public static string xi() { return CachedStrings[1114] ?? Decode(1114, 22262, 3); }
+		public static string xj() { return CachedStrings[1115] ?? Decode(1115, 22265, 4); }
+		public static string xk() { return CachedStrings[1116] ?? Decode(1116, 22269, 3); }
+		public static string xl() { return CachedStrings[1117] ?? Decode(1117, 22272, 3); }
+		public static string xm() { return CachedStrings[1118] ?? Decode(1118, 22275, 2); }
+		public static string xn() { return CachedStrings[1119] ?? Decode(1119, 22277, 3); }
+		public static string xo() { return CachedStrings[1120] ?? Decode(1120, 22280, 3); }
+		public static string xp() { return CachedStrings[1121] ?? Decode(1121, 22283, 4); }
+		public static string xq() { return CachedStrings[1122] ?? Decode(1122, 22287, 3); }
+		public static string xr() { return CachedStrings[1123] ?? Decode(1123, 22290, 3); }
+		public static string xs() { return CachedStrings[1124] ?? Decode(1124, 22293, 3); }
+		public static string xt() { return CachedStrings[1125] ?? Decode(1125, 22296, 4); }
+		public static string xu() { return CachedStrings[1126] ?? Decode(1126, 22300, 3); }
+		public static string xv() { return CachedStrings[1127] ?? Decode(1127, 22303, 4); }
+		public static string xw() { return CachedStrings[1128] ?? Decode(1128, 22307, 3); }
+		public static string xx() { return CachedStrings[1129] ?? Decode(1129, 22310, 4); }
+		public static string xy() { return CachedStrings[1130] ?? Decode(1130, 22314, 2); }
+		public static string xz() { return CachedStrings[1131] ?? Decode(1131, 22316, 4); }
+		public static string yB() { return CachedStrings[1132] ?? Decode(1132, 22320, 1); }
+		public static string yb() { return CachedStrings[1133] ?? Decode(1133, 22321, 2); }
+		public static string aaS() { return CachedStrings[1134] ?? Decode(1134, 22323, 5); }
+		public static string aas() { return CachedStrings[1135] ?? Decode(1135, 22328, 8); }
+		public static string aaT() { return CachedStrings[1136] ?? Decode(1136, 22336, 7); }
+		public static string JV() { return CachedStrings[1137] ?? Decode(1137, 22343, 8); }
+		public static string aat() { return CachedStrings[1138] ?? Decode(1138, 22351, 27); }
+		public static string aaU() { return CachedStrings[1139] ?? Decode(1139, 22378, 17); }
+		public static string aau() { return CachedStrings[1140] ?? Decode(1140, 22395, 30); }
+		public static string aaV() { return CachedStrings[1141] ?? Decode(1141, 22425, 28); }
+		public static string aav() { return CachedStrings[1142] ?? Decode(1142, 22453, 32); }
+		public static string aaW() { return CachedStrings[1143] ?? Decode(1143, 22485, 12); }
+		public static string aaw() { return CachedStrings[1144] ?? Decode(1144, 22497, 31); }
+		public static string aaX() { return CachedStrings[1145] ?? Decode(1145, 22528, 31); }
+		public static string aax() { return CachedStrings[1146] ?? Decode(1146, 22559, 20); }
+		public static string aaY() { return CachedStrings[1147] ?? Decode(1147, 22579, 7); }
+		public static string aay() { return CachedStrings[1148] ?? Decode(1148, 22586, 27); }
+		public static string aaZ() { return CachedStrings[1149] ?? Decode(1149, 22613, 5); }
+		public static string lP() { return CachedStrings[1150] ?? Decode(1150, 22618, 1); }
+		public static string XB() { return CachedStrings[1151] ?? Decode(1151, 22619, 1); }
+		public static string aaz() { return CachedStrings[1152] ?? Decode(1152, 22620, 6); }
+		public static string aBA() { return CachedStrings[1153] ?? Decode(1153, 22626, 4); }
+		public static string aBa() { return CachedStrings[1154] ?? Decode(1154, 22630, 15); }
+		public static string aBB() { return CachedStrings[1155] ?? Decode(1155, 22645, 7); }
+		public static string aBb() { return CachedStrings[1156] ?? Decode(1156, 22652, 6); }
+		public static string gu() { return CachedStrings[1157] ?? Decode(1157, 22658, 5); }
+		public static string aBC() { return CachedStrings[1158] ?? Decode(1158, 22663, 4); }
+		public static string aBc() { return CachedStrings[1159] ?? Decode(1159, 22667, 1); }
+		public static string aBD() { return CachedStrings[1160] ?? Decode(1160, 22668, 4); }
+		public static string aBd() { return CachedStrings[1161] ?? Decode(1161, 22672, 1); }
+		public static string aBE() { return CachedStrings[1162] ?? Decode(1162, 22673, 6); }
+		public static string aBe() { return CachedStrings[1163] ?? Decode(1163, 22679, 2); }
+		public static string aBF() { return CachedStrings[1164] ?? Decode(1164, 22681, 5); }
+		public static string aBf() { return CachedStrings[1165] ?? Decode(1165, 22686, 2); }
+		public static string aBG() { return CachedStrings[1166] ?? Decode(1166, 22688, 7); }
+		public static string aBg() { return CachedStrings[1167] ?? Decode(1167, 22695, 3); }
+		public static string aBH() { return CachedStrings[1168] ?? Decode(1168, 22698, 6); }
+		public static string aBh() { return CachedStrings[1169] ?? Decode(1169, 22704, 3); }
+		public static string aBI() { return CachedStrings[1170] ?? Decode(1170, 22707, 7); }
+		public static string aBi() { return CachedStrings[1171] ?? Decode(1171, 22714, 2); }
+		public static string gV() { return CachedStrings[1172] ?? Decode(1172, 22716, 6); }
+		public static string aBJ() { return CachedStrings[1173] ?? Decode(1173, 22722, 6); }
+		public static string HE() { return CachedStrings[1174] ?? Decode(1174, 22728, 1); }
+		public static string aBj() { return CachedStrings[1175] ?? Decode(1175, 22729, 10); }
+		public static string Hd() { return CachedStrings[1176] ?? Decode(1176, 22739, 1); }
+		public static string aBK() { return CachedStrings[1177] ?? Decode(1177, 22740, 10); }
+		public static string uK() { return CachedStrings[1178] ?? Decode(1178, 22750, 1); }
+		public static string aBk() { return CachedStrings[1179] ?? Decode(1179, 22751, 13); }
+		public static string aBL() { return CachedStrings[1180] ?? Decode(1180, 22764, 9); }
+		public static string aBl() { return CachedStrings[1181] ?? Decode(1181, 22773, 8); }
+		public static string aBM() { return CachedStrings[1182] ?? Decode(1182, 22781, 1); }
+		public static string vS() { return CachedStrings[1183] ?? Decode(1183, 22782, 1); }
 	}
 }
