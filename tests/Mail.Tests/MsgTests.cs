@@ -85,5 +85,94 @@ namespace Mail.Tests
 			wrapper.SetInner(new WrappedItem());
 			Assert.StartsWith("Embedded message: ", wrapper.ToString());
 		}
+
+		private class Entry : I
+		{
+			private readonly int size;
+
+			public Entry(int size)
+			{
+				this.size = size;
+			}
+
+			public int I()
+			{
+				return size;
+			}
+		}
+
+		// The "__properties_version1.0" stream of an attachment: an 8-byte header, then one
+		// 16-byte record (type, id, flags, value) for each (type, value) given, all with id 0x3705.
+		private static byte[] Properties(params int[] typesAndValues)
+		{
+			byte[] data = new byte[8 + typesAndValues.Length / 2 * 16];
+			for (int i = 0; i < typesAndValues.Length / 2; i++)
+			{
+				BitConverter.GetBytes((short)typesAndValues[i * 2]).CopyTo(data, 8 + i * 16);
+				BitConverter.GetBytes((short)0x3705).CopyTo(data, 10 + i * 16);
+				BitConverter.GetBytes(typesAndValues[i * 2 + 1]).CopyTo(data, 16 + i * 16);
+			}
+			return data;
+		}
+
+		[Fact]
+		public void RecordItemCollectsAttachmentStreams()
+		{
+			RecordItem item = new RecordItem();
+			int counter = 0;
+			byte[] data = Encoding.ASCII.GetBytes("hello");
+			item.Apply("3001", "Report\0", new Entry(7), ref counter);
+			item.Apply("3704", "REPORT~1.TXT\0", new Entry(13), ref counter);
+			item.Apply("3707", "report.txt\0", new Entry(11), ref counter);
+			item.Apply("370e", "text/plain\0", new Entry(11), ref counter);
+			item.Apply("3703", ".txt\0", new Entry(5), ref counter);
+			item.Apply("3712", "part1@host\0", new Entry(11), ref counter);
+			item.Apply("3701", data, new Entry(data.Length), ref counter);
+			item.Apply("properties", Properties(3, 1), new Entry(24), ref counter);
+			Assert.Equal("REPORT~1.TXT", item.GetTitle());
+			Assert.Equal("report.txt", item.ToString());
+			Assert.Equal("text/plain", item.GetKey());
+			Assert.Equal(".txt", item.GetToken());
+			Assert.Equal("part1@host", item.GetPath());
+			Assert.Same(data, item.GetData());
+			Assert.Equal(5L, item.GetSize());
+			Assert.False(item.IsVerified());
+		}
+
+		[Fact]
+		public void RecordItemKeepsFirstTitleAndNumbersOleContents()
+		{
+			RecordItem item = new RecordItem();
+			int counter = 3;
+			item.Apply("3704", "a.txt", new Entry(5), ref counter);
+			item.Apply("3001", "Display", new Entry(7), ref counter);
+			item.Apply("3001", null, new Entry(0), ref counter);
+			item.Apply("9999", "ignored", new Entry(7), ref counter);
+			Assert.Equal("a.txt", item.ToString());
+
+			item.Apply("contents", new byte[4], new Entry(4), ref counter);
+			string first = item.GetPath();
+			item.Apply("contents", new byte[6], new Entry(6), ref counter);
+			Assert.Equal(5, counter);
+			Assert.NotEqual(first, item.GetPath());
+			Assert.EndsWith(item.GetToken(), item.GetPath());
+			Assert.Equal(6L, item.GetSize());
+		}
+
+		[Fact]
+		public void RecordItemFlagsEmbeddedMessageFromLastMethodRecord()
+		{
+			RecordItem item = new RecordItem();
+			int counter = 0;
+			item.Apply("properties", Properties(3, 5), new Entry(24), ref counter);
+			Assert.True(item.IsVerified());
+			// A record of another type is skipped; of two matching records the last decides.
+			item.Apply("properties", Properties(3, 5, 2, 1), new Entry(40), ref counter);
+			Assert.True(item.IsVerified());
+			item.Apply("properties", Properties(3, 5, 3, 1), new Entry(40), ref counter);
+			Assert.False(item.IsVerified());
+			item.Apply("properties", new byte[4], new Entry(4), ref counter);
+			Assert.False(item.IsVerified());
+		}
 	}
 }
