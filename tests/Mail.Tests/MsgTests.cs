@@ -64,6 +64,22 @@ namespace Mail.Tests
 		}
 
 		[Fact]
+		public void DecompressRtfExpandsSpecExampleAndUncompressedBlob()
+		{
+			Assert.Equal(SpecText.Trim(), RtfDecompressor.DecompressRtf(SpecExample));
+			byte[] text = Encoding.ASCII.GetBytes("{\\rtf1 plain}");
+			Assert.Equal("{\\rtf1 plain}", RtfDecompressor.DecompressRtf(Blob(0x414C454D, text.Length, text)));
+		}
+
+		[Fact]
+		public void DecompressRtfCopiesOverlappingRunsAndPreloadLineBreak()
+		{
+			Assert.Equal("abababab\r\nc", RtfDecompressor.DecompressRtf(RunsAndPreload));
+			Assert.Equal("", RtfDecompressor.DecompressRtf(Blob(0x12345678, 4, new byte[4])));
+			Assert.Equal("", RtfDecompressor.DecompressRtf(new byte[10]));
+		}
+
+		[Fact]
 		public void NameMapNamesPropertyIds()
 		{
 			NameMap names = new NameMap();
