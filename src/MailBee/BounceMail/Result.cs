@@ -19,7 +19,7 @@ namespace MailBee.BounceMail
 		private MailMessage m_message;
 		private MailMessage m_originalessage;
 		private string m_textMessage;
-		private int m_databaseRecordIndex;
+		private int m_databaseRecordIndex = -1;
 		private RecipientStatusCollection m_recipientStatusCollection;
 		private DsnAttachment m_dsnStructure;
 		private bool m_patternAnalysisTimeoutIsSet;
@@ -553,9 +553,8 @@ namespace MailBee.BounceMail
 			{
 				string regExp = MakeSearchString(m_databaseType.SearchPatterns[i].Location, m_databaseType.SearchPatterns[i].SearchString);
 
-				// Only the notice is normalised, not lowercased, so patterns match only lowercase
-				// text here.
-				if (System.Text.RegularExpressions.Regex.Match(notice.Replace(Strings.Descriptions.MainDescriptions.Instance.Code9, Strings.Descriptions.MainDescriptions.Instance.Code7), regExp.ToLower()).Success)
+				// The notice is normalised and lowercased, as the patterns are, so the match ignores case.
+				if (System.Text.RegularExpressions.Regex.Match(notice.ToLower().Replace(Strings.Descriptions.MainDescriptions.Instance.Code9, Strings.Descriptions.MainDescriptions.Instance.Code7), regExp.ToLower()).Success)
 				{
 					recipientStatus.Message = m_databaseType.SearchPatterns[i].SearchString;
 					recipientStatus.StatusCode = m_databaseType.SearchPatterns[i].StatusCode;

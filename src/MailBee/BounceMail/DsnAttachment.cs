@@ -1,0 +1,90 @@
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.Text;
+using System.Text.RegularExpressions;
+
+using MailBee.Mime;
+
+namespace MailBee.BounceMail
+{
+	/// <summary>
+	/// A delivery-status part (RFC 3464 message/delivery-status, or an RFC 8098
+	/// message/disposition-notification): the per-message fields and one
+	/// <see cref="DsnRecipient"/> per recipient block.
+	/// </summary>
+	public class DsnAttachment
+	{
+		private NameValueCollection m_fields = new NameValueCollection();
+		private Collection<DsnRecipient> m_recipients = new Collection<DsnRecipient>();
+
+		/// <summary>
+		/// Parses the part's body: blocks of header-style fields separated by empty lines. A block
+		/// with a Final-Recipient field describes a recipient; the other fields are per-message.
+		/// </summary>
+		/// <param name="encoding">The body's charset; null for UTF-8.</param>
+		internal DsnAttachment(Attachment attachment, Encoding encoding)
+		{
+			string body = (encoding ?? Encoding.UTF8).GetString(attachment.GetData()).Replace("\r\n", "\n");
+
+			foreach (string block in Regex.Split(body.Trim(), @"\n[ \t]*\n"))
+			{
+				NameValueCollection fields = ParseFields(block);
+
+				if (fields["Final-Recipient"] != null)
+					m_recipients.Add(new DsnRecipient(fields, block));
+				else
+					m_fields.Add(fields);
+			}
+		}
+
+		private static NameValueCollection ParseFields(string block)
+		{
+			NameValueCollection fields = new NameValueCollection();
+			string name = null;
+			string value = null;
+
+			foreach (string line in block.Split('\n'))
+			{
+				if (name != null && (line.StartsWith(" ") || line.StartsWith("\t")))
+				{
+					value += " " + line.Trim();
+					continue;
+				}
+
+				if (name != null)
+					fields.Add(name, value);
+
+				int colon = line.IndexOf(':');
+				name = colon > 0 ? line.Substring(0, colon).Trim() : null;
+				value = colon > 0 ? line.Substring(colon + 1).Trim() : null;
+			}
+
+			if (name != null)
+				fields.Add(name, value);
+
+			return fields;
+		}
+
+		/// <summary>
+		/// The per-message fields (Reporting-MTA, Arrival-Date and the like), by name, ignoring case.
+		/// </summary>
+		public NameValueCollection Fields
+		{
+			get
+			{
+				return m_fields;
+			}
+		}
+
+		/// <summary>
+		/// The recipient blocks, in their order in the part.
+		/// </summary>
+		public Collection<DsnRecipient> Recipients
+		{
+			get
+			{
+				return m_recipients;
+			}
+		}
+	}
+}
