@@ -12,7 +12,7 @@ namespace MailBee.BounceMail
 	/// message/disposition-notification): the per-message fields and one
 	/// <see cref="DsnRecipient"/> per recipient block.
 	/// </summary>
-	public class DsnAttachment
+	internal class DsnAttachment
 	{
 		private NameValueCollection m_fields = new NameValueCollection();
 		private Collection<DsnRecipient> m_recipients = new Collection<DsnRecipient>();

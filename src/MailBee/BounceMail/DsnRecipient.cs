@@ -6,7 +6,7 @@ namespace MailBee.BounceMail
 	/// <summary>
 	/// The per-recipient fields of a delivery-status part (RFC 3464 section 2.3).
 	/// </summary>
-	public class DsnRecipient
+	internal class DsnRecipient
 	{
 		private NameValueCollection m_fields;
 		private string m_text;

@@ -7,7 +7,7 @@ namespace MailBee.BounceMail
 	/// What a bounce tells about one recipient: the address, the diagnostic text, the status code
 	/// and types a pattern gave, and the delivery-status fields when the bounce has them.
 	/// </summary>
-	public class RecipientStatus
+	internal class RecipientStatus
 	{
 		private BouncePatternDatabase m_database;
 		private StringDictionary m_dsnReportLines;
@@ -183,7 +183,7 @@ namespace MailBee.BounceMail
 	/// <summary>
 	/// The statuses of a bounce's recipients.
 	/// </summary>
-	public class RecipientStatusCollection : Collection<RecipientStatus>
+	internal class RecipientStatusCollection : Collection<RecipientStatus>
 	{
 	}
 }

@@ -13,7 +13,7 @@ namespace MailBee.BounceMail
 	/// <summary>
 	/// Represents processing results of a bounce <see cref="MailMessage"/>.
 	/// </summary>
-	public class Result
+	internal class Result
 	{
 		private BouncePatternDatabase m_databaseType;
 		private MailMessage m_message;
