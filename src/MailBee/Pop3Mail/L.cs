@@ -39,7 +39,7 @@ namespace MailBee.Pop3Mail
 
 		/// <summary>
 		/// Gets or sets <see cref="Mime.MailMessage"/> object that represents the downloaded message.</summary>
-		public MailBee.Mime.MailMessage DownloadedMessage {
+		internal MailBee.Mime.MailMessage DownloadedMessage {
 			get { return this.msgCopy; }
 			// A handler can put a different message object here, or null, since the setter does no
 			// check. Whatever is set is what this property returns afterwards.
