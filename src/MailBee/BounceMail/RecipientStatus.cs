@@ -155,6 +155,9 @@ namespace MailBee.BounceMail
 			}
 		}
 
+		/// <summary>
+		/// The kind of failure: from the status code's types, else from the delivery-status action.
+		/// </summary>
 		public CommonType Common
 		{
 			get
@@ -167,6 +170,9 @@ namespace MailBee.BounceMail
 			}
 		}
 
+		/// <summary>
+		/// The cause of failure, found as <see cref="Common"/> is.
+		/// </summary>
 		public DetailedType Detailed
 		{
 			get
