@@ -276,5 +276,194 @@ namespace Mail.Tests
 			client.DeleteFolder(name);
 			client.Disconnect();
 		}
+
+		internal static string NewFolderWith(EnvelopeFetcher client, params string[] subjects)
+		{
+			string name = NewFolder(client);
+			foreach (string subject in subjects)
+			{
+				Upload(client, name, subject, null);
+			}
+			client.SelectFolder(name, false);
+			return name;
+		}
+
+		internal static void Drop(EnvelopeFetcher client, string name)
+		{
+			client.CloseFolder(false);
+			client.DeleteFolder(name);
+			client.Disconnect();
+		}
+
+		[Fact]
+		public void SearchesAndSorts()
+		{
+			EnvelopeFetcher client = Open();
+			string name = NewFolderWith(client, "bravo", "alpha", "charlie");
+			Assert.Equal("2", client.SearchAndSortMessages(false, "SUBJECT alpha", "UTF-8", null).ToString());
+			MessageIndexCollection sorted = client.SearchAndSortMessages(true, null, null, "SUBJECT");
+			Assert.Equal(new long[] { 2, 1, 3 }, new long[] { sorted[0], sorted[1], sorted[2] });
+			Assert.Empty(client.SearchAndSortMessages(true, "SUBJECT nothing", null, null));
+			Drop(client, name);
+		}
+
+		[Fact]
+		public void DownloadsEnvelopesWithEachPart()
+		{
+			EnvelopeFetcher client = Open();
+			string name = NewFolderWith(client, "one", "two");
+			client.SetMessageFlags("1", false, "\\Flagged $Work", MessageFlagAction.Add, false);
+			for (int round = 0; round < 8; round++)
+			{
+				EnvelopeCollection envelopes = client.DownloadEnvelopes("1:*", false, EnvelopeParts.All, 80, new string[] { "Subject" }, null, false, true);
+				Assert.Equal(2, envelopes.Count);
+				Envelope first = envelopes[0];
+				Assert.Equal(1, first.MessageNumber);
+				Assert.Equal(1, first.Uid);
+				Assert.Equal(SystemMessageFlags.Flagged | SystemMessageFlags.Recent, first.Flags.SystemFlags);
+				Assert.Equal(new string[] { "$Work" }, first.Flags.Keywords);
+				Assert.True(first.Size > 100);
+				Assert.NotNull(first.InternalDate);
+				Assert.Equal("one", first.Subject);
+				Assert.Equal("Ann <ann@example.com>", first.From);
+				Assert.Equal("Subject: one", first.HeaderFields.Trim());
+				Assert.Equal("one", first.MessagePreview.Subject);
+				Assert.Equal("two", envelopes[1].Subject);
+			}
+			Assert.Equal(0, client.DownloadEnvelopes("100:200", true, EnvelopeParts.Envelope, 0, null, null, false, true).Count);
+			Drop(client, name);
+		}
+
+		[Fact]
+		public void DownloadsEnvelopesByIdWithEvents()
+		{
+			Imap imap = Create(SslStartupMode.Manual, Port());
+			imap.Client.Connect();
+			imap.Client.Login();
+			EnvelopeFetcher client = imap.Client;
+			string name = NewFolderWith(client, "one", "two", "three");
+			List<int> downloaded = new List<int>();
+			int chunks = 0;
+			imap.EnvelopeDownloaded += (sender, args) =>
+			{
+				downloaded.Add(args.MessageNumber);
+				if (args.MessageNumber == 2)
+				{
+					args.DownloadedEnvelope = null;
+				}
+			};
+			imap.EnvelopeDataChunkReceived += (sender, args) => chunks++;
+			EnvelopeCollection envelopes = client.DownloadEnvelopesByUid(new long[] { 3, 2, 1 }, true, new EnvelopeParts[] { EnvelopeParts.Envelope, EnvelopeParts.Flags, EnvelopeParts.MessagePreview }, new int[] { 0, 0, 80 }, null, null, true, true);
+			Assert.Equal(new List<int> { 3, 2, 1 }, downloaded);
+			Assert.Equal(2, envelopes.Count);
+			Assert.Equal("three", envelopes[0].Subject);
+			Assert.Equal("one", envelopes[1].MessagePreview.Subject);
+			Assert.Null(envelopes[1].Subject);
+			Assert.True(chunks > 0);
+			Assert.Null(client.GetMessagePreview(2, false, 0, true));
+			Assert.Throws<MailBeeInvalidArgumentException>(() => client.DownloadEnvelopesByUid(new long[] { 1 }, true, new EnvelopeParts[2], null, null, null, false, true));
+			Drop(client, name);
+		}
+
+		[Fact]
+		public void PreviewsAndMailboxSize()
+		{
+			EnvelopeFetcher client = Open();
+			string name = NewFolderWith(client, "one", "two");
+			Assert.Equal("two", client.GetMessagePreview(-1, false, 0, false).Subject);
+			MailBee.Mime.MailMessageCollection previews = client.GetMessagePreviews("1:2", false, 0, false);
+			Assert.Equal("one", previews[0].Subject);
+			Assert.Equal("Hello, two.", previews[1].BodyPlainText.Trim());
+			Assert.Throws<MailBeeImapMessageIndexNotFoundException>(() => client.GetMessagePreview(99, true, 0, false));
+			long size = client.GetMailboxSize();
+			Assert.Equal(client.DownloadEnvelopes("1", false, EnvelopeParts.Rfc822Size, 0, null, null, false, true)[0].Size * 2, size);
+			Drop(client, name);
+		}
+
+		[Fact]
+		public void SetsFlagsAndDeletesMessages()
+		{
+			EnvelopeFetcher client = Open();
+			string name = NewFolderWith(client, "one", "two");
+			client.SetMessageFlags("1:2", false, "\\Seen \\Answered", MessageFlagAction.Add, true);
+			client.SetMessageFlags("2", true, "\\Answered", MessageFlagAction.Remove, false);
+			client.SetMessageFlags("1", false, "\\Draft", MessageFlagAction.Replace, false);
+			client.DeleteMessages("2", false);
+			EnvelopeCollection envelopes = client.DownloadEnvelopes("1:2", false, EnvelopeParts.Flags, 0, null, null, false, true);
+			Assert.Equal(SystemMessageFlags.Draft | SystemMessageFlags.Recent, envelopes[0].Flags.SystemFlags);
+			Assert.Equal(SystemMessageFlags.Seen | SystemMessageFlags.Deleted | SystemMessageFlags.Recent, envelopes[1].Flags.SystemFlags);
+			Drop(client, name);
+		}
+
+		[Fact]
+		public void UploadsWithSynchronizingLiteralAndLiteralPlus()
+		{
+			EnvelopeFetcher client = Open();
+			string name = NewFolder(client);
+			UidPlusResult first = Upload(client, name, "one", "\\Seen");
+			Assert.True(first.IsSupported);
+			Assert.Equal("1", first.DestUidString);
+			UidPlusResult second = new UidPlusResult();
+			client.UploadMessage(Message("two"), name, null, "", true, second);
+			Assert.Equal("2", second.DestUidString);
+			Assert.Equal(first.DestUidValidity, second.DestUidValidity);
+			client.UploadMessage(Message("three"), name, "", "01-Jan-2020 10:00:00 +0000", false, null);
+			client.SelectFolder(name, false);
+			EnvelopeCollection envelopes = client.DownloadEnvelopes("1:*", false, EnvelopeParts.Flags | EnvelopeParts.Envelope | EnvelopeParts.InternalDate, 0, null, null, false, true);
+			Assert.Equal(SystemMessageFlags.Seen | SystemMessageFlags.Recent, envelopes[0].Flags.SystemFlags);
+			Assert.Equal("two", envelopes[1].Subject);
+			Assert.Equal("01-Jan-2020 10:00:00 +0000", envelopes[2].InternalDate);
+			Drop(client, name);
+		}
+
+		[Fact]
+		public void CopiesAndMovesWithCopyUid()
+		{
+			EnvelopeFetcher client = Open();
+			string target = NewFolder(client);
+			string name = NewFolderWith(client, "one", "two", "three");
+			UidPlusResult copied = new UidPlusResult();
+			client.CopyOrMoveMessages("1:2", false, target, copied, true);
+			Assert.Equal("1:2", copied.SrcUidString);
+			Assert.Equal("1:2", copied.DestUidString);
+			UidPlusResult moved = new UidPlusResult();
+			client.MoveMessages("3", true, target, moved);
+			Assert.Equal("3", moved.SrcUidString);
+			Assert.Equal("3", moved.DestUidString);
+			Assert.Equal(2, client.GetMessageCount());
+			Assert.Equal(3, client.GetFolderStatus(target).MessageCount);
+			client.DeleteFolder(target);
+			Drop(client, name);
+		}
+
+		[Fact]
+		public void IdlesUntilStopped()
+		{
+			Imap imap = Create(SslStartupMode.Manual, Port());
+			imap.Client.Connect();
+			imap.Client.Login();
+			EnvelopeFetcher client = imap.Client;
+			string name = NewFolderWith(client, "one");
+			List<string> seen = new List<string>();
+			imap.MessageStatus += (sender, args) => seen.Add(args.StatusID + " " + args.MessageNumber);
+			imap.Idling += (sender, args) =>
+			{
+				seen.Add("idling");
+				((Imap)sender).Client.StopIdle();
+			};
+			System.Threading.Tasks.Task other = System.Threading.Tasks.Task.Run(() =>
+			{
+				System.Threading.Thread.Sleep(500);
+				EnvelopeFetcher second = Open();
+				Upload(second, name, "two", null);
+				second.Disconnect();
+			});
+			client.Idle();
+			other.Wait();
+			Assert.Contains("EXISTS 2", seen);
+			Assert.Equal("idling", seen[seen.Count - 1]);
+			Assert.Equal(2, client.GetMessageCount());
+			Drop(client, name);
+		}
 	}
 }

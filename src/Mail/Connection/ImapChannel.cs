@@ -30,7 +30,7 @@ namespace Mail.Connection
 			this.client = client;
 			this.transport = transport;
 			receiveBufferSize = Global.TcpBufSize;
-			buffer = new byte[receiveBufferSize];
+			buffer = new byte[Global.TcpBufSize];
 		}
 
 		public TransportConnection GetTransport()
@@ -51,7 +51,8 @@ namespace Mail.Connection
 		public void SetChunkHandler(ChunkHandler handler) { chunkHandler = handler; }
 
 		/// <summary>
-		/// The most bytes one socket read asks for.
+		/// The receive buffer size that the envelope downloads record; reads take what the buffer
+		/// has room for, and it grows by Global.TcpBufSize when full.
 		/// </summary>
 		public int ReceiveBufferSize
 		{
@@ -174,7 +175,7 @@ namespace Mail.Connection
 		{
 			if (pendingRead == null)
 			{
-				Compact(receiveBufferSize);
+				Compact(Global.TcpBufSize);
 				pendingRead = transport.B(buffer, bufferEnd);
 			}
 		}
@@ -208,7 +209,7 @@ namespace Mail.Connection
 		{
 			if (pendingRead == null)
 			{
-				Compact(receiveBufferSize);
+				Compact(Global.TcpBufSize);
 				pendingRead = sync ? Task.FromResult(transport.A(buffer, bufferEnd)) : transport.B(buffer, bufferEnd);
 			}
 			if (!sync)

@@ -500,6 +500,7 @@ namespace Mail.Connection
 				return;
 			}
 			bool normal = true;
+			TransportConnection closed = transport;
 			try
 			{
 				await RunAsync(BuildTaggedCommand("LOGOUT", new FetchOptions(true, true, false, null)), new FetchOptions(true, true, false, null), true, sync);
@@ -508,7 +509,6 @@ namespace Mail.Connection
 			{
 				normal = false;
 			}
-			TransportConnection closed = transport;
 			closed.Close();
 			Reset();
 			IConnectionEvents events = eventTarget as IConnectionEvents;
