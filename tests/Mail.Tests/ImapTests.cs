@@ -330,7 +330,17 @@ namespace Mail.Tests
 				Assert.Equal("one", first.MessagePreview.Subject);
 				Assert.Equal("two", envelopes[1].Subject);
 			}
-			Assert.Equal(0, client.DownloadEnvelopes("100:200", true, EnvelopeParts.Envelope, 0, null, null, false, true).Count);
+			Drop(client, name);
+		}
+
+		[Fact]
+		public void MessageSetsThatMatchNothing()
+		{
+			EnvelopeFetcher client = Open();
+			string name = NewFolderWith(client);
+			Assert.Equal(0L, client.GetMailboxSize());
+			Assert.Empty(client.DownloadEnvelopes("100:200", true, EnvelopeParts.Envelope, 0, null, null, false, true));
+			Assert.Empty(client.GetMessagePreviews("100:200", true, 0, false));
 			Drop(client, name);
 		}
 

@@ -393,6 +393,11 @@ namespace App.Imap
         /// </summary>
         public long GetMailboxSize()
         {
+            // 1:* is not a valid set in an empty folder, which then holds 0 bytes.
+            if (this.messageCount == 0)
+            {
+                return 0L;
+            }
             MailBee.ImapMail.EnvelopeCollection envelopes = this.DownloadEnvelopes(StringTable.Text2614(), false, MailBee.ImapMail.EnvelopeParts.Rfc822Size, 0, null, null, false, false);
             long total = 0L;
             for (int i = 0; i < envelopes.Count; i++)

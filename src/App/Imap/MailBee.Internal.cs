@@ -158,6 +158,9 @@ namespace App.Imap {
         }
 
         public async System.Threading.Tasks.Task<long> DownloadMessagesSizeInBytesAsync() {
+            if (this.messageCount == 0) {
+                return 0L;
+            }
             EnvelopeCollection envelopeCollection = await this.DownloadEnvelopesAsync(StringTable.AllMessagesSet(), false, MailBee.ImapMail.EnvelopeParts.Rfc822Size, 0, null, null, false, false);
             long num = (long)0;
             // Sizes of -1 or less mark a size that was not received, and they are left out of the
