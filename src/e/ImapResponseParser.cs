@@ -1,27 +1,44 @@
 using System.Net.Security;
-using ByteUtil;
+using App.Mail;
 using MailBee;
 using MailBee.Security;
 
 namespace e
 {
 	/// <summary>
-	/// The IMAP server to connect to and how: host, port (143), SSL mode, account and login methods.
+	/// The IMAP server to connect to and how: host, port (143), SSL mode, account, login methods and
+	/// proxy, in the fields of ServerSettings.
 	/// </summary>
-	internal class ImapResponseParser : ResponseReader
+	internal class ImapResponseParser : ServerSettings
 	{
-		public string Name = "127.0.0.1";
-		public int Port = 143;
-		public SslStartupMode SslMode = SslStartupMode.Manual;
-		public string AccountName;
-		public string Password;
-		public AuthenticationMethods AuthMethods = AuthenticationMethods.Auto;
 		public SaslMethod SaslMethod;
 
 		/// <summary>
 		/// Checks the server's certificate; null leaves it to the system's trust.
 		/// </summary>
 		public RemoteCertificateValidationCallback CertificateValidation;
+
+		public ImapResponseParser()
+		{
+			name = Global.DefaultServerName;
+			port = GetDefaultPort();
+			bok = AuthenticationMethods.Auto;
+			bor = SslStartupMode.Manual;
+		}
+
+		public string Name { get { return name; } set { name = value; } }
+
+		public int Port { get { return port; } set { port = value; } }
+
+		public SslStartupMode SslMode { get { return bor; } set { bor = value; } }
+
+		public string AccountName { get { return bon; } set { bon = value; } }
+
+		public string Password { get { return bop; } set { bop = value; } }
+
+		public AuthenticationMethods AuthMethods { get { return bok; } set { bok = value; } }
+
+		public MailBee.Proxy.ProxyServer Proxy { get { return bou; } set { bou = value; } }
 
 		public override int GetDefaultPort()
 		{
@@ -32,17 +49,17 @@ namespace e
 
 		public SaslMethod GetSaslMethod() { return SaslMethod; }
 
-		public SslStartupMode GetSslMode() { return SslMode; }
+		public SslStartupMode GetSslMode() { return bor; }
 
-		public string GetHost() { return Name; }
+		public string GetHost() { return name; }
 
-		public int GetPort() { return Port; }
+		public int GetPort() { return port; }
 
-		public string GetAccountName() { return AccountName; }
+		public string GetAccountName() { return bon; }
 
-		public string GetPassword() { return Password; }
+		public string GetPassword() { return bop; }
 
-		public AuthenticationMethods GetAuthMethods() { return AuthMethods; }
+		public AuthenticationMethods GetAuthMethods() { return bok; }
 
 		public RemoteCertificateValidationCallback GetCertificateValidation() { return CertificateValidation; }
 	}

@@ -155,7 +155,10 @@ namespace Mail.Tests
 			imap.MessageStatus += (sender, args) => seen.Add("message " + args.StatusID + " " + args.MessageNumber);
 			imap.Client.Connect();
 			imap.Client.Login();
-			imap.Client.SelectFolder("INBOX", true);
+			string name = NewFolder(imap.Client);
+			imap.Client.SelectFolder(name, true);
+			imap.Client.CloseFolder(false);
+			imap.Client.DeleteFolder(name);
 			imap.Client.Disconnect();
 			Assert.Equal("connected " + Port(), seen[1]);
 			Assert.Equal("received", seen[0]);

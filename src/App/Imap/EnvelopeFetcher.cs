@@ -145,7 +145,7 @@ namespace App.Imap
 			return new e.ImapCommandHandler(this);
 		}
 
-		public override ResponseReader CreateResponseReader()
+		public override App.Mail.ServerSettings CreateResponseReader()
 		{
 			return new e.ImapResponseParser();
 		}

@@ -104,7 +104,7 @@ namespace Mail.Connection
 
 		protected abstract IResponseHandler CreateSessionHandler();
 
-		public abstract ResponseReader CreateResponseReader();
+		public abstract App.Mail.ServerSettings CreateResponseReader();
 
 		protected virtual void ProcessGreeting()
 		{
@@ -226,13 +226,14 @@ namespace Mail.Connection
 			transport = new TransportConnection(GetProtocolType(), Global.DefaultTimeout + additionalWaitTime);
 			transport.relay = eventTarget as DataRelay;
 			transport.context = this;
+			ProxyClientBase proxy = (options.Proxy == null) ? null : options.Proxy.CreateProxyClient();
 			if (sync)
 			{
-				transport.Connect(options.GetHost(), port, null);
+				transport.Connect(options.GetHost(), port, proxy);
 			}
 			else
 			{
-				await transport.ConnectAsync(options.GetHost(), port, null);
+				await transport.ConnectAsync(options.GetHost(), port, proxy);
 			}
 			if (eventTarget != null)
 			{
