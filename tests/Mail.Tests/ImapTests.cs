@@ -478,5 +478,119 @@ namespace Mail.Tests
 			Assert.Equal(2, client.GetMessageCount());
 			Drop(client, name);
 		}
+
+		[Fact]
+		public async System.Threading.Tasks.Task AsyncSessionAndCommandsMatchSync()
+		{
+			Imap imap = Create(SslStartupMode.Manual, Port());
+			EnvelopeFetcher client = imap.Client;
+			await client.ConnectAsync();
+			await client.LoginAsync();
+			Assert.True(client.IsLoggedIn());
+			Assert.True(await client.ExecuteCommandAsync("X1 NOOP\r\n", true));
+			Assert.True(await client.SendRawCommandAsync("CAPABILITY", true));
+			string[] asyncLines = client.GetResponseLines("CAPABILITY");
+			client.SendRawCommand("CAPABILITY", true);
+			Assert.Equal(client.GetResponseLines("CAPABILITY"), asyncLines);
+			Assert.False(await client.SendRawCommandAsync("SELECT \"NoSuchFolder\"", false));
+			Assert.True(await client.ExecuteCommandBatchAsync(new string[] { "NOOP", "STATUS \"INBOX\" (MESSAGES)" }, true));
+			Assert.Single(client.GetResponseLines("STATUS"));
+			await client.RequestCapabilitiesAsync();
+			Assert.NotNull(client.GetCapability("QUOTA"));
+			await client.DisconnectAsync();
+			Assert.False(client.IsConnected());
+		}
+
+		[Fact]
+		public async System.Threading.Tasks.Task AsyncFolderJobsMatchSync()
+		{
+			EnvelopeFetcher client = Open();
+			string name = NewFolderWith(client, "one", "two", "three");
+			FolderCollection folders = await client.ListFoldersAsync(false, null, null);
+			Assert.Equal(client.ListFolders(false, null, null).Count, folders.Count);
+			Assert.Equal(FolderFlags.Sent | FolderFlags.HasNoChildren, folders.Find("Sent").Flags);
+			Assert.NotNull((await client.ListFoldersAsync(true, "", "*")).Find("Trash"));
+			FolderStatus status = await client.GetFolderStatusAsync(name);
+			Assert.Equal(3, status.MessageCount);
+			Assert.Equal(client.GetFolderStatus(name).UidNext, status.UidNext);
+			FolderQuota quota = await client.GetFolderQuotaAsync(name);
+			Assert.Equal(client.GetFolderQuota(name).MessageUsage, quota.MessageUsage);
+			Assert.Equal("User quota", quota.QuotaName);
+			ImapNamespaceCollectionSet namespaces = await client.GetNamespacesAsync();
+			Assert.Equal("/", namespaces.PersonalNamespaces[0].Delimiter);
+			await client.DeleteMessagesAsync("1:3", false);
+			await client.ExpungeFolderAsync("2", true);
+			Assert.Equal(2, client.GetMessageCount());
+			await client.ExpungeFolderAsync(null, false);
+			Assert.Equal(0, client.GetMessageCount());
+			Drop(client, name);
+		}
+
+		[Fact]
+		public async System.Threading.Tasks.Task AsyncMessageJobsMatchSync()
+		{
+			Imap imap = Create(SslStartupMode.Manual, Port());
+			int downloaded = 0;
+			imap.EnvelopeDownloaded += (sender, args) => downloaded++;
+			EnvelopeFetcher client = imap.Client;
+			await client.ConnectAsync();
+			await client.LoginAsync();
+			string target = NewFolder(client);
+			string name = NewFolder(client);
+			UidPlusResult first = new UidPlusResult();
+			await client.UploadMessageAsync(Message("bravo"), name, "\\Seen", null, false, first);
+			Assert.Equal("1", first.DestUidString);
+			UidPlusResult second = new UidPlusResult();
+			await client.UploadMessageAsync(Message("alpha"), name, null, "", true, second);
+			Assert.Equal("2", second.DestUidString);
+			client.SelectFolder(name, false);
+			Assert.Equal(client.SearchAndSortMessages(false, null, null, "SUBJECT").ToString(), (await client.SearchAndSortMessagesAsync(false, null, null, "SUBJECT")).ToString());
+			Assert.Equal("2", (await client.SearchAndSortMessagesAsync(true, "SUBJECT alpha", "UTF-8", null)).ToString());
+			EnvelopeCollection envelopes = await client.DownloadEnvelopesAsync("1:*", false, EnvelopeParts.All, 80, new string[] { "Subject" }, null, false, true);
+			EnvelopeCollection syncEnvelopes = client.DownloadEnvelopes("1:*", false, EnvelopeParts.All, 80, new string[] { "Subject" }, null, false, true);
+			Assert.Equal(syncEnvelopes[1].Subject, envelopes[1].Subject);
+			Assert.Equal(syncEnvelopes[0].Size, envelopes[0].Size);
+			Assert.Equal("bravo", envelopes[0].MessagePreview.Subject);
+			EnvelopeCollection byId = await client.DownloadEnvelopesByUidAsync(new long[] { 2, 1 }, true, null, null, null, null, true, false);
+			Assert.Equal(2, downloaded);
+			EnvelopeCollection syncById = client.DownloadEnvelopesByUid(new long[] { 2, 1 }, true, null, null, null, null, true, false);
+			Assert.Equal(4, downloaded);
+			Assert.Equal(syncById[0].Uid, byId[0].Uid);
+			Assert.Equal(2, byId[0].Uid);
+			Assert.Equal("alpha", (await client.GetMessagePreviewAsync(2, false, 0, false)).Subject);
+			Assert.Equal(2, (await client.GetMessagePreviewsAsync("1:2", false, 0, false)).Count);
+			Assert.Equal(client.GetMailboxSize(), await client.DownloadMessagesSizeInBytesAsync());
+			await client.SetMessageFlagsAsync("1", false, "\\Flagged", MessageFlagAction.Add, false);
+			Assert.Equal(SystemMessageFlags.Seen | SystemMessageFlags.Flagged | SystemMessageFlags.Recent, client.DownloadEnvelopes("1", false, EnvelopeParts.Flags, 0, null, null, false, true)[0].Flags.SystemFlags);
+			UidPlusResult copied = new UidPlusResult();
+			await client.CopyOrMoveMessagesAsync("1", false, target, copied, true);
+			Assert.Equal("1", copied.SrcUidString);
+			UidPlusResult moved = new UidPlusResult();
+			await client.MoveMessagesAsync("2", true, target, moved);
+			Assert.Equal("2", moved.DestUidString);
+			Assert.Equal(1, client.GetMessageCount());
+			client.DeleteFolder(target);
+			Drop(client, name);
+		}
+
+		[Fact]
+		public async System.Threading.Tasks.Task AsyncIdleUntilStopped()
+		{
+			EnvelopeFetcher client = Open();
+			string name = NewFolderWith(client, "one");
+			System.Threading.Tasks.Task other = System.Threading.Tasks.Task.Run(() =>
+			{
+				System.Threading.Thread.Sleep(500);
+				EnvelopeFetcher second = Open();
+				Upload(second, name, "two", null);
+				second.Disconnect();
+				System.Threading.Thread.Sleep(500);
+				client.StopIdle();
+			});
+			await client.IdleAsync();
+			await other;
+			Assert.Equal(2, client.GetMessageCount());
+			Drop(client, name);
+		}
 	}
 }

@@ -40,7 +40,7 @@ namespace App.Imap
         {
             // The UIDs found here keep their Deleted flag across the purge: it is removed before
             // and added back after, so only messages marked by this move are purged.
-            UidCollection uids = (UidCollection)SearchAndSortMessages(true, StringTable.ahn(), null, null);
+            UidCollection uids = (UidCollection)await SearchAndSortMessagesAsync(true, StringTable.ahn(), null, null);
             string uidList = uids.ToString();
 
             // An empty UID list skips both flag changes, leaving nothing to clear or restore.

@@ -15,7 +15,7 @@ namespace App.Imap {
         /// its own FETCH command, so messages can ask for different parts, preview lengths or
         /// header lists.
         /// </summary>
-        public async System.Threading.Tasks.Task<MailBee.ImapMail.EnvelopeCollection> DownloadEnvelopesByUidAsync(long[] vnIndexes, bool bIndexesAreUids, MailBee.ImapMail.EnvelopeParts[] vnParts, int[] nPreviewLengths, string[][] aszHeaderFields, string[][] aszHeaderFieldsNot, bool bThrowIfResponseIndexIsBad, bool bUseEvents) {
+        public async System.Threading.Tasks.Task<MailBee.ImapMail.EnvelopeCollection> DownloadEnvelopesByUidAsync(long[] vnIndexes, bool bIndexesAreUids, MailBee.ImapMail.EnvelopeParts[] vnParts, int[] nPreviewLengths, string[][] aszHeaderFields, string[][] aszHeaderFieldsNot, bool bUseEvents, bool bThrowIfResponseIndexIsBad) {
             if (this.isEnvelopeCollectionEnabled) {
                 this.envelopeCollection = null;
             }
