@@ -482,9 +482,13 @@ namespace Mail.Tests
 		[Fact]
 		public async System.Threading.Tasks.Task AsyncSessionAndCommandsMatchSync()
 		{
-			Imap imap = Create(SslStartupMode.Manual, Port());
+			Imap imap = Create(SslStartupMode.UseStartTls, Port());
+			int started = 0;
+			imap.TlsStarted += (sender, args) => started++;
 			EnvelopeFetcher client = imap.Client;
 			await client.ConnectAsync();
+			Assert.Equal(1, started);
+			Assert.NotNull(client.GetCapability("AUTH=LOGIN"));
 			await client.LoginAsync();
 			Assert.True(client.IsLoggedIn());
 			Assert.True(await client.ExecuteCommandAsync("X1 NOOP\r\n", true));

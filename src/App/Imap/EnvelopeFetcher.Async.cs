@@ -7,6 +7,7 @@ using ByteUtil;
 using Mail.Connection;
 using MailBee;
 using MailBee.ImapMail;
+using MailBee.Security;
 
 namespace App.Imap
 {
@@ -115,6 +116,34 @@ namespace App.Imap
 		{
 			ProcessResponses(false);
 			await EnsureCapabilitiesAsync();
+		}
+
+		protected override async Task NegotiateStartTlsAsync()
+		{
+			bool useStartTls = options.GetSslMode() == SslStartupMode.UseStartTls || options.GetSslMode() == SslStartupMode.UseStartTlsIfSupported;
+			ResolveTlsPort(options.GetHost(), options.GetPort(), options.GetSslMode(), ref useStartTls);
+			if (useStartTls && !isTlsActive)
+			{
+				await StartTlsAsync(options.GetSslMode() == SslStartupMode.UseStartTls);
+			}
+		}
+
+		public override async Task StartTlsAsync(bool required)
+		{
+			if (GetCapability(keywords.StartTls()) == null)
+			{
+				if (required)
+				{
+					throw new MailBeeProtocolExtensionNotSupportedException(130, GetServerName());
+				}
+				await logger.WriteAsync(Resources.Instance.ErrorDesc_StartTlsNotAvailable, null, LogMessageType.Info, this);
+				return;
+			}
+			await base.StartTlsAsync(true);
+			if (capabilities == null)
+			{
+				await RequestCapabilitiesAsync();
+			}
 		}
 
 		public async Task<bool> ExecuteCommandsAsync(string[] commands, AppendOptions[] requests, bool throwOnError)

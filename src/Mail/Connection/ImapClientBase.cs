@@ -308,6 +308,13 @@ namespace Mail.Connection
 			capabilities = null;
 		}
 
+		public virtual async Task StartTlsAsync(bool required)
+		{
+			await SendRawCommandAsync(keywords.StartTls(), new FetchOptions(true, true, false, null), true);
+			await StartTlsStreamAsync(false);
+			capabilities = null;
+		}
+
 		private async Task StartTlsStreamAsync(bool sync)
 		{
 			if (sync)
