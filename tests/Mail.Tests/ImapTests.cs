@@ -137,7 +137,8 @@ namespace Mail.Tests
 			string[] lines = client.GetResponseLines(null);
 			Assert.Contains(lines, line => line.StartsWith("* STATUS", StringComparison.Ordinal));
 			Assert.Equal(3, Array.FindAll(lines, line => line.StartsWith("MBN", StringComparison.Ordinal)).Length);
-			Assert.Throws<MailBeeImapNegativeResponseException>(() => client.SendRawCommand("FOO", false));
+			Assert.False(client.SendRawCommand("FOO", false));
+			Assert.Throws<MailBeeImapNegativeResponseException>(() => client.SendRawCommand("FOO", true));
 			client.Disconnect();
 		}
 
@@ -595,6 +596,39 @@ namespace Mail.Tests
 			await other;
 			Assert.Equal(2, client.GetMessageCount());
 			Drop(client, name);
+		}
+
+		[Fact]
+		public async System.Threading.Tasks.Task FallbacksWithoutMoveUidPlusAndUnselect()
+		{
+			EnvelopeFetcher client = Open();
+			string target = NewFolder(client);
+			string name = NewFolderWith(client, "1", "2", "3", "4", "5");
+			client.GetCapabilities().Remove("MOVE");
+			client.GetCapabilities().Remove("UIDPLUS");
+			client.GetCapabilities().Remove("UNSELECT");
+			client.SetMessageFlags("1", true, "\\Deleted", MessageFlagAction.Add, true);
+			UidPlusResult result = new UidPlusResult();
+			client.MoveMessages("2", false, target, result);
+			Assert.False(result.IsSupported);
+			await client.MoveMessagesAsync("3", true, target, null);
+			Assert.Equal("1,4:5", client.SearchAndSortMessages(true, null, null, null).ToString());
+			Assert.Equal("1", client.SearchAndSortMessages(true, "DELETED", null, null).ToString());
+			client.SetMessageFlags("4", true, "\\Deleted", MessageFlagAction.Add, true);
+			client.ExpungeFolder("1", false);
+			Assert.Equal("4:5", client.SearchAndSortMessages(true, null, null, null).ToString());
+			client.SetMessageFlags("5", true, "\\Deleted", MessageFlagAction.Add, true);
+			await client.ExpungeFolderAsync("4", false);
+			Assert.Equal("5", (await client.SearchAndSortMessagesAsync(true, "DELETED", null, null)).ToString());
+			Assert.Throws<MailBeeProtocolExtensionNotSupportedException>(() => client.ExpungeFolder("5", true));
+			await Assert.ThrowsAsync<MailBeeProtocolExtensionNotSupportedException>(() => client.ExpungeFolderAsync("5", true));
+			Assert.Equal(2, client.GetFolderStatus(target).MessageCount);
+			client.CloseFolder(false);
+			Assert.False(client.IsFolderSelectedState());
+			Assert.Equal(1, client.GetFolderStatus(name).MessageCount);
+			client.DeleteFolder(target);
+			client.DeleteFolder(name);
+			client.Disconnect();
 		}
 	}
 }

@@ -408,17 +408,14 @@ namespace Mail.Connection
 				case ResultCode.Ok:
 				case ResultCode.Continuation:
 					return true;
-				case ResultCode.No:
-					if (throwOnError)
-					{
-						protocol.ThrowNegativeResponse();
-					}
-					return false;
 				case ResultCode.Bye:
 					Reset();
 					throw new MailBeeAbortedByRemoteHostException(55, GetServerName());
 				default:
-					protocol.ThrowNegativeResponse();
+					if (throwOnError)
+					{
+						protocol.ThrowNegativeResponse();
+					}
 					return false;
 			}
 		}
