@@ -365,7 +365,8 @@ namespace App.Strings
 				130, 172, 38, 112, 111, 117, 110, 100, 59, 194, 163, 38, 113, 117, 111, 116, 59, 38, 97, 112, 111, 115, 59, 39,
 				38, 91, 108, 114, 93, 100, 113, 117, 111, 59, 34, 38, 91, 108, 114, 93, 115, 113, 117, 111, 59, 39, 38, 35,
 				120, 91, 48, 45, 57, 97, 45, 102, 93, 43, 59, 38, 35, 91, 48, 45, 57, 93, 43, 59, 38, 91, 97, 45,
-				122, 93, 43, 59, 32, 10,
+				122, 93, 43, 59, 32, 10, 104, 114, 101, 102, 92, 115, 42, 61, 92, 115, 42, 91, 34, 39, 93, 63, 91, 94,
+				34, 39, 92, 115, 62, 93, 43,
 			};
 			EncodedData = new byte[15018 + added.Length];
 			added.CopyTo(EncodedData, 15018);
@@ -1274,7 +1275,7 @@ namespace App.Strings
 		public static string JV() { return CachedStrings[1258] ?? Decode(1258, 23128, 8); }
 		public static string aat() { return CachedStrings[1259] ?? Decode(1259, 23136, 27); }
 		public static string aaU() { return CachedStrings[1260] ?? Decode(1260, 23163, 17); }
-		public static string aau() { return CachedStrings[1261] ?? Decode(1261, 23180, 30); }
+		public static string aau() { return CachedStrings[1261] ?? Decode(1261, 23568, 25); }
 		public static string aaV() { return CachedStrings[1262] ?? Decode(1262, 23210, 28); }
 		public static string aav() { return CachedStrings[1263] ?? Decode(1263, 23238, 32); }
 		public static string aaW() { return CachedStrings[1264] ?? Decode(1264, 23270, 12); }
