@@ -315,7 +315,7 @@ namespace Mail.Tests
 		public void DownloadsEnvelopesWithEachPart()
 		{
 			EnvelopeFetcher client = Open();
-			string name = NewFolderWith(client, "one", "two");
+			string name = NewFolderWith(client, "one", "=?utf-8?Q?tw=C3=B6?=");
 			client.SetMessageFlags("1", false, "\\Flagged $Work", MessageFlagAction.Add, false);
 			for (int round = 0; round < 8; round++)
 			{
@@ -332,7 +332,7 @@ namespace Mail.Tests
 				Assert.Equal("Ann <ann@example.com>", first.From);
 				Assert.Equal("Subject: one", first.HeaderFields.Trim());
 				Assert.Equal("one", first.MessagePreview.Subject);
-				Assert.Equal("two", envelopes[1].Subject);
+				Assert.Equal("tw\u00f6", envelopes[1].Subject);
 			}
 			Drop(client, name);
 		}
