@@ -66,18 +66,22 @@ namespace Mail.Tests
 			byte[] content = Encoding.ASCII.GetBytes("attached text");
 			Attachment attachment = new Attachment(null, new PropertyTable(new PstStream(null, Context(
 				(0x0E20, 3, 13),
+				(0x0E21, 3, 2),
 				(0x3701, 0x102, content),
 				(0x3704, 0x1F, Encoding.Unicode.GetBytes("REPORT~1.TXT")),
 				(0x3705, 3, Attachment.AttachByValue),
 				(0x3707, 0x1F, Encoding.Unicode.GetBytes("report of 2026.txt")),
 				(0x370E, 0x1F, Encoding.Unicode.GetBytes("text/plain")),
-				(0x3712, 0x1F, Encoding.Unicode.GetBytes("part1@example"))), false)), new AttachmentDictionary());
+				(0x3712, 0x1F, Encoding.Unicode.GetBytes("part1@example")),
+				(0x3714, 3, 4)), false)), new AttachmentDictionary());
 			Assert.Equal(Attachment.AttachByValue, attachment.AttachMethod());
 			Assert.Equal("REPORT~1.TXT", attachment.Filename());
 			Assert.Equal("report of 2026.txt", attachment.LongFilename());
 			Assert.Equal("text/plain", attachment.MimeType());
 			Assert.Equal("part1@example", attachment.ContentId());
 			Assert.Equal(13, attachment.AttachSize());
+			Assert.Equal(2, attachment.AttachNumber());
+			Assert.Equal(4, attachment.AttachFlags());
 			Assert.Equal(13, attachment.ContentSize());
 			Assert.Equal(content, ((MemoryStream) attachment.OpenContentStream()).ToArray());
 			Assert.Null(attachment.GetEmbeddedMessage());

@@ -18,7 +18,7 @@ namespace App.Mail
         [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachNumber()
         {
-            return this.GetIntValue(3616);
+            return this.GetIntValue(3617);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -142,7 +142,7 @@ namespace App.Mail
         [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachFlags()
         {
-            return this.GetIntValue(14091);
+            return this.GetIntValue(14100);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
