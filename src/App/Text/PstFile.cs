@@ -18,8 +18,6 @@ namespace App.Text
 			new Guid("00020329-0000-0000-c000-000000000046"), // PS_PUBLIC_STRINGS
 			new Guid("00062008-0000-0000-c000-000000000046"), // PSETID_Common
 			new Guid("00062004-0000-0000-c000-000000000046"), // PSETID_Address
-			new Guid("00020386-0000-0000-c000-000000000046"), // PS_INTERNET_HEADERS
-			new Guid("00062002-0000-0000-c000-000000000046"), // PSETID_Appointment
 		};
 
 		private Stream file;
@@ -74,8 +72,7 @@ namespace App.Text
 				return null;
 			}
 			int width = this.version == 14 ? 4 : 8;
-			return new ParentNode(PstObject.ReadUInt(entry, 0, 4), PstObject.ReadUInt(entry, width, 2 * width),
-				PstObject.ReadUInt(entry, 2 * width, 3 * width), PstObject.ReadUInt(entry, 3 * width, 3 * width + 4));
+			return new ParentNode(PstObject.ReadUInt(entry, width, 2 * width), PstObject.ReadUInt(entry, 2 * width, 3 * width));
 		}
 
 		/// <summary>
@@ -260,21 +257,17 @@ namespace App.Text
 	}
 
 	/// <summary>
-	/// One entry of the node B-tree: the node id, its data and sub-node block ids and its parent.
+	/// One entry of the node B-tree: the block ids of a node's data and of its sub-nodes.
 	/// </summary>
 	internal class ParentNode
 	{
-		internal long Nid;
 		internal long DataBid;
 		internal long SubBid;
-		internal long ParentNid;
 
-		internal ParentNode(long nid, long dataBid, long subBid, long parentNid)
+		internal ParentNode(long dataBid, long subBid)
 		{
-			this.Nid = nid;
 			this.DataBid = dataBid;
 			this.SubBid = subBid;
-			this.ParentNid = parentNid;
 		}
 	}
 }
