@@ -244,14 +244,7 @@ namespace App.Text
 		{
 			byte[] buffer = new byte[count];
 			this.file.Position = position;
-			for (int read = 0, n; read < count; read += n)
-			{
-				n = this.file.Read(buffer, read, count - read);
-				if (n == 0)
-				{
-					throw new EndOfStreamException();
-				}
-			}
+			this.file.ReadExactly(buffer, 0, count);
 			return buffer;
 		}
 	}
