@@ -211,11 +211,6 @@ namespace ByteUtil
 			stream = ssl;
 		}
 
-		public bool IsTls()
-		{
-			return stream is SslStream;
-		}
-
 		public void Close()
 		{
 			if (stream != null)

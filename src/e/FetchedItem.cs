@@ -54,11 +54,6 @@ namespace e
 			keyword = word.ToUpperInvariant();
 		}
 
-		public ByteSegment GetRaw()
-		{
-			return raw;
-		}
-
 		/// <summary>
 		/// Parses the rest of the response once all its lines and literals are in.
 		/// </summary>

@@ -33,11 +33,6 @@ namespace Mail.Connection
 			buffer = new byte[Global.TcpBufSize];
 		}
 
-		public TransportConnection GetTransport()
-		{
-			return transport;
-		}
-
 		public BufferHandler GetBufferHandler() { return bufferHandler; }
 
 		public void SetBufferHandler(BufferHandler handler) { bufferHandler = handler; }
@@ -261,11 +256,6 @@ namespace Mail.Connection
 				return -1;
 			}
 			return size;
-		}
-
-		public FetchedItem ReadResponse()
-		{
-			return ReadResponseAsync(true).GetAwaiter().GetResult();
 		}
 
 		/// <summary>
