@@ -143,7 +143,7 @@ namespace App.Imap
                 }
             }
 
-            GetSession().B().L();
+            GetSession().GetChannel().L();
             // Both flags are cleared so a later call starts from a non-idling state.
             isIdling = false;
             idleInProgress = false;

@@ -27,11 +27,6 @@ namespace Mail.Connection
 			return channel;
 		}
 
-		public ImapChannel B()
-		{
-			return channel;
-		}
-
 		public ImapProtocol GetProtocol()
 		{
 			return protocol;
