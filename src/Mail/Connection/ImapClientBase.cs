@@ -153,16 +153,10 @@ namespace Mail.Connection
 		}
 
 		/// <summary>
-		/// Calls an event delegate, on the owner's invoker thread when it has one.
+		/// Calls an event delegate.
 		/// </summary>
 		public void FireEvent(Delegate handler, object[] args)
 		{
-			IAsyncInvoker invoker = eventTarget as IAsyncInvoker;
-			if (invoker != null && invoker.InvokeRequired)
-			{
-				invoker.Invoke(handler, args);
-				return;
-			}
 			handler.DynamicInvoke(args);
 		}
 
