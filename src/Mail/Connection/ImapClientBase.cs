@@ -97,18 +97,13 @@ namespace Mail.Connection
 			commandQueue = new CommandQueue();
 		}
 
-		protected internal virtual AppendOptions CreateRequest(bool useBaseTagging)
-		{
-			return new FetchOptions(useBaseTagging, true, true, null);
-		}
+		protected internal abstract AppendOptions CreateRequest(bool useBaseTagging);
 
 		protected abstract IResponseHandler CreateSessionHandler();
 
 		public abstract App.Mail.ServerSettings CreateResponseReader();
 
-		protected virtual void ProcessGreeting()
-		{
-		}
+		protected abstract void ProcessGreeting();
 
 		protected virtual void Reset()
 		{
@@ -259,11 +254,7 @@ namespace Mail.Connection
 			}
 		}
 
-		protected virtual Task ProcessGreetingAsync()
-		{
-			ProcessGreeting();
-			return Task.CompletedTask;
-		}
+		protected abstract Task ProcessGreetingAsync();
 
 		/// <summary>
 		/// Port and SSL rules for implicit TLS; true when a rule applied.
@@ -285,11 +276,7 @@ namespace Mail.Connection
 		{
 		}
 
-		protected virtual Task NegotiateStartTlsAsync()
-		{
-			NegotiateStartTls();
-			return Task.CompletedTask;
-		}
+		protected abstract Task NegotiateStartTlsAsync();
 
 		/// <summary>
 		/// Sends STARTTLS and starts TLS over the connection; the capabilities known before are dropped
@@ -327,25 +314,13 @@ namespace Mail.Connection
 			}
 		}
 
-		public virtual bool ExecuteCommand(string command, bool throwOnError)
-		{
-			return ExecuteCommand(command, CreateRequest(true), throwOnError);
-		}
+		public abstract bool ExecuteCommand(string command, bool throwOnError);
 
-		public virtual bool SendRawCommand(string command, bool throwOnError)
-		{
-			return SendRawCommand(command, CreateRequest(true), throwOnError);
-		}
+		public abstract bool SendRawCommand(string command, bool throwOnError);
 
-		public virtual Task<bool> ExecuteCommandAsync(string command, bool throwOnError)
-		{
-			return ExecuteCommandAsync(command, CreateRequest(true), throwOnError);
-		}
+		public abstract Task<bool> ExecuteCommandAsync(string command, bool throwOnError);
 
-		public virtual Task<bool> SendRawCommandAsync(string command, bool throwOnError)
-		{
-			return SendRawCommandAsync(command, CreateRequest(true), throwOnError);
-		}
+		public abstract Task<bool> SendRawCommandAsync(string command, bool throwOnError);
 
 		/// <summary>
 		/// Sends a line as it is and reads until the command it belongs to has ended: the options' tag,
