@@ -8,14 +8,11 @@ namespace e
 	/// </summary>
 	internal class ImapCommandHandler : IResponseHandler
 	{
-		private App.Imap.EnvelopeFetcher client;
-
 		public ImapCommandHandler(App.Imap.EnvelopeFetcher client)
 		{
-			this.client = client;
 		}
 
-		public bool IsCompletion(FetchedItem item, string lastTag)
+		public bool IsCompletion(FetchedItem item)
 		{
 			return item.IsContinuation() || item.GetTag() != "*";
 		}

@@ -296,7 +296,7 @@ namespace Mail.Connection
 					break;
 				}
 				responses.Add(item);
-				if (handler.IsCompletion(item, queue.GetLastCommand().Tag))
+				if (handler.IsCompletion(item))
 				{
 					ImapCommand command = item.IsContinuation() ? queue.GetLastCommand() : queue.Find(item.GetTag());
 					if (command != null)
@@ -387,6 +387,6 @@ namespace ByteUtil
 	/// </summary>
 	internal interface IResponseHandler
 	{
-		bool IsCompletion(e.FetchedItem item, string lastTag);
+		bool IsCompletion(e.FetchedItem item);
 	}
 }
