@@ -91,11 +91,6 @@ namespace MailBee.ImapMail
 			folder.rawName = ((ByteSegment)data[2]).GetString(encoding);
 			return folder;
 		}
-
-		public override string ToString()
-		{
-			return Name;
-		}
 	}
 
 	internal class FolderCollection : CollectionBase

@@ -82,12 +82,5 @@ namespace MailBee.ImapMail
 			}
 			return text.ToString();
 		}
-
-		public override string ToString()
-		{
-			string system = Format(systemFlags);
-			string words = string.Join(" ", Keywords);
-			return (system.Length > 0 && words.Length > 0) ? system + " " + words : system + words;
-		}
 	}
 }
