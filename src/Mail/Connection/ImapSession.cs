@@ -27,11 +27,6 @@ namespace Mail.Connection
 			return channel;
 		}
 
-		public ImapChannel B()
-		{
-			return channel;
-		}
-
 		public ImapProtocol GetProtocol()
 		{
 			return protocol;
@@ -301,7 +296,7 @@ namespace Mail.Connection
 					break;
 				}
 				responses.Add(item);
-				if (handler.IsCompletion(item, queue.GetLastCommand().Tag))
+				if (handler.IsCompletion(item))
 				{
 					ImapCommand command = item.IsContinuation() ? queue.GetLastCommand() : queue.Find(item.GetTag());
 					if (command != null)
@@ -392,6 +387,6 @@ namespace ByteUtil
 	/// </summary>
 	internal interface IResponseHandler
 	{
-		bool IsCompletion(e.FetchedItem item, string lastTag);
+		bool IsCompletion(e.FetchedItem item);
 	}
 }
