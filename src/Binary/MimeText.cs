@@ -136,22 +136,29 @@ namespace Binary
 					return null;
 				}
 			}
+			return Unescape(text.Replace('_', ' '), '=');
+		}
+
+		/// <summary>
+		/// The bytes of a text in which the escape character and two hex digits stand for a byte,
+		/// as "=XX" in an encoded word or "%XX" in an RFC 2231 parameter; any other character
+		/// stands for itself.
+		/// </summary>
+		public static byte[] Unescape(string text, char escape)
+		{
 			byte[] data = new byte[text.Length];
 			int n = 0;
 			for (int i = 0; i < text.Length; i++)
 			{
-				char ch = text[i];
 				int hex;
-				if (ch == '_')
-					data[n++] = 32;
-				else if (ch == '=' && i + 2 < text.Length
+				if (text[i] == escape && i + 2 < text.Length
 					&& int.TryParse(text.Substring(i + 1, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out hex))
 				{
 					data[n++] = (byte)hex;
 					i += 2;
 				}
 				else
-					data[n++] = (byte)ch;
+					data[n++] = (byte)text[i];
 			}
 			byte[] result = new byte[n];
 			Buffer.BlockCopy(data, 0, result, 0, n);

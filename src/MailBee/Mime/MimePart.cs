@@ -216,7 +216,7 @@ namespace MailBee.Mime
 						charsets[name] = pieces[0];
 						value = pieces[2];
 					}
-					value = PercentDecode(value, k.GetEncoding((string)charsets[name]));
+					value = (k.GetEncoding((string)charsets[name]) ?? Global.DefaultEncoding).GetString(k.Unescape(value, '%'));
 				}
 				joined[name] = (string)joined[name] + value;
 			}
@@ -224,25 +224,6 @@ namespace MailBee.Mime
 				parameters[(string)entry.Key] = (string)entry.Value;
 
 			return ((string)items[0]).Trim().ToLowerInvariant();
-		}
-
-		private static string PercentDecode(string text, Encoding encoding)
-		{
-			byte[] data = new byte[text.Length];
-			int n = 0;
-			for (int i = 0; i < text.Length; i++)
-			{
-				int hex;
-				if (text[i] == '%' && i + 2 < text.Length
-					&& int.TryParse(text.Substring(i + 1, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out hex))
-				{
-					data[n++] = (byte)hex;
-					i += 2;
-				}
-				else
-					data[n++] = (byte)text[i];
-			}
-			return (encoding ?? Global.DefaultEncoding).GetString(data, 0, n);
 		}
 
 		/// <summary>
