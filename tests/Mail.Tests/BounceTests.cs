@@ -28,7 +28,7 @@ namespace Mail.Tests
 		{
 			Result result = Parse("dsn.eml");
 
-			Assert.Equal("dns; mx.example.org", result.DsnStructure.Fields["reporting-mta"]);
+			Assert.Equal("dns; mx.example.org", result.DsnStructure.Fields.GetValue("reporting-mta"));
 			Assert.Equal("Quarterly report", result.OriginalMessage.Subject);
 			Assert.Equal(3, result.Recipients.Count);
 
@@ -45,7 +45,7 @@ namespace Mail.Tests
 			Assert.Equal(422, delayed.StatusCode);
 			Assert.Equal(CommonType.Undeliverable, delayed.Common);
 			Assert.Equal(DetailedType.Soft, delayed.Detailed);
-			Assert.Equal("smtp; 452 4.2.2 Mailbox full, try again later", delayed.DsnInfo.Fields["Diagnostic-Code"]);
+			Assert.Equal("smtp; 452 4.2.2 Mailbox full, try again later", delayed.DsnInfo.Fields.GetValue("Diagnostic-Code"));
 
 			RecipientStatus delivered = result.Recipients[2];
 			Assert.Equal("done@example.com", delivered.EmailAddress);

@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using System.Collections.Specialized;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -14,7 +13,7 @@ namespace MailBee.BounceMail
 	/// </summary>
 	internal class DsnAttachment
 	{
-		private NameValueCollection m_fields = new NameValueCollection();
+		private HeaderCollection m_fields = new HeaderCollection();
 		private Collection<DsnRecipient> m_recipients = new Collection<DsnRecipient>();
 
 		/// <summary>
@@ -28,47 +27,23 @@ namespace MailBee.BounceMail
 
 			foreach (string block in Regex.Split(body.Trim(), @"\n[ \t]*\n"))
 			{
-				NameValueCollection fields = ParseFields(block);
+				HeaderCollection fields = new HeaderCollection();
+				MimePart.ReadFields(block, fields);
 
-				if (fields["Final-Recipient"] != null)
+				if (fields.GetValue("Final-Recipient") != null)
 					m_recipients.Add(new DsnRecipient(fields, block));
 				else
-					m_fields.Add(fields);
-			}
-		}
-
-		private static NameValueCollection ParseFields(string block)
-		{
-			NameValueCollection fields = new NameValueCollection();
-			string name = null;
-			string value = null;
-
-			foreach (string line in block.Split('\n'))
-			{
-				if (name != null && (line.StartsWith(" ") || line.StartsWith("\t")))
 				{
-					value += " " + line.Trim();
-					continue;
+					foreach (Header field in fields)
+						m_fields.A(field);
 				}
-
-				if (name != null)
-					fields.Add(name, value);
-
-				int colon = line.IndexOf(':');
-				name = colon > 0 ? line.Substring(0, colon).Trim() : null;
-				value = colon > 0 ? line.Substring(colon + 1).Trim() : null;
 			}
-
-			if (name != null)
-				fields.Add(name, value);
-
-			return fields;
 		}
 
 		/// <summary>
 		/// The per-message fields (Reporting-MTA, Arrival-Date and the like), by name, ignoring case.
 		/// </summary>
-		public NameValueCollection Fields
+		public HeaderCollection Fields
 		{
 			get
 			{

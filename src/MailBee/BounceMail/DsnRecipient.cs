@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Specialized;
+using MailBee.Mime;
 
 namespace MailBee.BounceMail
 {
@@ -8,11 +8,11 @@ namespace MailBee.BounceMail
 	/// </summary>
 	internal class DsnRecipient
 	{
-		private NameValueCollection m_fields;
+		private HeaderCollection m_fields;
 		private string m_text;
 		private bool m_isLinked;
 
-		internal DsnRecipient(NameValueCollection fields, string text)
+		internal DsnRecipient(HeaderCollection fields, string text)
 		{
 			m_fields = fields;
 			m_text = text;
@@ -22,7 +22,7 @@ namespace MailBee.BounceMail
 		/// The recipient's fields (Final-Recipient, Action, Status, Diagnostic-Code and the like), by
 		/// name, ignoring case.
 		/// </summary>
-		public NameValueCollection Fields
+		public HeaderCollection Fields
 		{
 			get
 			{
@@ -37,7 +37,7 @@ namespace MailBee.BounceMail
 		{
 			get
 			{
-				return GetAddress(m_fields["Original-Recipient"]);
+				return GetAddress(m_fields.GetValue("Original-Recipient"));
 			}
 		}
 
@@ -48,7 +48,7 @@ namespace MailBee.BounceMail
 		{
 			get
 			{
-				return GetAddress(m_fields["Final-Recipient"]);
+				return GetAddress(m_fields.GetValue("Final-Recipient"));
 			}
 		}
 
@@ -60,7 +60,7 @@ namespace MailBee.BounceMail
 			get
 			{
 				DsnAction action;
-				string value = m_fields["Action"];
+				string value = m_fields.GetValue("Action");
 
 				if (value != null && Enum.TryParse(value.Split(' ', '(')[0], true, out action))
 					return action;

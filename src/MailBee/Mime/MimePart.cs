@@ -119,8 +119,7 @@ namespace MailBee.Mime
 		}
 
 		/// <summary>
-		/// Reads the header block: lines that start with white space continue the field before
-		/// them (RFC 5322 section 2.2.3).
+		/// Reads the header block, as UTF-8 or else Latin-1.
 		/// </summary>
 		private void ParseHeaders(byte[] data, int start, int count)
 		{
@@ -133,6 +132,16 @@ namespace MailBee.Mime
 			{
 				text = Encoding.Latin1.GetString(data, start, count);
 			}
+			ReadFields(text, headers);
+		}
+
+		/// <summary>
+		/// Adds the header fields of the text to headers: lines that start with white space
+		/// continue the field before them (RFC 5322 section 2.2.3). The blocks of a
+		/// delivery-status body are read the same way.
+		/// </summary>
+		internal static void ReadFields(string text, HeaderCollection headers)
+		{
 			char[] folding = MailHelpers.WhitespaceChars();
 			string name = null;
 			StringBuilder value = new StringBuilder();
