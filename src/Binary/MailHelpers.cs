@@ -728,7 +728,7 @@ namespace Binary
 		/// Splits on LF and drops a trailing CR from each line. Each nonempty line is then broken
 		/// before a space or tab, so the whitespace starts the continuation. Example: width 10 and
 		/// "aaaa bbbb cccc dddd". The backward search from 10 finds the space at 9, so "aaaa bbbb"
-		/// is emitted, start becomes 9 and end 20. The rest, " cccc dddd", goes out whole because
+		/// is emitted, start becomes 9 and end 19. The rest, " cccc dddd", goes out whole because
 		/// end passes the length.
 		/// </summary>
 		private static string WrapTextCore(string _allText, int _wrapLength, string _lineEnd)
@@ -785,7 +785,7 @@ namespace Binary
 							if (pos > 0)
 							{
 								string line = currentLine.Substring(start, pos-start);
-								sb.AppendFormat(null,"{0}{1}", line, _lineEnd);
+								sb.AppendFormat(null,"{0}{1}", line, StringTable.EY());
 								start = pos;
 								end = start + _wrapLength;
 							}
@@ -797,8 +797,7 @@ namespace Binary
 						else
 						{
 							string line = currentLine.Substring(start, pos-start);
-							sb.AppendFormat(null,"{0}{1}", line,
-								(' ' == currentLine[pos]) ? StringTable.EY() : _lineEnd);
+							sb.AppendFormat(null,"{0}{1}", line, StringTable.EY());
 							start = pos;
 							// The next window is measured from the break.
 							end = start + _wrapLength;

@@ -73,6 +73,9 @@ namespace Mail.Tests
 			string folded = MailHelpers.WrapText("Subject: aaaa bbbb cccc dddd eeee", 12);
 			Assert.Equal("Subject:\r\n aaaa bbbb\r\n cccc dddd\r\n eeee", folded);
 			Assert.Equal("short", MailHelpers.WrapTextWithoutIndent("short", 10));
+			// A break at a tab and one after an overlong word fold the line too.
+			Assert.Equal("X: aaaa\r\n\tbbbb cccc\r\n eeeeeeeeeeee\r\n ff",
+				MailHelpers.WrapTextWithoutIndent("X: aaaa\tbbbb cccc eeeeeeeeeeee ff", 10));
 		}
 
 		[Fact]
