@@ -105,7 +105,7 @@ namespace MailBee.BounceMail
 
 				CommonType common;
 				DetailedType detailed;
-				if (m_database != null && m_database.GetStatusTypes(value, out common, out detailed))
+				if (m_database.GetStatusTypes(value, out common, out detailed))
 				{
 					m_common = common;
 					m_detailed = detailed;
