@@ -119,8 +119,7 @@ namespace MailBee.Mime
 		}
 
 		/// <summary>
-		/// Reads the header block: lines that start with white space continue the field before
-		/// them (RFC 5322 section 2.2.3).
+		/// Reads the header block, as UTF-8 or else Latin-1.
 		/// </summary>
 		private void ParseHeaders(byte[] data, int start, int count)
 		{
@@ -133,6 +132,16 @@ namespace MailBee.Mime
 			{
 				text = Encoding.Latin1.GetString(data, start, count);
 			}
+			ReadFields(text, headers);
+		}
+
+		/// <summary>
+		/// Adds the header fields of the text to headers: lines that start with white space
+		/// continue the field before them (RFC 5322 section 2.2.3). The blocks of a
+		/// delivery-status body are read the same way.
+		/// </summary>
+		internal static void ReadFields(string text, HeaderCollection headers)
+		{
 			char[] folding = MailHelpers.WhitespaceChars();
 			string name = null;
 			StringBuilder value = new StringBuilder();
@@ -216,7 +225,7 @@ namespace MailBee.Mime
 						charsets[name] = pieces[0];
 						value = pieces[2];
 					}
-					value = PercentDecode(value, k.GetEncoding((string)charsets[name]));
+					value = (k.GetEncoding((string)charsets[name]) ?? Global.DefaultEncoding).GetString(k.Unescape(value, '%'));
 				}
 				joined[name] = (string)joined[name] + value;
 			}
@@ -224,25 +233,6 @@ namespace MailBee.Mime
 				parameters[(string)entry.Key] = (string)entry.Value;
 
 			return ((string)items[0]).Trim().ToLowerInvariant();
-		}
-
-		private static string PercentDecode(string text, Encoding encoding)
-		{
-			byte[] data = new byte[text.Length];
-			int n = 0;
-			for (int i = 0; i < text.Length; i++)
-			{
-				int hex;
-				if (text[i] == '%' && i + 2 < text.Length
-					&& int.TryParse(text.Substring(i + 1, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out hex))
-				{
-					data[n++] = (byte)hex;
-					i += 2;
-				}
-				else
-					data[n++] = (byte)text[i];
-			}
-			return (encoding ?? Global.DefaultEncoding).GetString(data, 0, n);
 		}
 
 		/// <summary>
