@@ -154,6 +154,8 @@ namespace Mail.Tests
 			imap.DataReceived += (sender, args) => seen.Add("received");
 			imap.ServerStatus += (sender, args) => seen.Add("status " + args.ResponseType);
 			imap.MessageStatus += (sender, args) => seen.Add("message " + args.StatusID + " " + args.MessageNumber);
+			List<string> log = new List<string>();
+			imap.LogNewEntry += (sender, args) => log.Add(args.MessageText);
 			imap.Client.Connect();
 			imap.Client.Login();
 			string name = NewFolder(imap.Client);
@@ -168,6 +170,10 @@ namespace Mail.Tests
 			Assert.Contains("status FLAGS", seen);
 			Assert.Contains("message EXISTS 0", seen);
 			Assert.Equal("disconnected True", seen[seen.Count - 1]);
+			string password = imap.Client.GetOptions().Password;
+			string plain = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("\0" + imap.Client.GetOptions().AccountName + "\0" + password));
+			Assert.Contains("AUTHENTICATE PLAIN", log);
+			Assert.DoesNotContain(log, line => line.Contains(password) || line.Contains(plain));
 		}
 
 		[Fact]

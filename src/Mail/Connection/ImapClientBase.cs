@@ -427,14 +427,24 @@ namespace Mail.Connection
 			}
 			LogLine(lines[0].StartsWith("LOGIN", StringComparison.Ordinal) ? "LOGIN " + Quote(user) + " ********" : lines[0], LogMessageType.Info);
 			string line = BuildTaggedCommand(lines[0], new FetchOptions(true, true, false, null));
-			for (int i = 0; ; i++)
+			// The lines sent carry the password, so only the masked line above goes to the log.
+			Logger log = logger;
+			logger = null;
+			try
 			{
-				await RunAsync(line, new FetchOptions(true, true, i > 0, null), true, sync);
-				if (commandQueue.GetLastCommand().GetResultCode() != ResultCode.Continuation)
+				for (int i = 0; ; i++)
 				{
-					break;
+					await RunAsync(line, new FetchOptions(true, true, i > 0, null), true, sync);
+					if (commandQueue.GetLastCommand().GetResultCode() != ResultCode.Continuation)
+					{
+						break;
+					}
+					line = ((i + 1 < lines.Length) ? lines[i + 1] : "*") + "\r\n";
 				}
-				line = ((i + 1 < lines.Length) ? lines[i + 1] : "*") + "\r\n";
+			}
+			finally
+			{
+				logger = log;
 			}
 			isLoggedIn = true;
 			if (logger != null)
