@@ -21,20 +21,15 @@ namespace Mail.Tests
 	/// </summary>
 	public class ConnectionTests
 	{
-		private static string Setting(string name, string value)
-		{
-			return Environment.GetEnvironmentVariable(name) ?? value;
-		}
-
 		private static ProxyServer Proxy(ProxyProtocol protocol, string password)
 		{
 			ProxyServer proxy = new ProxyServer();
 			proxy.Protocol = protocol;
-			proxy.Name = Setting("MAIL_TEST_PROXY_HOST", "127.0.0.1");
-			proxy.Port = int.Parse(protocol == ProxyProtocol.Http ? Setting("MAIL_TEST_HTTP_PROXY_PORT", "18888")
-				: protocol == ProxyProtocol.Socks4 ? Setting("MAIL_TEST_SOCKS4_PORT", "11080") : Setting("MAIL_TEST_SOCKS5_PORT", "11081"));
-			proxy.AccountName = Setting("MAIL_TEST_PROXY_USER", "mailproxy");
-			proxy.Password = password ?? Setting("MAIL_TEST_PROXY_PASSWORD", "Proxy-Pass1");
+			proxy.Name = ImapTests.Setting("MAIL_TEST_PROXY_HOST", "127.0.0.1");
+			proxy.Port = int.Parse(protocol == ProxyProtocol.Http ? ImapTests.Setting("MAIL_TEST_HTTP_PROXY_PORT", "18888")
+				: protocol == ProxyProtocol.Socks4 ? ImapTests.Setting("MAIL_TEST_SOCKS4_PORT", "11080") : ImapTests.Setting("MAIL_TEST_SOCKS5_PORT", "11081"));
+			proxy.AccountName = ImapTests.Setting("MAIL_TEST_PROXY_USER", "mailproxy");
+			proxy.Password = password ?? ImapTests.Setting("MAIL_TEST_PROXY_PASSWORD", "Proxy-Pass1");
 			return proxy;
 		}
 
