@@ -916,7 +916,7 @@ namespace Binary
 				{
 					// Headers covered by the dedicated targets, plus return-path, are skipped
 					// here. Names are compared in lower case.
-					string[] exclude = {"return-path", "to", "cc", "bcc", "from", "subject"};
+					string[] exclude = {"return-path", "to", "cc", "bcc", "from", "reply-to", "subject"};
 					StringCollection excludeColl = new StringCollection();
 					excludeColl.AddRange(exclude);
 					if (!excludeColl.Contains(h.Name.ToLower()))
@@ -1101,7 +1101,7 @@ namespace Binary
 			// We need to check these for nulls to cut down on the exceptions
 			if((null == buffer)||(null == pattern)||(0 > startFrom))
 			{
-				return foundFirst;
+				return -1;
 			}
 
 

@@ -99,6 +99,8 @@ namespace Mail.Tests
 			Assert.Equal("\"Eve\" <alice.replies@example.org>", m.ReplyTo.ToString());
 			Assert.StartsWith("Hi Bob,", m.BodyPlainText);
 			Assert.EndsWith("Eve\r\n", m.BodyPlainText);
+			// Other leaves Reply-To to its own target.
+			Assert.Equal(1, MailHelpers.MailMerge("replies", "answers", MailMergeTargets.ReplyTo | MailMergeTargets.Other, m));
 
 			// The subject once, then the Date and Received headers; From and Return-Path are left.
 			Assert.Equal(3, MailHelpers.MailMerge("Tue", "Fri", MailMergeTargets.Subject | MailMergeTargets.Other, m));
@@ -169,6 +171,7 @@ namespace Mail.Tests
 			Assert.True(MailHelpers.IsFinalBoundary(Encoding.ASCII.GetBytes("\r\n--b--\r\n"), b));
 			Assert.False(MailHelpers.IsFinalBoundary(Encoding.ASCII.GetBytes("\r\n--b\r\n"), b));
 			Assert.Equal(-1, MailHelpers.IndexOfBytes(Encoding.ASCII.GetBytes("xxabc"), Encoding.ASCII.GetBytes("abc"), 0, 4));
+			Assert.Equal(-1, MailHelpers.IndexOfBytes(null, b, 0, -1));
 			Assert.Equal(8, MailHelpers.FindLineEnd(Encoding.ASCII.GetBytes("A: b\r\n\r\nbody"), 0, 12));
 			Assert.Equal(6, MailHelpers.FindLineEnd(Encoding.ASCII.GetBytes("A: b\n\nbody"), 0, 10));
 

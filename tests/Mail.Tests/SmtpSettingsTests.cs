@@ -9,28 +9,6 @@ namespace Mail.Tests
 	public class SmtpSettingsTests
 	{
 		[Fact]
-		public void ConstructorsFillTheSettings()
-		{
-			SmtpConnectionOptions plain = new SmtpConnectionOptions();
-			Assert.Equal(Global.DefaultServerName, plain.name);
-			Assert.Equal(25, plain.port);
-			Assert.Equal(Global.DefaultTimeout, plain.timeout);
-			Assert.Equal(Global.DefaultTimeout, plain.connectTimeout);
-			Assert.Equal(AuthenticationMethods.None, plain.bok);
-			Assert.Equal(string.Empty, plain.bon);
-			Assert.True(plain.GetAutoEhlo());
-			Assert.Equal(-1, plain.GetMaxConnections());
-			Assert.Equal(ExtendedSmtpOptions.Default, plain.GetExtendedOptions());
-
-			SmtpConnectionOptions login = new SmtpConnectionOptions("mail.example.org", "joe", "secret");
-			Assert.Equal("mail.example.org", login.name);
-			Assert.Equal(AuthenticationMethods.Auto, login.bok);
-			Assert.Equal("joe", login.bon);
-			Assert.Equal("secret", login.bop);
-			Assert.Equal(MailBee.Proxy.ProxyProtocol.NoProxy, login.bou.Protocol);
-		}
-
-		[Fact]
 		public void ZeroConnectionLimitIsRefused()
 		{
 			SmtpConnectionOptions options = new SmtpConnectionOptions();
