@@ -14,7 +14,8 @@ namespace ByteUtil
 	/// <summary>
 	/// A TCP connection to a server, opened directly or through a proxy tunnel, with TLS started on
 	/// demand. The remote end point, host name and protocol stay readable after Close. Bytes that
-	/// came after a proxy's reply are returned by the next reads before the socket is read again.
+	/// came after a proxy's reply are returned by the next reads before the socket is read again;
+	/// the data events saw them with the reply.
 	/// </summary>
 	internal class TransportConnection
 	{
@@ -49,15 +50,10 @@ namespace ByteUtil
 		/// </summary>
 		public void Connect(string host, int port, ProxyClientBase proxy)
 		{
-			Open(host);
-			if (proxy == null)
-			{
-				socket.Connect(host, port);
-			}
-			else
-			{
-				socket.Connect(proxy.ProxyHost, proxy.ProxyPort);
-			}
+			string name = (proxy == null) ? host : proxy.ProxyHost;
+			IPAddress[] addresses = Dns.GetHostAddresses(name);
+			Open(host, name, addresses, (proxy == null) ? port : proxy.ProxyPort);
+			socket.Connect(addresses, (proxy == null) ? port : proxy.ProxyPort);
 			Opened();
 			if (proxy != null)
 			{
@@ -67,15 +63,10 @@ namespace ByteUtil
 
 		public async Task ConnectAsync(string host, int port, ProxyClientBase proxy)
 		{
-			Open(host);
-			if (proxy == null)
-			{
-				await socket.ConnectAsync(host, port);
-			}
-			else
-			{
-				await socket.ConnectAsync(proxy.ProxyHost, proxy.ProxyPort);
-			}
+			string name = (proxy == null) ? host : proxy.ProxyHost;
+			IPAddress[] addresses = await Dns.GetHostAddressesAsync(name);
+			Open(host, name, addresses, (proxy == null) ? port : proxy.ProxyPort);
+			await socket.ConnectAsync(addresses, (proxy == null) ? port : proxy.ProxyPort);
 			Opened();
 			if (proxy != null)
 			{
@@ -83,12 +74,33 @@ namespace ByteUtil
 			}
 		}
 
-		private void Open(string host)
+		/// <summary>
+		/// The owner's connection events, or null while it raises none.
+		/// </summary>
+		private IConnectionEvents Events()
+		{
+			return (relay != null && relay.IsEventsEnabled() && !relay.IsRaisingSuppressed()) ? relay as IConnectionEvents : null;
+		}
+
+		/// <summary>
+		/// name (the server's, or the proxy's) has resolved to addresses; the socket is made to
+		/// connect to them on port.
+		/// </summary>
+		private void Open(string host, string name, IPAddress[] addresses, int port)
 		{
 			remoteHostName = host;
 			remoteEndPoint = null;
 			pending = new byte[0];
 			pendingStart = 0;
+			IConnectionEvents events = Events();
+			if (events != null && events.WantsHostResolved())
+			{
+				events.OnHostResolved(new HostResolvedEventArgs(name, addresses, context));
+			}
+			if (events != null && events.WantsSocketCreating())
+			{
+				events.OnSocketCreating(new SocketCreatingEventArgs(new IPEndPoint(addresses[0], port), context));
+			}
 			socket = new Socket(SocketType.Stream, ProtocolType.Tcp);
 			if (timeout > 0)
 			{
@@ -105,6 +117,11 @@ namespace ByteUtil
 				remoteEndPoint = new IPEndPoint(remoteEndPoint.Address.MapToIPv4(), remoteEndPoint.Port);
 			}
 			stream = new NetworkStream(socket, true);
+			IConnectionEvents events = Events();
+			if (events != null && events.WantsSocketConnected())
+			{
+				events.OnSocketConnected(new SocketConnectedEventArgs(remoteEndPoint, context));
+			}
 		}
 
 		/// <summary>
@@ -158,10 +175,11 @@ namespace ByteUtil
 		public int A(byte[] buffer, int offset)
 		{
 			int count = TakePending(buffer, offset);
-			if (count == 0)
+			if (count > 0)
 			{
-				count = stream.Read(buffer, offset, buffer.Length - offset);
+				return count;
 			}
+			count = stream.Read(buffer, offset, buffer.Length - offset);
 			if (relay != null && count > 0)
 			{
 				relay.ForwardDownstream(buffer, offset, count, context);
@@ -173,10 +191,11 @@ namespace ByteUtil
 		public async Task<int> B(byte[] buffer, int offset)
 		{
 			int count = TakePending(buffer, offset);
-			if (count == 0)
+			if (count > 0)
 			{
-				count = await stream.ReadAsync(buffer, offset, buffer.Length - offset);
+				return count;
 			}
+			count = await stream.ReadAsync(buffer, offset, buffer.Length - offset);
 			if (relay != null && count > 0)
 			{
 				await relay.ForwardDownstreamAsync(buffer, offset, count, context);

@@ -79,16 +79,60 @@ namespace MailBee
 		}
 	}
 
-	// The connection steps before Connected; no component raises them yet.
-	public class HostResolvedEventArgs : EventArgs
+	/// <summary>
+	/// The name of the host to connect to (the server's, or the proxy's) has resolved.
+	/// </summary>
+	public class HostResolvedEventArgs : CommonEventArgs
 	{
+		private string m_name;
+		private System.Net.IPAddress[] m_addresses;
+
+		internal HostResolvedEventArgs(string name, System.Net.IPAddress[] addresses, ByteUtil.ResponseContext objParent)
+			: base(objParent)
+		{
+			m_name = name;
+			m_addresses = addresses;
+		}
+
+		public string RemoteHostName
+		{
+			get { return m_name; }
+		}
+
+		public System.Net.IPAddress[] HostAddresses
+		{
+			get { return m_addresses; }
+		}
 	}
 
-	public class SocketCreatingEventArgs : EventArgs
+	/// <summary>
+	/// The socket is about to be created to connect to RemoteEndPoint (the first address, when the
+	/// name has several).
+	/// </summary>
+	public class SocketCreatingEventArgs : CommonEventArgs
 	{
+		private System.Net.IPEndPoint m_endPoint;
+
+		internal SocketCreatingEventArgs(System.Net.IPEndPoint endPoint, ByteUtil.ResponseContext objParent)
+			: base(objParent)
+		{
+			m_endPoint = endPoint;
+		}
+
+		public System.Net.IPEndPoint RemoteEndPoint
+		{
+			get { return m_endPoint; }
+		}
 	}
 
-	public class SocketConnectedEventArgs : EventArgs
+	/// <summary>
+	/// The socket has connected to RemoteEndPoint.
+	/// </summary>
+	public class SocketConnectedEventArgs : SocketCreatingEventArgs
 	{
+		internal SocketConnectedEventArgs(System.Net.IPEndPoint endPoint, ByteUtil.ResponseContext objParent)
+			: base(endPoint, objParent)
+		{
+		}
 	}
 }

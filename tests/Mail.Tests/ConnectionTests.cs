@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Security;
@@ -9,6 +10,7 @@ using System.Text;
 using System.Threading.Tasks;
 using ByteUtil;
 using MailBee;
+using MailBee.ImapMail;
 using MailBee.Proxy;
 using MailBee.Security;
 using Xunit;
@@ -152,6 +154,83 @@ namespace Mail.Tests
 				? await Assert.ThrowsAsync<MailBeeException>(() => conn.ConnectAsync("127.0.0.1", port, Proxy(protocol, "wrong").CreateProxyClient()))
 				: Assert.Throws<MailBeeException>(() => conn.Connect("127.0.0.1", port, Proxy(protocol, "wrong").CreateProxyClient()));
 			Assert.Equal(170, e.ErrorCode);
+		}
+
+		/// <summary>
+		/// An HTTP proxy to the IMAP host that writes its reply and the server's greeting in one
+		/// write, then relays.
+		/// </summary>
+		private static int StartJoiningProxy()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			Task.Run(async () =>
+			{
+				using (TcpClient client = await listener.AcceptTcpClientAsync())
+				using (TcpClient server = new TcpClient())
+				{
+					listener.Stop();
+					Stream near = client.GetStream();
+					byte[] buffer = new byte[4096];
+					await near.ReadAsync(buffer, 0, buffer.Length);
+					await server.ConnectAsync(ImapTests.Setting("IMAP_HOST", "127.0.0.1"), ImapTests.Port());
+					Stream far = server.GetStream();
+					int read = await far.ReadAsync(buffer, 0, buffer.Length);
+					await near.WriteAsync(ByteArrays.Concat(Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n"), buffer.AsSpan(0, read).ToArray()));
+					await Task.WhenAny(near.CopyToAsync(far), far.CopyToAsync(near));
+				}
+			});
+			return ((IPEndPoint)listener.LocalEndpoint).Port;
+		}
+
+		private static async Task ConnectAndDisconnect(Imap imap, bool async)
+		{
+			if (async)
+			{
+				await imap.Client.ConnectAsync();
+				await imap.Client.DisconnectAsync();
+			}
+			else
+			{
+				imap.Client.Connect();
+				imap.Client.Disconnect();
+			}
+		}
+
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public async Task DataEventsReportEachByteOnce(bool async)
+		{
+			Imap imap = ImapTests.Create(SslStartupMode.Manual, ImapTests.Port());
+			imap.Client.GetOptions().Proxy = new ProxyServer { Protocol = ProxyProtocol.Http, Name = "127.0.0.1", Port = StartJoiningProxy() };
+			List<byte> sending = new List<byte>(), sent = new List<byte>(), receiving = new List<byte>(), received = new List<byte>();
+			imap.DataSending += (sender, args) => sending.AddRange(args.Data);
+			imap.DataSent += (sender, args) => sent.AddRange(args.Data);
+			imap.DataReceiving += (sender, args) => receiving.AddRange(args.Data);
+			imap.DataReceived += (sender, args) => received.AddRange(args.Data);
+			await ConnectAndDisconnect(imap, async);
+			string text = Encoding.ASCII.GetString(received.ToArray());
+			Assert.StartsWith("HTTP/1.1 200", text);
+			Assert.Equal(text.IndexOf("* OK"), text.LastIndexOf("* OK"));
+			Assert.Equal(received, receiving);
+			Assert.NotEmpty(sent);
+			Assert.Equal(sent, sending);
+		}
+
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public async Task ConnectionStepsAreRaisedInOrder(bool async)
+		{
+			Imap imap = ImapTests.Create(SslStartupMode.Manual, ImapTests.Port());
+			List<string> seen = new List<string>();
+			imap.HostResolved += (sender, args) => seen.Add("resolved");
+			imap.SocketCreating += (sender, args) => seen.Add("creating");
+			imap.SocketConnected += (sender, args) => seen.Add("socket");
+			imap.Connected += (sender, args) => seen.Add("connected");
+			await ConnectAndDisconnect(imap, async);
+			Assert.Equal(new List<string> { "resolved", "creating", "socket", "connected" }, seen);
 		}
 
 		[Fact]

@@ -17,10 +17,15 @@ namespace MailBee.ImapMail
 		public event ImapServerStatusEventHandler ServerStatus;
 		public event ImapMessageStatusEventHandler MessageStatus;
 		public event ImapIdlingEventHandler Idling;
+		public event HostResolvedEventHandler HostResolved;
+		public event SocketCreatingEventHandler SocketCreating;
+		public event SocketConnectedEventHandler SocketConnected;
 		public event ConnectedEventHandler Connected;
 		public event DisconnectedEventHandler Disconnected;
 		public event LoggedInEventHandler LoggedIn;
 		public event TlsStartedEventHandler TlsStarted;
+		public event DataTransferEventHandler DataSending;
+		public event DataTransferEventHandler DataReceiving;
 		public event DataTransferEventHandler DataSent;
 		public event DataTransferEventHandler DataReceived;
 		public event ErrorEventHandler ErrorOccurred;
@@ -51,17 +56,17 @@ namespace MailBee.ImapMail
 
 		public void OnImapIdling(ImapIdlingEventArgs e) { Idling(this, e); }
 
-		public bool WantsHostResolved() { return false; }
+		public bool WantsHostResolved() { return HostResolved != null; }
 
-		public void OnHostResolved(HostResolvedEventArgs e) { }
+		public void OnHostResolved(HostResolvedEventArgs e) { HostResolved(this, e); }
 
-		public bool WantsSocketCreating() { return false; }
+		public bool WantsSocketCreating() { return SocketCreating != null; }
 
-		public void OnSocketCreating(SocketCreatingEventArgs e) { }
+		public void OnSocketCreating(SocketCreatingEventArgs e) { SocketCreating(this, e); }
 
-		public bool WantsSocketConnected() { return false; }
+		public bool WantsSocketConnected() { return SocketConnected != null; }
 
-		public void OnSocketConnected(SocketConnectedEventArgs e) { }
+		public void OnSocketConnected(SocketConnectedEventArgs e) { SocketConnected(this, e); }
 
 		public bool WantsConnected() { return Connected != null; }
 
@@ -79,13 +84,13 @@ namespace MailBee.ImapMail
 
 		public void OnLoggedIn(LoggedInEventArgs e) { LoggedIn(this, e); }
 
-		public override bool HasDataSendingHandler() { return false; }
+		public override bool HasDataSendingHandler() { return DataSending != null; }
 
-		public override void OnDataSending(DataTransferEventArgs e) { }
+		public override void OnDataSending(DataTransferEventArgs e) { DataSending(this, e); }
 
-		public override bool HasDataReceivingHandler() { return false; }
+		public override bool HasDataReceivingHandler() { return DataReceiving != null; }
 
-		public override void OnDataReceiving(DataTransferEventArgs e) { }
+		public override void OnDataReceiving(DataTransferEventArgs e) { DataReceiving(this, e); }
 
 		public override bool HasDataSentHandler() { return DataSent != null; }
 
