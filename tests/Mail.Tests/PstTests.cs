@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using App.Mail;
 using App.Text;
@@ -41,6 +42,44 @@ namespace Mail.Tests
 		}
 
 		[Fact]
+		public void DistributionListMembersInSubNode()
+		{
+			byte[] pst = File.ReadAllBytes(DataFile("dist-list.pst"));
+			PstFile file = new PstFile(new MemoryStream(pst));
+			int id = file.ResolvePropertyId(0x8055, 2);
+			byte[] list = ((PstObject) PstObject.LoadObject(file, 2097188)).GetBinaryValue(id);
+			byte[] oneOff = list[BitConverter.ToInt32(list, 12)..];
+			// 40 one-off members, over the 3580 bytes a heap holds: the count, the offsets, then the list's last member 40 times.
+			MemoryStream value = new MemoryStream();
+			value.Write(BitConverter.GetBytes(40));
+			for (int i = 0; i < 80; i++)
+			{
+				value.Write(i < 40 ? BitConverter.GetBytes(164 + i * oneOff.Length) : oneOff);
+			}
+			// A block is stored through the inverse of the permutation the reader decrypts with.
+			byte[] decoded = PstObject.A(Enumerable.Range(0, 256).Select(i => (byte) i).ToArray());
+			Func<byte[], byte[]> store = bytes => file.CryptMethod == 1 ? bytes.Select(b => (byte) Array.IndexOf(decoded, b)).ToArray() : bytes;
+			// The list's record now names sub-node 0x803F, which its new SLBLOCK 0x2002 maps to data block 0x2000.
+			ParentNode node = file.FindNode(2097188);
+			OffsetRecord context = file.FindBlock(node.DataBid);
+			int record = pst.AsSpan((int) context.Length, context.Kind).IndexOf(store(new byte[] { (byte) id, (byte) (id >> 8), 2, 0x11 }));
+			store(BitConverter.GetBytes(0x803F)).CopyTo(pst, context.Length + record + 4);
+			BitConverter.GetBytes(0x2002L).CopyTo(pst, pst.AsSpan().IndexOf(Words(2097188, node.DataBid)) + 16);
+			byte[] data = store(value.ToArray());
+			// The last leaf of the block B-tree, at 0x9800, has room after its 14 entries.
+			Words(0x2000, pst.Length, data.Length, 0x2002, pst.Length + data.Length, 32).CopyTo(pst, 0x9800 + 14 * 24);
+			pst[0x9800 + 488] = 16;
+			MemoryStream grown = new MemoryStream();
+			grown.Write(pst);
+			grown.Write(data);
+			grown.Write(new byte[] { 2, 0, 1, 0, 0, 0, 0, 0 });
+			grown.Write(Words(0x803F, 0x2000, 0));
+			object[] members = ((NamedPropertyReader) PstObject.LoadObject(new PstFile(grown), 2097188)).ReadPropertyValues();
+			Assert.Equal(40, members.Length);
+			Assert.All(members, member => Assert.Equal("dist2@rjohnson.id.au", ((NamedPropertyReader.NamedProperty) member).GetValueText()));
+		}
+
+		[Fact]
 		public void RecipientRow()
 		{
 			Z row = new Z();
@@ -67,6 +106,7 @@ namespace Mail.Tests
 			Attachment attachment = new Attachment(null, new PropertyTable(new PstStream(null, Context(
 				(0x0E20, 3, 13),
 				(0x0E21, 3, 2),
+				(0x3004, 0x1F, Encoding.Unicode.GetBytes("the figures")),
 				(0x3701, 0x102, content),
 				(0x3704, 0x1F, Encoding.Unicode.GetBytes("REPORT~1.TXT")),
 				(0x3705, 3, Attachment.AttachByValue),
@@ -79,6 +119,7 @@ namespace Mail.Tests
 			Assert.Equal("report of 2026.txt", attachment.LongFilename());
 			Assert.Equal("text/plain", attachment.MimeType());
 			Assert.Equal("part1@example", attachment.ContentId());
+			Assert.Equal("the figures", attachment.Comment());
 			Assert.Equal(13, attachment.AttachSize());
 			Assert.Equal(2, attachment.AttachNumber());
 			Assert.Equal(4, attachment.AttachFlags());
@@ -181,6 +222,11 @@ namespace Mail.Tests
 			byte[] data = heap.ToArray();
 			BitConverter.GetBytes(starts[starts.Count - 1]).CopyTo(data, 0);
 			return data;
+		}
+
+		private static byte[] Words(params long[] words)
+		{
+			return words.SelectMany(word => BitConverter.GetBytes(word)).ToArray();
 		}
 
 		private static string DataFile(string name)

@@ -170,7 +170,7 @@ namespace App.Mail
         [System.Runtime.CompilerServices.SpecialName]
         public string Comment()
         {
-            return this.GetStringValue(14098);
+            return this.GetStringValue(12292);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -419,10 +419,12 @@ namespace Properties
 
         public object[] ReadPropertyValues()
         {
-            PropertyItem item = ItemLookup.GetItem(OwnerFile.ResolvePropertyId(0x8055, 2));
+            int id = OwnerFile.ResolvePropertyId(0x8055, 2);
+            PropertyItem item = ItemLookup.GetItem(id);
             object[] values = new object[0];
             if (item != null)
             {
+                item.Data = this.GetBinaryValue(id);
                 int index = 0;
                 int count = (int) PstObject.ReadUInt(item.Data, index, index + 4);
                 index += 4;
