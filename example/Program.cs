@@ -24,7 +24,15 @@ namespace Example
 			client.GetOptions().AccountName = args[2];
 			client.GetOptions().Password = args[3];
 			client.Connect();
-			client.Login();
+			try
+			{
+				client.Login();
+			}
+			catch (MailBee.MailBeeException e)
+			{
+				Console.Error.WriteLine(e.Message);
+				return 1;
+			}
 			Console.WriteLine("Folders:");
 			foreach (Folder folder in client.ListFolders(false, "", "*"))
 			{

@@ -133,10 +133,21 @@ namespace Mail.Tests
 			Assert.True(client.SendRawCommand("CAPABILITY", true));
 			Assert.Single(client.GetResponseLines("capability"));
 			Assert.False(client.SendRawCommand("SELECT \"NoSuchFolder\"", false));
-			Assert.True(client.ExecuteCommandBatch(new string[] { "NOOP", "STATUS \"INBOX\" (MESSAGES)", "CAPABILITY" }, true));
-			string[] lines = client.GetResponseLines(null);
-			Assert.Contains(lines, line => line.StartsWith("* STATUS", StringComparison.Ordinal));
-			Assert.Equal(3, Array.FindAll(lines, line => line.StartsWith("MBN", StringComparison.Ordinal)).Length);
+			try
+			{
+				foreach (bool pipelining in new bool[] { true, false })
+				{
+					Global.Pipelining = pipelining;
+					Assert.True(client.ExecuteCommandBatch(new string[] { "NOOP", "STATUS \"INBOX\" (MESSAGES)", "CAPABILITY" }, true));
+					string[] lines = client.GetResponseLines(null);
+					Assert.Contains(lines, line => line.StartsWith("* STATUS", StringComparison.Ordinal));
+					Assert.Equal(3, Array.FindAll(lines, line => line.StartsWith("MBN", StringComparison.Ordinal)).Length);
+				}
+			}
+			finally
+			{
+				Global.Pipelining = true;
+			}
 			Assert.False(client.SendRawCommand("FOO", false));
 			Assert.Throws<MailBeeImapNegativeResponseException>(() => client.SendRawCommand("FOO", true));
 			client.Disconnect();
@@ -363,7 +374,9 @@ namespace Mail.Tests
 			EnvelopeFetcher client = imap.Client;
 			string name = NewFolderWith(client, "one", "two", "three");
 			List<int> downloaded = new List<int>();
-			int chunks = 0;
+			List<int> received = new List<int>();
+			List<string> statuses = new List<string>();
+			imap.MessageStatus += (sender, args) => statuses.Add(args.StatusID);
 			imap.EnvelopeDownloaded += (sender, args) =>
 			{
 				downloaded.Add(args.MessageNumber);
@@ -372,14 +385,15 @@ namespace Mail.Tests
 					args.DownloadedEnvelope = null;
 				}
 			};
-			imap.EnvelopeDataChunkReceived += (sender, args) => chunks++;
+			imap.EnvelopeDataChunkReceived += (sender, args) => received.Add(args.BytesReceived);
 			EnvelopeCollection envelopes = client.DownloadEnvelopesByUid(new long[] { 3, 2, 1 }, true, new EnvelopeParts[] { EnvelopeParts.Envelope, EnvelopeParts.Flags, EnvelopeParts.MessagePreview }, new int[] { 0, 0, 80 }, null, null, true, true);
 			Assert.Equal(new List<int> { 3, 2, 1 }, downloaded);
 			Assert.Equal(2, envelopes.Count);
 			Assert.Equal("three", envelopes[0].Subject);
 			Assert.Equal("one", envelopes[1].MessagePreview.Subject);
 			Assert.Null(envelopes[1].Subject);
-			Assert.True(chunks > 0);
+			Assert.Equal(80, received[received.Count - 1]);
+			Assert.Empty(statuses);
 			Assert.Null(client.GetMessagePreview(2, false, 0, true));
 			Assert.Throws<MailBeeInvalidArgumentException>(() => client.DownloadEnvelopesByUid(new long[] { 1 }, true, new EnvelopeParts[2], null, null, null, false, true));
 			Drop(client, name);
@@ -504,8 +518,19 @@ namespace Mail.Tests
 			client.SendRawCommand("CAPABILITY", true);
 			Assert.Equal(client.GetResponseLines("CAPABILITY"), asyncLines);
 			Assert.False(await client.SendRawCommandAsync("SELECT \"NoSuchFolder\"", false));
-			Assert.True(await client.ExecuteCommandBatchAsync(new string[] { "NOOP", "STATUS \"INBOX\" (MESSAGES)" }, true));
-			Assert.Single(client.GetResponseLines("STATUS"));
+			try
+			{
+				foreach (bool pipelining in new bool[] { true, false })
+				{
+					Global.Pipelining = pipelining;
+					Assert.True(await client.ExecuteCommandBatchAsync(new string[] { "NOOP", "STATUS \"INBOX\" (MESSAGES)" }, true));
+					Assert.Single(client.GetResponseLines("STATUS"));
+				}
+			}
+			finally
+			{
+				Global.Pipelining = true;
+			}
 			await client.RequestCapabilitiesAsync();
 			Assert.NotNull(client.GetCapability("QUOTA"));
 			await client.DisconnectAsync();
@@ -562,8 +587,11 @@ namespace Mail.Tests
 			Assert.Equal(syncEnvelopes[1].Subject, envelopes[1].Subject);
 			Assert.Equal(syncEnvelopes[0].Size, envelopes[0].Size);
 			Assert.Equal("bravo", envelopes[0].MessagePreview.Subject);
+			int statuses = 0;
+			imap.MessageStatus += (sender, args) => statuses++;
 			EnvelopeCollection byId = await client.DownloadEnvelopesByUidAsync(new long[] { 2, 1 }, true, null, null, null, null, true, false);
 			Assert.Equal(2, downloaded);
+			Assert.Equal(0, statuses);
 			EnvelopeCollection syncById = client.DownloadEnvelopesByUid(new long[] { 2, 1 }, true, null, null, null, null, true, false);
 			Assert.Equal(4, downloaded);
 			Assert.Equal(syncById[0].Uid, byId[0].Uid);

@@ -899,7 +899,7 @@ namespace App.Imap
             IImapEvents events = (IImapEvents)(object)eventTarget;
             if ((events.WantsImapEnvelopeDataChunk() && !eventTarget.IsRaisingSuppressed()) && (item.GetKeyword() == StringTable.Text3457()))
             {
-                this.OnEnvelopeDataChunkReceived(item.GetNumber(), position, (count + position) - offset);
+                this.OnEnvelopeDataChunkReceived(item.GetNumber(), position, count + position);
             }
         }
 

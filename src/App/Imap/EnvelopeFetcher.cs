@@ -568,7 +568,7 @@ namespace App.Imap
 						{
 							// Only a FETCH response carrying FLAGS raises the status event. Other
 							// FETCH responses are skipped.
-							flags = (MessageFlagSet)item.GetAttributes()[StringTable.FlagsKeyword()];
+							flags = (item.GetAttributes() == null) ? null : (MessageFlagSet)item.GetAttributes()[StringTable.FlagsKeyword()];
 							if (flags == null)
 							{
 								continue;

@@ -195,6 +195,7 @@ namespace Mail.Connection
 		private IResponseHandler handler;
 		private ResponseList responses = new ResponseList();
 		private ArrayList outgoing = new ArrayList();
+		private ArrayList outgoingTags = new ArrayList();
 		private bool expectResponse = true;
 
 		public ImapProtocol(ImapClientBase client, ImapChannel channel, CommandQueue queue, IResponseHandler handler)
@@ -231,8 +232,7 @@ namespace Mail.Connection
 		/// </summary>
 		public void QueueCommand(string line, AppendOptions options, int unused)
 		{
-			string tag = ((FetchOptions)options).Tag ?? line.Split(' ')[0];
-			queue.Add(tag);
+			outgoingTags.Add(((FetchOptions)options).Tag ?? line.Split(' ')[0]);
 			outgoing.Add(line);
 		}
 
@@ -252,20 +252,24 @@ namespace Mail.Connection
 		private async Task SendQueuedAsync(bool sync)
 		{
 			string[] lines = (string[])outgoing.ToArray(typeof(string));
+			string[] tags = (string[])outgoingTags.ToArray(typeof(string));
 			outgoing.Clear();
+			outgoingTags.Clear();
 			if (Global.Pipelining)
 			{
-				foreach (string line in lines)
+				for (int i = 0; i < lines.Length; i++)
 				{
-					await Send(line, sync);
+					queue.Add(tags[i]);
+					await Send(lines[i], sync);
 				}
 				channel.EndSend();
 				await ReadAsync(sync);
 				return;
 			}
-			foreach (string line in lines)
+			for (int i = 0; i < lines.Length; i++)
 			{
-				await Send(line, sync);
+				queue.Add(tags[i]);
+				await Send(lines[i], sync);
 				channel.EndSend();
 				await ReadAsync(sync);
 			}
