@@ -255,21 +255,19 @@ namespace Mail.Connection
 			string[] tags = (string[])outgoingTags.ToArray(typeof(string));
 			outgoing.Clear();
 			outgoingTags.Clear();
-			if (Global.Pipelining)
-			{
-				for (int i = 0; i < lines.Length; i++)
-				{
-					queue.Add(tags[i]);
-					await Send(lines[i], sync);
-				}
-				channel.EndSend();
-				await ReadAsync(sync);
-				return;
-			}
+			bool pipelining = Global.Pipelining;
 			for (int i = 0; i < lines.Length; i++)
 			{
 				queue.Add(tags[i]);
 				await Send(lines[i], sync);
+				if (!pipelining)
+				{
+					channel.EndSend();
+					await ReadAsync(sync);
+				}
+			}
+			if (pipelining)
+			{
 				channel.EndSend();
 				await ReadAsync(sync);
 			}
