@@ -1,7 +1,5 @@
 using System.Collections;
-using System.IO;
 using MailBee.AntiSpam;
-using MailBee.Mime;
 using Scoring;
 using Xunit;
 
@@ -14,13 +12,6 @@ namespace Mail.Tests
 			F token = new F(word);
 			token.Likeness = likeness;
 			return token;
-		}
-
-		private static MailMessage Load(string name)
-		{
-			MailMessage message = new MailMessage();
-			message.LoadMessage(File.ReadAllBytes(Path.Combine("Data", "Bayes", name)));
-			return message;
 		}
 
 		private static string Words(ArrayList tokens)
@@ -60,7 +51,7 @@ namespace Mail.Tests
 		[Fact]
 		public void TokenizerGivesHeaderBodyAndMarkupWords()
 		{
-			MessageTokenizer tokenizer = new MessageTokenizer(new BayesFilter(), Load("tokens.eml"), false);
+			MessageTokenizer tokenizer = new MessageTokenizer(new BayesFilter(), MimeTests.Load("tokens.eml", "Bayes"), false);
 			ArrayList tokens = tokenizer.GetTokens();
 			// Header words carry their prefix, the Received header gives its address; the comment,
 			// the link, the font and image attributes and the tag names come before the text, whose
@@ -82,17 +73,17 @@ namespace Mail.Tests
 		{
 			BayesFilter filter = new BayesFilter();
 			filter.Algorithm = algorithm;
-			Assert.Equal(50, filter.Classify(Load("new-spam.eml")));
+			Assert.Equal(50, filter.Classify(MimeTests.Load("new-spam.eml", "Bayes")));
 			foreach (string name in new string[] { "spam1.eml", "spam2.eml", "spam3.eml" })
 			{
-				filter.Learn(Load(name), true);
+				filter.Learn(MimeTests.Load(name, "Bayes"), true);
 			}
 			foreach (string name in new string[] { "ham1.eml", "ham2.eml", "ham3.eml" })
 			{
-				filter.Learn(Load(name), false);
+				filter.Learn(MimeTests.Load(name, "Bayes"), false);
 			}
-			int spam = filter.Classify(Load("new-spam.eml"));
-			int ham = filter.Classify(Load("new-ham.eml"));
+			int spam = filter.Classify(MimeTests.Load("new-spam.eml", "Bayes"));
+			int ham = filter.Classify(MimeTests.Load("new-ham.eml", "Bayes"));
 			Assert.True(spam >= 90, "spam scored " + spam);
 			Assert.True(ham <= 10, "ham scored " + ham);
 		}

@@ -8,10 +8,10 @@ namespace Mail.Tests
 {
 	public class MimeTests
 	{
-		internal static MailMessage Load(string name)
+		internal static MailMessage Load(string name, string folder = "Mime")
 		{
 			MailMessage message = new MailMessage();
-			message.LoadMessage(File.ReadAllBytes(Path.Combine("Data", "Mime", name)));
+			message.LoadMessage(File.ReadAllBytes(Path.Combine("Data", folder, name)));
 			return message;
 		}
 
