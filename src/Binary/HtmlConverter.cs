@@ -509,6 +509,7 @@ namespace Binary
 					else
 					{
 						builder.Append(StringTable.jC() + outputId + StringTable.EV() + parts[j] + StringTable.jd());
+						skipRow = false;
 					}
 				}
 				else

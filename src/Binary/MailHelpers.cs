@@ -323,14 +323,14 @@ namespace Binary
 		/// </summary>
 		private static string GetContentTypeFromRegistry(string defaultType, string extension)
 		{
-			// Reads the "Content Type" value of the subkey named by extension. Any exception keeps
-			// defaultType. A key without that value yields null, which GetContentType replaces.
+			// Reads the "Content Type" value of the subkey named by the dotted extension. Any
+			// exception keeps defaultType. A key without that value yields null, which GetContentType replaces.
 			Microsoft.Win32.RegistryKey key = null;
 			try
 			{
 				key = Microsoft.Win32.Registry.ClassesRoot;
 				if (null != key)
-					key = key.OpenSubKey(string.Format(CultureInfo.InvariantCulture, @"{0}", extension));
+					key = key.OpenSubKey(string.Format(CultureInfo.InvariantCulture, @".{0}", extension));
 
 				if (null != key)
 					defaultType = (string)key.GetValue("Content Type");

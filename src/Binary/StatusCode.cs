@@ -8,7 +8,7 @@ namespace Binary
 		Unspecified = 1,
 		Connecting = 2,
 		Connected = 3,
-		Sending = 5,
+		Sending = 4,
 		Sent = 5,
 		Receiving = 6,
 		Received = 7,

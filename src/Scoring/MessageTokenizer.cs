@@ -265,9 +265,7 @@ namespace Scoring
 							break;
 						}
 						innerRegex = new Regex(StringTable.aay(), RegexOptions.IgnoreCase);
-						// This matches with the outer pattern, not innerRegex, so innerRegex as
-						// set here plays no part in the result.
-						MatchCollection matchCollection2 = regex.Matches(@string);
+						MatchCollection matchCollection2 = innerRegex.Matches(@string);
 						if (matchCollection2.Count > 0)
 						{
 							string part = @string.Substring(matchCollection2[0].Index, matchCollection2[0].Length);
@@ -287,7 +285,7 @@ namespace Scoring
 					{
 						string decoded = global::a.TextDecoder.a(@string);
 						innerRegex = new Regex(StringTable.aaZ(), RegexOptions.IgnoreCase);
-						MatchCollection matchCollection3 = regex.Matches(decoded);
+						MatchCollection matchCollection3 = innerRegex.Matches(decoded);
 						for (int k = 0; k < matchCollection3.Count; k++)
 						{
 							@string = decoded.Substring(matchCollection3[k].Index, matchCollection3[k].Length);

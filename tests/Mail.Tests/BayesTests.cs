@@ -54,14 +54,14 @@ namespace Mail.Tests
 			MessageTokenizer tokenizer = new MessageTokenizer(new BayesFilter(), MimeTests.Load("tokens.eml", "Bayes"), false);
 			ArrayList tokens = tokenizer.GetTokens();
 			// Header words carry their prefix, the Received header gives its address; the comment,
-			// the link, the font and image attributes and the tag names come before the text, whose
+			// the links, the font and image attributes and the tag names come before the text, whose
 			// entities are decoded (a code below 33 stays as written).
 			Assert.Equal("from*ann|from*shop.example|subject*sale|subject*today|mailer*mailer|mailer*2|mailer*10.1.2.3"
-				+ "|hidden|words|http://shop.example/deals/spring.html|shop.example|deals|comic sans|red|color*ff0000|logo.png"
+				+ "|hidden|words|shop.example|deals|mailto:help@shop.example|comic sans|red|color*ff0000|logo.png"
 				+ "|tag*p|tag*font|tag*a|tag*img|tag*i|tag*b|big|sale|caf\u00e9|shoes|faq|&#1|now", Words(tokens));
 			// Duplicates are merged into the first one with their count.
 			Assert.Equal(2, ((F)tokens[0]).gyd);
-			Assert.Equal(2, ((F)tokens[11]).gyd);
+			Assert.Equal(2, ((F)tokens[10]).gyd);
 			// Asking again parses nothing twice.
 			Assert.Equal(29, tokenizer.GetTokens().Count);
 		}

@@ -75,6 +75,17 @@ namespace Mail.Tests
 			Assert.Equal("ann@example.net", result.Recipients[1].EmailAddress);
 			Assert.Equal(422, result.Recipients[1].StatusCode);
 			Assert.Equal(DetailedType.Soft, result.Recipients[1].Detailed);
+
+			// A signature that matches with its block repeated freely but not with the block
+			// counted gives no recipient statuses: one unknown status stands in, with no original
+			// message.
+			BouncePatternDatabase database = new BouncePatternDatabase();
+			database.Signatures[0] = database.Signatures[0].Replace("[\\s\\S]*?", "\\n--- below this line is a copy of the message\\.\\n\\n");
+			result = new Result(MimeTests.Load("text.eml", "Bounce"), database, false, 0);
+			Assert.Equal("recipient list", result.GetMatchedPattern());
+			Assert.Null(result.OriginalMessage);
+			Assert.Single(result.Recipients);
+			Assert.Equal(string.Empty, result.Recipients[0].EmailAddress);
 		}
 
 		// A body with a bounce phrase is no bounce without a bounce subject, nor with an auto-reply one.

@@ -45,6 +45,11 @@ namespace Mail.Tests
 			return imap.Client;
 		}
 
+		private static int BufferSize(EnvelopeFetcher client)
+		{
+			return client.GetSession().GetChannel().ReceiveBufferSize;
+		}
+
 		internal static string NewFolder(EnvelopeFetcher client)
 		{
 			string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
@@ -351,6 +356,8 @@ namespace Mail.Tests
 				Assert.Equal("one", first.MessagePreview.Subject);
 				Assert.Equal("tw\u00f6", envelopes[1].Subject);
 			}
+			// Each download sets the receive buffer to eight times the base size, not eight times more.
+			Assert.Equal(Global.TcpBufSize * 8, BufferSize(client));
 			Drop(client, name);
 		}
 
@@ -590,15 +597,18 @@ namespace Mail.Tests
 			int statuses = 0;
 			imap.MessageStatus += (sender, args) => statuses++;
 			EnvelopeCollection byId = await client.DownloadEnvelopesByUidAsync(new long[] { 2, 1 }, true, null, null, null, null, true, false);
+			Assert.Equal(Global.TcpBufSize * 8, BufferSize(client));
 			Assert.Equal(2, downloaded);
 			Assert.Equal(0, statuses);
 			EnvelopeCollection syncById = client.DownloadEnvelopesByUid(new long[] { 2, 1 }, true, null, null, null, null, true, false);
+			Assert.Equal(Global.TcpBufSize * 8, BufferSize(client));
 			Assert.Equal(4, downloaded);
 			Assert.Equal(syncById[0].Uid, byId[0].Uid);
 			Assert.Equal(2, byId[0].Uid);
 			Assert.Equal("alpha", (await client.GetMessagePreviewAsync(2, false, 0, false)).Subject);
 			Assert.Equal(2, (await client.GetMessagePreviewsAsync("1:2", false, 0, false)).Count);
 			Assert.Equal(client.GetMailboxSize(), await client.DownloadMessagesSizeInBytesAsync());
+			Assert.Equal(Global.TcpBufSize * 8, BufferSize(client));
 			await client.SetMessageFlagsAsync("1", false, "\\Flagged", MessageFlagAction.Add, false);
 			Assert.Equal(SystemMessageFlags.Seen | SystemMessageFlags.Flagged | SystemMessageFlags.Recent, client.DownloadEnvelopes("1", false, EnvelopeParts.Flags, 0, null, null, false, true)[0].Flags.SystemFlags);
 			UidPlusResult copied = new UidPlusResult();
@@ -659,6 +669,7 @@ namespace Mail.Tests
 			Assert.Equal(2, client.GetFolderStatus(target).MessageCount);
 			client.CloseFolder(false);
 			Assert.False(client.IsFolderSelectedState());
+			Assert.DoesNotContain(client.GetResponseLines(null), line => line.Contains(" BAD "));
 			Assert.Equal(1, client.GetFolderStatus(name).MessageCount);
 			client.DeleteFolder(target);
 			client.DeleteFolder(name);

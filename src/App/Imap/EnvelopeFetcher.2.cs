@@ -148,7 +148,7 @@ namespace App.Imap
             try
             {
                 ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(((fetchCommand + StringTable.Text458()) + messageSet + StringTable.Text3251()) + builder.ToString() + StringTable.Text796(), true);
-                connection.GetChannel().SetReceiveBufferSize(connection.GetChannel().ReceiveBufferSize * 8);
+                connection.GetChannel().SetReceiveBufferSize(MailBee.Global.TcpBufSize * 8);
                 result = this.envelopeCollection;
                 succeeded = true;
             }
@@ -286,7 +286,7 @@ namespace App.Imap
                 // All fetches are sent as one batch, so the envelopes end up in a single
                 // collection.
                 this.ExecuteCommandBatch(commands, true);
-                connection.GetChannel().SetReceiveBufferSize(connection.GetChannel().ReceiveBufferSize * 8);
+                connection.GetChannel().SetReceiveBufferSize(MailBee.Global.TcpBufSize * 8);
                 result = this.envelopeCollection;
                 succeeded = true;
             }

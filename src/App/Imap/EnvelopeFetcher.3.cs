@@ -721,9 +721,9 @@ namespace App.Imap
 								State = state = -1;
 							}
 							pendingCommand.GetResult();
-							// The receive buffer grows eightfold each time this succeeds; repeated
-							// calls therefore keep making it larger.
-							fetcher.connection.GetChannel().SetReceiveBufferSize(fetcher.connection.GetChannel().ReceiveBufferSize * 8);
+							// The receive buffer is set to eight times the base size, so repeated
+							// calls leave it the same.
+							fetcher.connection.GetChannel().SetReceiveBufferSize(MailBee.Global.TcpBufSize * 8);
 							envelopes = fetcher.envelopeCollection;
 							succeeded = true;
 						}

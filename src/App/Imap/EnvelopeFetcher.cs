@@ -1109,10 +1109,11 @@ namespace App.Imap
 				this.SendRawCommand(StringTable.CloseCommand(), true);
 				return;
 			}
-			// Without UNSELECT, failure of the fallback command is ignored rather than thrown.
+			// Without UNSELECT, selecting an empty name closes the folder; the server refuses the
+			// name, and that failure is ignored rather than thrown.
 			if (GetCapability(StringTable.UnselectCommand()) == null)
 			{
-				this.SendRawCommand(StringTable.SelectCommand(), false);
+				this.SendRawCommand(StringTable.SelectCommand() + StringTable.CommandSeparator() + StringTable.CommandEnd(), false);
 				return;
 			}
 			this.SendRawCommand(StringTable.UnselectCommand(), true);

@@ -70,7 +70,7 @@ namespace App.Imap {
             }
             try {
                 await this.ExecuteCommandBatchAsync(strArrays, true);
-                this.connection.GetChannel().SetReceiveBufferSize(this.connection.GetChannel().ReceiveBufferSize * 8);
+                this.connection.GetChannel().SetReceiveBufferSize(Global.TcpBufSize * 8);
                 envelopeCollection1 = this.envelopeCollection;
                 flag2 = true;
             } finally {

@@ -366,7 +366,8 @@ namespace App.Strings
 				38, 91, 108, 114, 93, 100, 113, 117, 111, 59, 34, 38, 91, 108, 114, 93, 115, 113, 117, 111, 59, 39, 38, 35,
 				120, 91, 48, 45, 57, 97, 45, 102, 93, 43, 59, 38, 35, 91, 48, 45, 57, 93, 43, 59, 38, 91, 97, 45,
 				122, 93, 43, 59, 32, 10, 104, 114, 101, 102, 92, 115, 42, 61, 92, 115, 42, 91, 34, 39, 93, 63, 91, 94,
-				34, 39, 92, 115, 62, 93, 43,
+				34, 39, 92, 115, 62, 93, 43, 40, 63, 60, 61, 61, 92, 115, 42, 91, 34, 39, 93, 63, 41, 91, 94, 34,
+				39, 92, 115, 62, 93, 43,
 			};
 			EncodedData = new byte[15018 + added.Length];
 			added.CopyTo(EncodedData, 15018);
@@ -1284,7 +1285,7 @@ namespace App.Strings
 		public static string aax() { return CachedStrings[1267] ?? Decode(1267, 23344, 20); }
 		public static string aaY() { return CachedStrings[1268] ?? Decode(1268, 23364, 7); }
 		public static string aay() { return CachedStrings[1269] ?? Decode(1269, 23371, 27); }
-		public static string aaZ() { return CachedStrings[1270] ?? Decode(1270, 23398, 5); }
+		public static string aaZ() { return CachedStrings[1270] ?? Decode(1270, 23593, 23); }
 		public static string lP() { return CachedStrings[1271] ?? Decode(1271, 23403, 1); }
 		public static string XB() { return CachedStrings[1272] ?? Decode(1272, 23404, 1); }
 		public static string aaz() { return CachedStrings[1273] ?? Decode(1273, 23405, 6); }

@@ -54,8 +54,8 @@ namespace App.Text
 
 				int inPos = 16; // current position in input stream
 
-				// Stops when the input is exhausted or the output buffer is full, so a header size
-				// larger than the data yields a zero-padded tail, which Trim does not remove.
+				// Stops when the input is exhausted or the output buffer is full; only the outPos
+				// bytes written are decoded, so a header size larger than the data adds nothing.
 				while(inPos < data.Length - 2 && outPos < output.Length)
 				{
 					// find 1 control byte
@@ -107,7 +107,7 @@ namespace App.Text
 					}
 				}
 				
-				return System.Text.Encoding.UTF8.GetString(output, 0, output.Length).Trim();
+				return System.Text.Encoding.UTF8.GetString(output, 0, outPos).Trim();
 			}
 			else
 				return String.Empty;

@@ -189,10 +189,10 @@ namespace MailBee.BounceMail
 				}
 
 				//try to find original message if bounce contains none
-				if (m_originalessage == null)
+				if (m_originalessage == null && m_recipientStatusCollection.Count > 0)
 				{
-					// This reads the first status's report lines, so it relies on the collection
-					// being non-empty; the null check on the capture above must hold first.
+					// This reads the first status's report lines, so it runs only when the capture
+					// above gave at least one status.
 					m_originalessage = GetReturnedMessage();
 				}
 
@@ -420,7 +420,7 @@ namespace MailBee.BounceMail
 				System.Text.RegularExpressions.Match matchExp =
 					System.Text.RegularExpressions.Regex.Match(
 						m_textMessage,
-						m_databaseType.Signatures[m_databaseRecordIndex].Replace(Strings.Descriptions.MainDescriptions.Instance.Code1, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code11, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code12, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21).Replace(Strings.Descriptions.MainDescriptions.Instance.Code14, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21));
+						m_databaseType.Signatures[m_databaseRecordIndex].Replace(Strings.Descriptions.MainDescriptions.Instance.Code1, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code11, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code12, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21).Replace(Strings.Descriptions.MainDescriptions.Instance.Code14, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21), System.Text.RegularExpressions.RegexOptions.None, m_patternAnalysisTimeoutIsSet ? TimeSpan.FromMilliseconds(m_patternAnalysisTimeout) : System.Text.RegularExpressions.Regex.InfiniteMatchTimeout);
 
 				if (matchExp.Success)
 					maxCount = index;
@@ -484,7 +484,7 @@ namespace MailBee.BounceMail
 				}
 			}
 
-			System.Text.RegularExpressions.Match matchExp = System.Text.RegularExpressions.Regex.Match(m_textMessage, signature);
+			System.Text.RegularExpressions.Match matchExp = System.Text.RegularExpressions.Regex.Match(m_textMessage, signature, System.Text.RegularExpressions.RegexOptions.None, m_patternAnalysisTimeoutIsSet ? TimeSpan.FromMilliseconds(m_patternAnalysisTimeout) : System.Text.RegularExpressions.Regex.InfiniteMatchTimeout);
 			if (matchExp.Success)
 			{
 				StringDictionary[] sharedDictionary = new StringDictionary[recipientCount];
