@@ -420,7 +420,7 @@ namespace MailBee.BounceMail
 				System.Text.RegularExpressions.Match matchExp =
 					System.Text.RegularExpressions.Regex.Match(
 						m_textMessage,
-						m_databaseType.Signatures[m_databaseRecordIndex].Replace(Strings.Descriptions.MainDescriptions.Instance.Code1, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code11, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code12, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21).Replace(Strings.Descriptions.MainDescriptions.Instance.Code14, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21), System.Text.RegularExpressions.RegexOptions.None, m_patternAnalysisTimeoutIsSet ? TimeSpan.FromMilliseconds(m_patternAnalysisTimeout) : System.Text.RegularExpressions.Regex.InfiniteMatchTimeout);
+						m_databaseType.Signatures[m_databaseRecordIndex].Replace(Strings.Descriptions.MainDescriptions.Instance.Code1, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code11, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code12, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21).Replace(Strings.Descriptions.MainDescriptions.Instance.Code14, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21), System.Text.RegularExpressions.RegexOptions.None, GetMatchTimeout());
 
 				if (matchExp.Success)
 					maxCount = index;
@@ -432,6 +432,14 @@ namespace MailBee.BounceMail
 
 				index++;
 			}
+		}
+
+		/// <summary>
+		/// The analysis timeout when one is set, else no limit.
+		/// </summary>
+		private TimeSpan GetMatchTimeout()
+		{
+			return m_patternAnalysisTimeoutIsSet ? TimeSpan.FromMilliseconds(m_patternAnalysisTimeout) : System.Text.RegularExpressions.Regex.InfiniteMatchTimeout;
 		}
 
 		private StringDictionary[] GetRecipient()
@@ -484,7 +492,7 @@ namespace MailBee.BounceMail
 				}
 			}
 
-			System.Text.RegularExpressions.Match matchExp = System.Text.RegularExpressions.Regex.Match(m_textMessage, signature, System.Text.RegularExpressions.RegexOptions.None, m_patternAnalysisTimeoutIsSet ? TimeSpan.FromMilliseconds(m_patternAnalysisTimeout) : System.Text.RegularExpressions.Regex.InfiniteMatchTimeout);
+			System.Text.RegularExpressions.Match matchExp = System.Text.RegularExpressions.Regex.Match(m_textMessage, signature, System.Text.RegularExpressions.RegexOptions.None, GetMatchTimeout());
 			if (matchExp.Success)
 			{
 				StringDictionary[] sharedDictionary = new StringDictionary[recipientCount];
