@@ -142,7 +142,7 @@ namespace ByteUtil
 		/// <summary>
 		/// Sends the whole buffer.
 		/// </summary>
-		public void a(byte[] data)
+		public void Send(byte[] data)
 		{
 			if (relay != null)
 			{
@@ -155,7 +155,7 @@ namespace ByteUtil
 			}
 		}
 
-		public async Task c(byte[] data)
+		public async Task SendAsync(byte[] data)
 		{
 			if (relay != null)
 			{
@@ -172,7 +172,7 @@ namespace ByteUtil
 		/// Reads what is there, at most up to the end of buffer, into buffer from offset on.
 		/// Returns the count, 0 when the server closed the connection.
 		/// </summary>
-		public int A(byte[] buffer, int offset)
+		public int Receive(byte[] buffer, int offset)
 		{
 			int count = TakePending(buffer, offset);
 			if (count > 0)
@@ -188,7 +188,7 @@ namespace ByteUtil
 			return count;
 		}
 
-		public async Task<int> B(byte[] buffer, int offset)
+		public async Task<int> ReceiveAsync(byte[] buffer, int offset)
 		{
 			int count = TakePending(buffer, offset);
 			if (count > 0)
@@ -244,12 +244,12 @@ namespace ByteUtil
 			socket = null;
 		}
 
-		public Socket m()
+		public Socket GetSocket()
 		{
 			return socket;
 		}
 
-		public Stream N()
+		public Stream GetStream()
 		{
 			return stream;
 		}
@@ -258,7 +258,7 @@ namespace ByteUtil
 		/// Bytes ready to read without waiting (put-back bytes and the socket's; not what TLS
 		/// still holds decrypted).
 		/// </summary>
-		public int n()
+		public int GetAvailableBytes()
 		{
 			return pending.Length - pendingStart + (socket == null ? 0 : socket.Available);
 		}

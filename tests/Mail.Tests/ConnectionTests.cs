@@ -74,7 +74,7 @@ namespace Mail.Tests
 			int count = 0;
 			while (count < 2 || buffer[count - 1] != '\n')
 			{
-				int read = async ? await conn.B(buffer, count) : conn.A(buffer, count);
+				int read = async ? await conn.ReceiveAsync(buffer, count) : conn.Receive(buffer, count);
 				Assert.True(read > 0);
 				count += read;
 			}
@@ -96,13 +96,13 @@ namespace Mail.Tests
 			{
 				await conn.ConnectAsync("127.0.0.1", port, Proxy(protocol, null).CreateProxyClient());
 				Assert.Equal("220 echo\r\n", await ReadLine(conn, true));
-				await conn.c(Encoding.ASCII.GetBytes("ping\r\n"));
+				await conn.SendAsync(Encoding.ASCII.GetBytes("ping\r\n"));
 			}
 			else
 			{
 				conn.Connect("127.0.0.1", port, Proxy(protocol, null).CreateProxyClient());
 				Assert.Equal("220 echo\r\n", await ReadLine(conn, false));
-				conn.a(Encoding.ASCII.GetBytes("ping\r\n"));
+				conn.Send(Encoding.ASCII.GetBytes("ping\r\n"));
 			}
 			Assert.Equal("ping\r\n", await ReadLine(conn, async));
 			conn.Close();
@@ -136,7 +136,7 @@ namespace Mail.Tests
 				conn.StartTls(SecurityProtocol.Auto, trust);
 			}
 			Assert.Equal("220 echo\r\n", await ReadLine(conn, async));
-			conn.a(Encoding.ASCII.GetBytes("tls\r\n"));
+			conn.Send(Encoding.ASCII.GetBytes("tls\r\n"));
 			Assert.Equal("tls\r\n", await ReadLine(conn, async));
 			Assert.Equal(port, conn.GetRemoteEndPoint().Port);
 			Assert.Equal(TopLevelProtocolType.Imap, conn.GetProtocol());

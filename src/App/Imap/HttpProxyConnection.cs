@@ -34,7 +34,7 @@ namespace App.Imap
 
         protected override void SendConnectRequest(string host, int port)
         {
-            conn.a(this.BuildConnectRequest(host, port));
+            conn.Send(this.BuildConnectRequest(host, port));
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace App.Imap
                     array = array3;
                 }
 
-                num2 = conn.A(array, num);
+                num2 = conn.Receive(array, num);
                 // A read of zero or less ends the wait with an empty array, which
                 // IsSuccessResponse then rejects.
                 if (num2 <= 0)
@@ -130,7 +130,7 @@ namespace App.Imap
 
         protected override System.Threading.Tasks.Task SendConnectRequestAsync(string host, int port)
         {
-            return conn.c(this.BuildConnectRequest(host, port));
+            return conn.SendAsync(this.BuildConnectRequest(host, port));
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace App.Imap
                     array = array2;
                 }
 
-                localRecv = await conn.B(array, totalRecv);
+                localRecv = await conn.ReceiveAsync(array, totalRecv);
                 if (localRecv <= 0)
                 {
                     return new byte[0];

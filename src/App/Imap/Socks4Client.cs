@@ -67,7 +67,7 @@ namespace App.Imap
 
         protected override void SendConnectRequest(string host, int port)
         {
-            this.conn.a(this.BuildRequest(host, port));
+            this.conn.Send(this.BuildRequest(host, port));
         }
 
         private byte[] SplitReply(byte[] buffer, int length)
@@ -100,7 +100,7 @@ namespace App.Imap
                     Array.Copy(array, 0, array2, 0, array.Length);
                     array = array2;
                 }
-                int read = this.conn.A(array, num);
+                int read = this.conn.Receive(array, num);
                 // A read of zero or less ends the loop, so a short reply can still be returned.
                 if (read <= 0)
                 {
@@ -124,7 +124,7 @@ namespace App.Imap
 
         protected override Task SendConnectRequestAsync(string host, int port)
         {
-            return this.conn.c(this.BuildRequest(host, port));
+            return this.conn.SendAsync(this.BuildRequest(host, port));
         }
 
         protected override async Task<byte[]> ReceiveResponseAsync()
@@ -139,7 +139,7 @@ namespace App.Imap
                     Array.Copy(array, 0, array2, 0, array.Length);
                     array = array2;
                 }
-                int r = await this.conn.B(array, count);
+                int r = await this.conn.ReceiveAsync(array, count);
                 if (r <= 0)
                 {
                     break;

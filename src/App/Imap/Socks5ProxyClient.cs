@@ -111,7 +111,7 @@ namespace App.Imap
 		{
 			while (offset < array.Length)
 			{
-				int read = conn.A(array, offset);
+				int read = conn.Receive(array, offset);
 				if (read <= 0)
 				{
 					throw Refused();
@@ -125,7 +125,7 @@ namespace App.Imap
 		{
 			while (offset < array.Length)
 			{
-				int read = await conn.B(array, offset);
+				int read = await conn.ReceiveAsync(array, offset);
 				if (read <= 0)
 				{
 					throw Refused();
@@ -137,13 +137,13 @@ namespace App.Imap
 
 		protected override void SendConnectRequest(string host, int port)
 		{
-			conn.a(this.BuildGreeting());
+			conn.Send(this.BuildGreeting());
 			if (this.IsLoginNeeded(this.Read(new byte[2], 0)))
 			{
-				conn.a(this.BuildLogin());
+				conn.Send(this.BuildLogin());
 				this.CheckLogin(this.Read(new byte[2], 0));
 			}
-			conn.a(this.BuildRequest(host, port));
+			conn.Send(this.BuildRequest(host, port));
 		}
 
 		protected override byte[] ReceiveResponse()
@@ -161,13 +161,13 @@ namespace App.Imap
 
 		protected override async Task SendConnectRequestAsync(string host, int port)
 		{
-			await conn.c(this.BuildGreeting());
+			await conn.SendAsync(this.BuildGreeting());
 			if (this.IsLoginNeeded(await this.ReadAsync(new byte[2], 0)))
 			{
-				await conn.c(this.BuildLogin());
+				await conn.SendAsync(this.BuildLogin());
 				this.CheckLogin(await this.ReadAsync(new byte[2], 0));
 			}
-			await conn.c(this.BuildRequest(host, port));
+			await conn.SendAsync(this.BuildRequest(host, port));
 		}
 
 		protected override async Task<byte[]> ReceiveResponseAsync()

@@ -31,17 +31,17 @@ namespace Mail.Connection
 
 		public virtual Socket GetSocket()
 		{
-			return this.bav.m();
+			return this.bav.GetSocket();
 		}
 
 		public virtual Stream GetStream()
 		{
-			return this.bav.N();
+			return this.bav.GetStream();
 		}
 
 		public virtual int GetAvailableBytes()
 		{
-			return this.bav.n();
+			return this.bav.GetAvailableBytes();
 		}
 
 		public virtual void RelayUpstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)

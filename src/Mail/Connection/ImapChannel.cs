@@ -68,7 +68,7 @@ namespace Mail.Connection
 		/// </summary>
 		public void EndSend()
 		{
-			transport.N().Flush();
+			transport.GetStream().Flush();
 		}
 
 		public void A(string line, AppendOptions options)
@@ -113,10 +113,10 @@ namespace Mail.Connection
 			Buffer.BlockCopy(data, offset, block, 0, count);
 			if (sync)
 			{
-				transport.a(block);
+				transport.Send(block);
 				return Task.CompletedTask;
 			}
-			return transport.c(block);
+			return transport.SendAsync(block);
 		}
 
 		/// <summary>
@@ -171,7 +171,7 @@ namespace Mail.Connection
 			if (pendingRead == null)
 			{
 				Compact(Global.TcpBufSize);
-				pendingRead = transport.B(buffer, bufferEnd);
+				pendingRead = transport.ReceiveAsync(buffer, bufferEnd);
 			}
 		}
 
@@ -205,7 +205,7 @@ namespace Mail.Connection
 			if (pendingRead == null)
 			{
 				Compact(Global.TcpBufSize);
-				pendingRead = sync ? Task.FromResult(transport.A(buffer, bufferEnd)) : transport.B(buffer, bufferEnd);
+				pendingRead = sync ? Task.FromResult(transport.Receive(buffer, bufferEnd)) : transport.ReceiveAsync(buffer, bufferEnd);
 			}
 			if (!sync)
 			{
