@@ -137,7 +137,7 @@ namespace App.Imap
                     handler.SetBufferHandler((Binary.BufferHandler)Delegate.Combine((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 envelopeHandlerAttached = true;
-                handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Combine((Delegate)handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                handler.SetEnvelopeParsedHandler((ByteUtil.EnvelopeParsedHandler)Delegate.Combine((Delegate)handler.GetEnvelopeParsedHandler(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
             }
             this.envelopeCollection = new MailBee.ImapMail.EnvelopeCollection();
             MailBee.ImapMail.EnvelopeCollection result = null;
@@ -162,7 +162,7 @@ namespace App.Imap
                 // attached to the shared connection object for a later command.
                 if (envelopeHandlerAttached)
                 {
-                    handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Remove((Delegate)handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                    handler.SetEnvelopeParsedHandler((ByteUtil.EnvelopeParsedHandler)Delegate.Remove((Delegate)handler.GetEnvelopeParsedHandler(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
                 }
                 if (chunkHandlerAttached)
                 {
@@ -257,7 +257,7 @@ namespace App.Imap
                     handler.SetBufferHandler((Binary.BufferHandler)Delegate.Combine((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 envelopeHandlerAttached = true;
-                handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Combine((Delegate)handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                handler.SetEnvelopeParsedHandler((ByteUtil.EnvelopeParsedHandler)Delegate.Combine((Delegate)handler.GetEnvelopeParsedHandler(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
             }
             this.envelopeCollection = new MailBee.ImapMail.EnvelopeCollection();
             MailBee.ImapMail.EnvelopeCollection result = null;
@@ -299,7 +299,7 @@ namespace App.Imap
                 }
                 if (envelopeHandlerAttached)
                 {
-                    handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Remove((Delegate)handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                    handler.SetEnvelopeParsedHandler((ByteUtil.EnvelopeParsedHandler)Delegate.Remove((Delegate)handler.GetEnvelopeParsedHandler(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
                 }
                 if (chunkHandlerAttached)
                 {
@@ -584,7 +584,7 @@ namespace App.Imap
                 // Both paths call M() after any non-literal command has gone out and before the
                 // message bytes are written.
                 string command = this.BuildTaggedCommand(this.BuildAppendCommand(folderName, flags, date, data.Count(), true), options);
-                connection.GetChannel().A(command, options);
+                connection.GetChannel().Send(command, options);
                 connection.GetChannel().EndSend();
             }
             // Sends the message in pieces of at most MailBee.Global.TcpBufSize bytes, marking the
@@ -606,7 +606,7 @@ namespace App.Imap
                     length = (data.Start() + data.Count()) - offset;
                     isLast = true;
                 }
-                connection.GetChannel().A(data.Bytes(), offset, length, new e.FetchOptions(false, false, true, null, isFirst, isLast));
+                connection.GetChannel().Send(data.Bytes(), offset, length, new e.FetchOptions(false, false, true, null, isFirst, isLast));
                 connection.GetChannel().EndSend();
                 isFirst = false;
                 // This may step past the end on the last piece. That is harmless because the loop
@@ -854,7 +854,7 @@ namespace App.Imap
             bool raiseIdling = (eventTarget != null) && eventTarget.IsEventsEnabled() && ((IImapEvents)(object)eventTarget).WantsImapIdling();
             while (!this.isIdling)
             {
-                if (connection.GetChannel().A(0x2710))
+                if (connection.GetChannel().WaitForData(0x2710))
                 {
                     this.GetSession().GetProtocol().M();
                     this.GetSession().GetProtocol().k();

@@ -125,7 +125,7 @@ namespace App.Imap
             {
                 // Waits up to 10000 ms per pass. A timeout falls through to the idling
                 // notification.
-                if (await connection.GetChannel().A(10000, false))
+                if (await connection.GetChannel().WaitForDataAsync(10000, false))
                 {
                     GetSession().GetProtocol().M();
                     GetSession().GetProtocol().k();
@@ -143,7 +143,7 @@ namespace App.Imap
                 }
             }
 
-            GetSession().GetChannel().L();
+            GetSession().GetChannel().CollectFinishedRead();
             // Both flags are cleared so a later call starts from a non-idling state.
             isIdling = false;
             idleInProgress = false;

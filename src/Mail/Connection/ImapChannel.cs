@@ -37,9 +37,9 @@ namespace Mail.Connection
 
 		public void SetBufferHandler(BufferHandler handler) { bufferHandler = handler; }
 
-		public EnvelopeParsedHandler p() { return envelopeParsedHandler; }
+		public EnvelopeParsedHandler GetEnvelopeParsedHandler() { return envelopeParsedHandler; }
 
-		public void A(EnvelopeParsedHandler handler) { envelopeParsedHandler = handler; }
+		public void SetEnvelopeParsedHandler(EnvelopeParsedHandler handler) { envelopeParsedHandler = handler; }
 
 		public ChunkHandler GetChunkHandler() { return chunkHandler; }
 
@@ -71,7 +71,7 @@ namespace Mail.Connection
 			transport.GetStream().Flush();
 		}
 
-		public void A(string line, AppendOptions options)
+		public void Send(string line, AppendOptions options)
 		{
 			SendAsync(line, options, true).GetAwaiter().GetResult();
 		}
@@ -88,7 +88,7 @@ namespace Mail.Connection
 			return WriteAsync(data, 0, data.Length, sync);
 		}
 
-		public void A(byte[] data, int offset, int count, AppendOptions options)
+		public void Send(byte[] data, int offset, int count, AppendOptions options)
 		{
 			SendAsync(data, offset, count, options, true).GetAwaiter().GetResult();
 		}
@@ -122,7 +122,7 @@ namespace Mail.Connection
 		/// <summary>
 		/// Waits up to the given time for data from the server; true when some is there to read.
 		/// </summary>
-		public bool A(int milliseconds)
+		public bool WaitForData(int milliseconds)
 		{
 			if (bufferEnd > bufferStart)
 			{
@@ -132,7 +132,7 @@ namespace Mail.Connection
 			return pendingRead.Wait(milliseconds);
 		}
 
-		public async Task<bool> A(int milliseconds, bool unused)
+		public async Task<bool> WaitForDataAsync(int milliseconds, bool unused)
 		{
 			if (bufferEnd > bufferStart)
 			{
@@ -158,7 +158,7 @@ namespace Mail.Connection
 		/// <summary>
 		/// Takes in the bytes of a wait that has finished; one still running is read later.
 		/// </summary>
-		public void L()
+		public void CollectFinishedRead()
 		{
 			if (pendingRead != null && pendingRead.IsCompleted)
 			{

@@ -363,7 +363,7 @@ namespace Mail.Connection
 			ImapChannel channel = connection.GetChannel();
 			if (sync)
 			{
-				channel.A(line, request);
+				channel.Send(line, request);
 			}
 			else
 			{

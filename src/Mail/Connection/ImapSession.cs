@@ -278,7 +278,7 @@ namespace Mail.Connection
 			FetchOptions options = new FetchOptions(false, true, false, null);
 			if (sync)
 			{
-				channel.A(line, options);
+				channel.Send(line, options);
 				return Task.CompletedTask;
 			}
 			return channel.SendAsync(line, options);
