@@ -856,12 +856,12 @@ namespace App.Imap
             {
                 if (connection.GetChannel().WaitForData(0x2710))
                 {
-                    this.GetSession().GetProtocol().M();
-                    this.GetSession().GetProtocol().k();
-                    this.GetSession().GetProtocol().B(0);
-                    this.GetSession().GetProtocol().D(0);
+                    this.GetSession().GetProtocol().StartUnsolicited();
+                    this.GetSession().GetProtocol().StopExpectingResponse();
+                    this.GetSession().GetProtocol().ReadResponse(0);
+                    this.GetSession().GetProtocol().ReadArrivedResponses(0);
                     this.OnResponsesReceived();
-                    this.GetSession().GetProtocol().T();
+                    this.GetSession().GetProtocol().StartExpectingResponse();
                 }
                 else if (raiseIdling && !eventTarget.IsRaisingSuppressed())
                 {

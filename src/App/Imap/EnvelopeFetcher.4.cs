@@ -127,12 +127,12 @@ namespace App.Imap
                 // notification.
                 if (await connection.GetChannel().WaitForDataAsync(10000, false))
                 {
-                    GetSession().GetProtocol().M();
-                    GetSession().GetProtocol().k();
-                    await GetSession().GetProtocol().E(0);
-                    await GetSession().GetProtocol().F(0);
+                    GetSession().GetProtocol().StartUnsolicited();
+                    GetSession().GetProtocol().StopExpectingResponse();
+                    await GetSession().GetProtocol().ReadResponseAsync(0);
+                    await GetSession().GetProtocol().ReadArrivedResponsesAsync(0);
                     OnResponsesReceived();
-                    GetSession().GetProtocol().T();
+                    GetSession().GetProtocol().StartExpectingResponse();
                 }
                 else
                 {

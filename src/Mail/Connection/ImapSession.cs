@@ -322,12 +322,12 @@ namespace Mail.Connection
 		/// <summary>
 		/// Starts taking in what the server sent unasked (during IDLE).
 		/// </summary>
-		public void M()
+		public void StartUnsolicited()
 		{
 			ClearResponses();
 		}
 
-		public void k()
+		public void StopExpectingResponse()
 		{
 			expectResponse = false;
 		}
@@ -335,17 +335,17 @@ namespace Mail.Connection
 		/// <summary>
 		/// Reads the response that has arrived.
 		/// </summary>
-		public void B(int unused)
+		public void ReadResponse(int unused)
 		{
-			E(true).GetAwaiter().GetResult();
+			ReadResponseAsync(true).GetAwaiter().GetResult();
 		}
 
-		public Task E(int unused)
+		public Task ReadResponseAsync(int unused)
 		{
-			return E(false);
+			return ReadResponseAsync(false);
 		}
 
-		private async Task E(bool sync)
+		private async Task ReadResponseAsync(bool sync)
 		{
 			FetchedItem item = await channel.ReadResponseAsync(sync);
 			if (item == null)
@@ -359,23 +359,23 @@ namespace Mail.Connection
 		/// <summary>
 		/// Reads the further responses whose lines are already in.
 		/// </summary>
-		public void D(int unused)
+		public void ReadArrivedResponses(int unused)
 		{
 			while (channel.HasLine())
 			{
-				B(0);
+				ReadResponse(0);
 			}
 		}
 
-		public async Task F(int unused)
+		public async Task ReadArrivedResponsesAsync(int unused)
 		{
 			while (channel.HasLine())
 			{
-				await E(0);
+				await ReadResponseAsync(0);
 			}
 		}
 
-		public void T()
+		public void StartExpectingResponse()
 		{
 			expectResponse = true;
 		}
