@@ -419,8 +419,8 @@ namespace Binary
 				return StringTable.Jx();
 
 			// The registry is consulted only for extensions not listed above, and only when
-			// MailBee.Global.A() returns true.
-			if (MailBee.Global.A())
+			// MailBee.Global.CanUseRegistry() returns true.
+			if (MailBee.Global.CanUseRegistry())
 			{
 				mimeRetVal = GetContentTypeFromRegistry(mimeRetVal, extension);
 			}

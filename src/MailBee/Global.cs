@@ -34,7 +34,7 @@ namespace MailBee
 		/// <summary>
 		/// Whether the Windows registry may be asked for a file extension's content type.
 		/// </summary>
-		public static bool A()
+		public static bool CanUseRegistry()
 		{
 			return !SafeMode && OperatingSystem.IsWindows();
 		}
