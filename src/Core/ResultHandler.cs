@@ -6,5 +6,5 @@ namespace Core
 	/// <summary>
 	/// Handler for a result event; the sender comes first, then its event data.
 	/// </summary>
-	internal delegate void ResultHandler(object s, Y e);
+	internal delegate void ResultHandler(object sender, ResultEventArgs e);
 }

@@ -6,7 +6,7 @@ namespace Core
 	/// The event data of ResultHandler. Nothing in this library raises that event, so it carries
 	/// nothing of its own.
 	/// </summary>
-	internal class Y : EventArgs
+	internal class ResultEventArgs : EventArgs
 	{
 	}
 }
