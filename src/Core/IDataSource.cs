@@ -1,21 +1,17 @@
 namespace Core
 {
 	/// <summary>
-	/// Each member carries SpecialName, which marks it for tools as a special member rather than a
-	/// plain method.
+	/// A source of values: the values, an enumerator over its entries, its label and whether it is
+	/// read-only.
 	/// </summary>
 	internal interface IDataSource
 	{
-		[global::System.Runtime.CompilerServices.SpecialName]
 		global::System.Array Values();
 
-		[global::System.Runtime.CompilerServices.SpecialName]
 		global::System.Collections.IEnumerator Entries();
 
-		[global::System.Runtime.CompilerServices.SpecialName]
 		string Label();
 
-		[global::System.Runtime.CompilerServices.SpecialName]
 		bool IsReadOnly();
 	}
 }
