@@ -1,4 +1,4 @@
-// Types that ObjectsEncrypt_2018761_obf.cs and the event interfaces name and that no other file
+// Types that SharedTypes.cs and the event interfaces name and that no other file
 // defines. Nothing creates or reads them, so each is declared empty.
 namespace MailBee.Html
 {
