@@ -5,17 +5,17 @@ namespace Binary
 	/// </summary>
 	internal interface IBinaryReader
 	{
-		int ReadInt32();
+		int BytesLeft();
 
 		int ReadByte();
 
-		int ReadUInt16();
+		int ReadUnsignedByte();
 
 		short ReadInt16();
 
-		int ReadUInt32();
+		int ReadUInt16();
 
-		int ReadFlags();
+		int ReadInt32();
 
 		long ReadInt64();
 

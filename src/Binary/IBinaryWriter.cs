@@ -5,11 +5,11 @@ namespace Binary
 	/// </summary>
 	internal interface IBinaryWriter
 	{
-		void WriteInt32(int value);
+		void WriteByte(int value);
 
 		void WriteInt16(int value);
 
-		void WriteByte(int value);
+		void WriteInt32(int value);
 
 		void WriteInt64(long value);
 

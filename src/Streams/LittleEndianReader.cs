@@ -18,7 +18,7 @@ namespace Streams
         /// Returns the bytes left between the position and the end of the stream, and reads
         /// nothing. Needs a seekable stream, and the result is truncated to int.
         /// </summary>
-        public int ReadInt32()
+        public int BytesLeft()
         {
             return (int)(stream.Length - stream.Position);
         }
@@ -31,15 +31,15 @@ namespace Streams
         /// <see cref="System.IO.Stream.ReadByte()"/>
         public int ReadByte()
         {
-            // Reads one byte through ReadUInt16, which reads a single byte, then keeps its low 8
+            // Reads one byte through ReadUnsignedByte, which reads a single byte, then keeps its low 8
             // bits.
-            return (byte)this.ReadUInt16();
+            return (byte)this.ReadUnsignedByte();
         }
 
         /// <summary>
         /// Consumes exactly one byte and returns it as 0..255.
         /// </summary>
-        public int ReadUInt16()
+        public int ReadUnsignedByte()
         {
             int value;
             try
@@ -64,7 +64,7 @@ namespace Streams
         /// <summary>
         /// Reads four bytes and builds an int, low byte first: bytes 04 03 02 01 give 0x01020304.
         /// </summary>
-        public int ReadFlags()
+        public int ReadInt32()
         {
             int b0, b1, b2, b3;
             try
@@ -115,13 +115,13 @@ namespace Streams
         /// </summary>
         public short ReadInt16()
         {
-            return (short)this.ReadUInt32();
+            return (short)this.ReadUInt16();
         }
 
         /// <summary>
         /// Reads two bytes, low byte first, giving 0..65535: bytes 34 12 give 0x1234.
         /// </summary>
-        public int ReadUInt32()
+        public int ReadUInt16()
         {
             int b0, b1;
             try

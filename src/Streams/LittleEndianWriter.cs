@@ -38,7 +38,7 @@ namespace Streams
         /// <summary>
         /// Writes only the low 8 bits of value, as a single byte.
         /// </summary>
-        public void WriteInt32(int value)
+        public void WriteByte(int value)
         {
             try
             {
@@ -58,7 +58,7 @@ namespace Streams
         /// <summary>
         /// Writes all 32 bits as four bytes, low byte first: 0x01020304 becomes 04 03 02 01.
         /// </summary>
-        public void WriteByte(int value)
+        public void WriteInt32(int value)
         {
             int b3 = (value >> 24) & 0xff;
             int b2 = (value >> 16) & 0xff;
@@ -83,8 +83,8 @@ namespace Streams
         /// </summary>
         public void WriteInt64(long value)
         {
-            this.WriteByte((int)(value));
-            this.WriteByte((int)(value >> 32));
+            this.WriteInt32((int)(value));
+            this.WriteInt32((int)(value >> 32));
         }
 
         /// <summary>

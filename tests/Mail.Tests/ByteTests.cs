@@ -79,7 +79,7 @@ namespace Mail.Tests
 			MemoryStream stream = new MemoryStream();
 			LittleEndianWriter writer = new LittleEndianWriter(stream);
 			writer.WriteInt64(0x0102030405060708L);
-			writer.WriteByte(0x0A0B0C0D);
+			writer.WriteInt32(0x0A0B0C0D);
 			writer.WriteInt16(0x1234);
 			writer.WriteDouble(1.5);
 			writer.WriteBytes(new byte[] { 9, 8 });
@@ -88,8 +88,8 @@ namespace Mail.Tests
 			stream.Position = 0;
 			LittleEndianReader reader = new LittleEndianReader(stream);
 			Assert.Equal(0x0102030405060708L, reader.ReadInt64());
-			Assert.Equal(0x0A0B0C0D, reader.ReadFlags());
-			Assert.Equal(0x1234, reader.ReadUInt32());
+			Assert.Equal(0x0A0B0C0D, reader.ReadInt32());
+			Assert.Equal(0x1234, reader.ReadUInt16());
 			Assert.Equal(1.5, reader.ReadDouble());
 			byte[] tail = new byte[2];
 			reader.ReadBytes(tail);
