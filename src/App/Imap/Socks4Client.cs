@@ -74,15 +74,15 @@ namespace App.Imap
         {
             // A reply of 8 bytes or fewer leaves nothing over, so the caller returns its whole
             // buffer and only its leading bytes matter.
-            if (length <= 8)
+            if (length <= ReplyLength)
             {
                 this.response = new byte[0];
                 return null;
             }
-            byte[] array = new byte[8];
+            byte[] array = new byte[ReplyLength];
             // Bytes past the 8-byte reply are kept for later reads.
-            this.response = new byte[length - 8];
-            Array.Copy(buffer, 8, this.response, 0, this.response.Length);
+            this.response = new byte[length - ReplyLength];
+            Array.Copy(buffer, ReplyLength, this.response, 0, this.response.Length);
             Array.Copy(buffer, 0, array, 0, array.Length);
             return array;
         }
@@ -91,7 +91,7 @@ namespace App.Imap
         {
             byte[] array = new byte[Global.TcpBufSize];
             int num = 0;
-            while (num < 8)
+            while (num < ReplyLength)
             {
                 // Doubles the buffer when it is full before 8 bytes arrive.
                 if (num == array.Length)
@@ -131,7 +131,7 @@ namespace App.Imap
         {
             byte[] array = new byte[Global.TcpBufSize];
             int count = 0;
-            while (count < 8)
+            while (count < ReplyLength)
             {
                 if (count == array.Length)
                 {
