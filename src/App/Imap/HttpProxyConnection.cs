@@ -28,8 +28,7 @@ namespace App.Imap
             // names depend on StringEncoding.
             string value = System.Convert.ToBase64String(encoding.GetBytes(string.Format(StringTable.aBP(), userName, password)));
             string text2 = string.Format(StringTable.agu(), value);
-            string text3 = text + text2 + StringTable.EY();
-            return encoding.GetBytes(text3);
+            return encoding.GetBytes(text + text2 + StringTable.EY());
         }
 
         protected override void SendConnectRequest(string host, int port)
@@ -75,28 +74,28 @@ namespace App.Imap
         protected override byte[] ReceiveResponse()
         {
             byte[] array = new byte[MailBee.Global.TcpBufSize];
-            int num = 0;
-            int num2;
+            int totalRecv = 0;
+            int localRecv;
             byte[] array2;
             while (true)
             {
-                if (num == array.Length)
+                if (totalRecv == array.Length)
                 {
                     byte[] array3 = new byte[array.Length * 2];
                     System.Array.Copy(array, 0, array3, 0, array.Length);
                     array = array3;
                 }
 
-                num2 = conn.Receive(array, num);
+                localRecv = conn.Receive(array, totalRecv);
                 // A read of zero or less ends the wait with an empty array, which
                 // IsSuccessResponse then rejects.
-                if (num2 <= 0)
+                if (localRecv <= 0)
                 {
                     return new byte[0];
                 }
 
-                num += num2;
-                array2 = this.ExtractResponseHeader(array, num);
+                totalRecv += localRecv;
+                array2 = this.ExtractResponseHeader(array, totalRecv);
                 if (array2 != null)
                 {
                     break;

@@ -90,25 +90,25 @@ namespace App.Imap
         protected override byte[] ReceiveResponse()
         {
             byte[] array = new byte[Global.TcpBufSize];
-            int num = 0;
-            while (num < ReplyLength)
+            int count = 0;
+            while (count < ReplyLength)
             {
                 // Doubles the buffer when it is full before 8 bytes arrive.
-                if (num == array.Length)
+                if (count == array.Length)
                 {
                     byte[] array2 = new byte[array.Length * 2];
                     Array.Copy(array, 0, array2, 0, array.Length);
                     array = array2;
                 }
-                int read = this.conn.Receive(array, num);
+                int read = this.conn.Receive(array, count);
                 // A read of zero or less ends the loop, so a short reply can still be returned.
                 if (read <= 0)
                 {
                     break;
                 }
-                num += read;
+                count += read;
             }
-            byte[] array3 = this.SplitReply(array, num);
+            byte[] array3 = this.SplitReply(array, count);
             if (array3 != null)
             {
                 return array3;
@@ -139,12 +139,12 @@ namespace App.Imap
                     Array.Copy(array, 0, array2, 0, array.Length);
                     array = array2;
                 }
-                int r = await this.conn.ReceiveAsync(array, count);
-                if (r <= 0)
+                int read = await this.conn.ReceiveAsync(array, count);
+                if (read <= 0)
                 {
                     break;
                 }
-                count += r;
+                count += read;
             }
             byte[] array3 = this.SplitReply(array, count);
             if (array3 != null)
