@@ -57,7 +57,7 @@ namespace ByteUtil
                 k0 = Array.IndexOf(strInSurr.Bytes(), (byte)92, k0, offset + len - k0);
                 if (-1 < k0 && k0 < offset + len - 1)
                 {
-                    if (strInSurr.Bytes()[k0 + 1] == (byte)34 || strInSurr.Bytes()[k0 + 1] == (byte)92)
+                    if (strInSurr.Bytes()[k0 + 1] == 34 || strInSurr.Bytes()[k0 + 1] == 92)
                         nQuoteCount ++;
                     // Steps over the escaped byte, so an escaped backslash cannot start a second
                     // escape. A backslash as the last byte of the range is left in place.
@@ -81,7 +81,7 @@ namespace ByteUtil
                 k0 = Array.IndexOf(strInSurr.Bytes(), (byte)92, k0, offset + len - k0);
                 if (-1 < k0 && k0 < offset + len - 1)
                 {
-                    if (strInSurr.Bytes()[k0 + 1] == (byte)34 || strInSurr.Bytes()[k0 + 1] == (byte)92)
+                    if (strInSurr.Bytes()[k0 + 1] == 34 || strInSurr.Bytes()[k0 + 1] == 92)
                     {
                         Buffer.BlockCopy(strInSurr.Bytes(), ix0, newArr, ixnew, k0 - ix0);
                         ixnew += k0 - ix0;

@@ -54,7 +54,7 @@ namespace Mail.Connection
 				// an empty array on.
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).B(array);
+				((ClientContext)data_transfer_info).B(array);
 			}
 		}
 
@@ -64,7 +64,7 @@ namespace Mail.Connection
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).b(array);
+				((ClientContext)data_transfer_info).b(array);
 			}
 		}
 
@@ -74,7 +74,7 @@ namespace Mail.Connection
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).B(array);
+				((ClientContext)data_transfer_info).B(array);
 			}
 			// All work is done synchronously before this returns; the task is already complete and
 			// carries no byte count the caller can rely on.
@@ -87,7 +87,7 @@ namespace Mail.Connection
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).b(array);
+				((ClientContext)data_transfer_info).b(array);
 			}
 			return Task.FromResult<int>(0);
 		}
@@ -100,7 +100,7 @@ namespace Mail.Connection
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).A(array);
+				((ClientContext)data_transfer_info).A(array);
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace Mail.Connection
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).a(array);
+				((ClientContext)data_transfer_info).a(array);
 			}
 		}
 
