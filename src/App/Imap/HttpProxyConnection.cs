@@ -23,12 +23,12 @@ namespace App.Imap
         /// </summary>
         private byte[] BuildConnectRequest(string host, int port)
         {
-            string text = string.Format(StringTable.agU(), host, port);
+            string requestLine = string.Format(StringTable.agU(), host, port);
             // The login pair is encoded with the proxy's encoding before Base64, so non-ASCII
             // names depend on StringEncoding.
-            string value = System.Convert.ToBase64String(encoding.GetBytes(string.Format(StringTable.aBP(), userName, password)));
-            string text2 = string.Format(StringTable.agu(), value);
-            return encoding.GetBytes(text + text2 + StringTable.EY());
+            string encodedLogin = System.Convert.ToBase64String(encoding.GetBytes(string.Format(StringTable.aBP(), userName, password)));
+            string loginHeader = string.Format(StringTable.agu(), encodedLogin);
+            return encoding.GetBytes(requestLine + loginHeader + StringTable.EY());
         }
 
         protected override void SendConnectRequest(string host, int port)
@@ -43,25 +43,25 @@ namespace App.Imap
         /// </summary>
         private byte[] ExtractResponseHeader(byte[] data, int length)
         {
-            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(StringTable.jA());
-            int num = ByteArrays.IndexOfSequence(data, 0, length, bytes);
+            byte[] terminator = System.Text.Encoding.ASCII.GetBytes(StringTable.jA());
+            int headerLength = ByteArrays.IndexOfSequence(data, 0, length, terminator);
             // A terminator at index 0 counts as not found, so an empty header never ends the read
             // loop.
-            if (num > 0)
+            if (headerLength > 0)
             {
-                byte[] array = new byte[num];
-                System.Buffer.BlockCopy(data, 0, array, 0, num);
-                if (num + bytes.Length < length)
+                byte[] header = new byte[headerLength];
+                System.Buffer.BlockCopy(data, 0, header, 0, headerLength);
+                if (headerLength + terminator.Length < length)
                 {
-                    response = new byte[length - (num + bytes.Length)];
-                    System.Buffer.BlockCopy(data, num + bytes.Length, response, 0, length - (num + bytes.Length));
+                    response = new byte[length - (headerLength + terminator.Length)];
+                    System.Buffer.BlockCopy(data, headerLength + terminator.Length, response, 0, length - (headerLength + terminator.Length));
                 }
                 else
                 {
                     response = new byte[0];
                 }
 
-                return array;
+                return header;
             }
 
             return null;
@@ -73,20 +73,20 @@ namespace App.Imap
         /// </summary>
         protected override byte[] ReceiveResponse()
         {
-            byte[] array = new byte[MailBee.Global.TcpBufSize];
+            byte[] buffer = new byte[MailBee.Global.TcpBufSize];
             int totalRecv = 0;
             int localRecv;
-            byte[] array2;
+            byte[] header;
             while (true)
             {
-                if (totalRecv == array.Length)
+                if (totalRecv == buffer.Length)
                 {
-                    byte[] array3 = new byte[array.Length * 2];
-                    System.Array.Copy(array, 0, array3, 0, array.Length);
-                    array = array3;
+                    byte[] larger = new byte[buffer.Length * 2];
+                    System.Array.Copy(buffer, 0, larger, 0, buffer.Length);
+                    buffer = larger;
                 }
 
-                localRecv = conn.Receive(array, totalRecv);
+                localRecv = conn.Receive(buffer, totalRecv);
                 // A read of zero or less ends the wait with an empty array, which
                 // IsSuccessResponse then rejects.
                 if (localRecv <= 0)
@@ -95,14 +95,14 @@ namespace App.Imap
                 }
 
                 totalRecv += localRecv;
-                array2 = this.ExtractResponseHeader(array, totalRecv);
-                if (array2 != null)
+                header = this.ExtractResponseHeader(buffer, totalRecv);
+                if (header != null)
                 {
                     break;
                 }
             }
 
-            return array2;
+            return header;
         }
 
         /// <summary>
@@ -113,11 +113,11 @@ namespace App.Imap
         {
             if (data != null)
             {
-                string[] array = encoding.GetString(data, 0, data.Length).Split('\n');
-                if (array != null && array.Length != 0)
+                string[] lines = encoding.GetString(data, 0, data.Length).Split('\n');
+                if (lines != null && lines.Length != 0)
                 {
-                    string[] array2 = array[0].Split(' ');
-                    if (array2 != null && array2.Length > 1 && array2[1] == StringTable.agV())
+                    string[] tokens = lines[0].Split(' ');
+                    if (tokens != null && tokens.Length > 1 && tokens[1] == StringTable.agV())
                     {
                         return true;
                     }
@@ -137,34 +137,34 @@ namespace App.Imap
         /// </summary>
         async protected override System.Threading.Tasks.Task<byte[]> ReceiveResponseAsync()
         {
-            byte[] array = new byte[MailBee.Global.TcpBufSize];
+            byte[] buffer = new byte[MailBee.Global.TcpBufSize];
             int totalRecv = 0;
             int localRecv;
-            byte[] array3;
+            byte[] header;
             while (true)
             {
-                if (totalRecv == array.Length)
+                if (totalRecv == buffer.Length)
                 {
-                    byte[] array2 = new byte[array.Length * 2];
-                    System.Array.Copy(array, 0, array2, 0, array.Length);
-                    array = array2;
+                    byte[] larger = new byte[buffer.Length * 2];
+                    System.Array.Copy(buffer, 0, larger, 0, buffer.Length);
+                    buffer = larger;
                 }
 
-                localRecv = await conn.ReceiveAsync(array, totalRecv);
+                localRecv = await conn.ReceiveAsync(buffer, totalRecv);
                 if (localRecv <= 0)
                 {
                     return new byte[0];
                 }
 
                 totalRecv += localRecv;
-                array3 = this.ExtractResponseHeader(array, totalRecv);
-                if (array3 != null)
+                header = this.ExtractResponseHeader(buffer, totalRecv);
+                if (header != null)
                 {
                     break;
                 }
             }
 
-            return array3;
+            return header;
         }
     }
 }

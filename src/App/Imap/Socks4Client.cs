@@ -25,44 +25,44 @@ namespace App.Imap
 
         private byte[] BuildRequest(string host, int port)
         {
-            byte[] array = new byte[8];
-            array[0] = 4;
-            array[1] = 1;
-            // BitConverter gives the port in host byte order; taking bytes[1] then bytes[0] writes
+            byte[] request = new byte[8];
+            request[0] = 4;
+            request[1] = 1;
+            // BitConverter gives the port in host byte order; taking portBytes[1] then portBytes[0] writes
             // it high byte first on a little-endian host, so port 1080 (0x0438) becomes 0x04,
             // 0x38.
-            byte[] bytes = BitConverter.GetBytes(port);
-            array[2] = bytes[1];
-            array[3] = bytes[0];
-            byte[] bytes2 = this.encoding.GetBytes(this.userName);
+            byte[] portBytes = BitConverter.GetBytes(port);
+            request[2] = portBytes[1];
+            request[3] = portBytes[0];
+            byte[] userId = this.encoding.GetBytes(this.userName);
             // One byte longer than the user id, so the trailing zero terminates the string.
-            byte[] array2 = new byte[bytes2.Length + 1];
-            bytes2.CopyTo(array2, 0);
+            byte[] terminatedUserId = new byte[userId.Length + 1];
+            userId.CopyTo(terminatedUserId, 0);
             // The user id is appended before bytes 4 to 7 are filled; those bytes stay within the
             // first 8, so the order is harmless.
-            array = ByteArrays.Concat(array, array2);
+            request = ByteArrays.Concat(request, terminatedUserId);
             Match match = new Regex(StringTable.agv()).Match(host);
             if (match.Success)
             {
                 // byte.Parse throws if a matched group is above 255.
-                array[4] = byte.Parse(match.Groups[StringTable.agW()].Value);
-                array[5] = byte.Parse(match.Groups[StringTable.agw()].Value);
-                array[6] = byte.Parse(match.Groups[StringTable.agX()].Value);
-                array[7] = byte.Parse(match.Groups[StringTable.agx()].Value);
+                request[4] = byte.Parse(match.Groups[StringTable.agW()].Value);
+                request[5] = byte.Parse(match.Groups[StringTable.agw()].Value);
+                request[6] = byte.Parse(match.Groups[StringTable.agX()].Value);
+                request[7] = byte.Parse(match.Groups[StringTable.agx()].Value);
             }
             else
             {
-                array[4] = 0;
-                array[5] = 0;
-                array[6] = 0;
-                array[7] = 1;
-                byte[] bytes3 = this.encoding.GetBytes(host);
+                request[4] = 0;
+                request[5] = 0;
+                request[6] = 0;
+                request[7] = 1;
+                byte[] hostBytes = this.encoding.GetBytes(host);
                 // The extra zero byte terminates the host name, as the user id's terminator does.
-                byte[] array3 = new byte[bytes3.Length + 1];
-                bytes3.CopyTo(array3, 0);
-                array = ByteArrays.Concat(array, array3);
+                byte[] terminatedHost = new byte[hostBytes.Length + 1];
+                hostBytes.CopyTo(terminatedHost, 0);
+                request = ByteArrays.Concat(request, terminatedHost);
             }
-            return array;
+            return request;
         }
 
         protected override void SendConnectRequest(string host, int port)
@@ -79,28 +79,28 @@ namespace App.Imap
                 this.response = new byte[0];
                 return null;
             }
-            byte[] array = new byte[ReplyLength];
+            byte[] reply = new byte[ReplyLength];
             // Bytes past the 8-byte reply are kept for later reads.
             this.response = new byte[length - ReplyLength];
             Array.Copy(buffer, ReplyLength, this.response, 0, this.response.Length);
-            Array.Copy(buffer, 0, array, 0, array.Length);
-            return array;
+            Array.Copy(buffer, 0, reply, 0, reply.Length);
+            return reply;
         }
 
         protected override byte[] ReceiveResponse()
         {
-            byte[] array = new byte[Global.TcpBufSize];
+            byte[] buffer = new byte[Global.TcpBufSize];
             int count = 0;
             while (count < ReplyLength)
             {
                 // Doubles the buffer when it is full before 8 bytes arrive.
-                if (count == array.Length)
+                if (count == buffer.Length)
                 {
-                    byte[] array2 = new byte[array.Length * 2];
-                    Array.Copy(array, 0, array2, 0, array.Length);
-                    array = array2;
+                    byte[] larger = new byte[buffer.Length * 2];
+                    Array.Copy(buffer, 0, larger, 0, buffer.Length);
+                    buffer = larger;
                 }
-                int read = this.conn.Receive(array, count);
+                int read = this.conn.Receive(buffer, count);
                 // A read of zero or less ends the loop, so a short reply can still be returned.
                 if (read <= 0)
                 {
@@ -108,12 +108,12 @@ namespace App.Imap
                 }
                 count += read;
             }
-            byte[] array3 = this.SplitReply(array, count);
-            if (array3 != null)
+            byte[] reply = this.SplitReply(buffer, count);
+            if (reply != null)
             {
-                return array3;
+                return reply;
             }
-            return array;
+            return buffer;
         }
 
         protected override bool IsSuccessResponse(byte[] reply)
@@ -129,29 +129,29 @@ namespace App.Imap
 
         protected override async Task<byte[]> ReceiveResponseAsync()
         {
-            byte[] array = new byte[Global.TcpBufSize];
+            byte[] buffer = new byte[Global.TcpBufSize];
             int count = 0;
             while (count < ReplyLength)
             {
-                if (count == array.Length)
+                if (count == buffer.Length)
                 {
-                    byte[] array2 = new byte[array.Length * 2];
-                    Array.Copy(array, 0, array2, 0, array.Length);
-                    array = array2;
+                    byte[] larger = new byte[buffer.Length * 2];
+                    Array.Copy(buffer, 0, larger, 0, buffer.Length);
+                    buffer = larger;
                 }
-                int read = await this.conn.ReceiveAsync(array, count);
+                int read = await this.conn.ReceiveAsync(buffer, count);
                 if (read <= 0)
                 {
                     break;
                 }
                 count += read;
             }
-            byte[] array3 = this.SplitReply(array, count);
-            if (array3 != null)
+            byte[] reply = this.SplitReply(buffer, count);
+            if (reply != null)
             {
-                return array3;
+                return reply;
             }
-            return array;
+            return buffer;
         }
 
         public const int ReplyLength = 8;
