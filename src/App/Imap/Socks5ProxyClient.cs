@@ -31,13 +31,13 @@ namespace App.Imap
 		{
 			byte[] name = encoding.GetBytes(userName);
 			byte[] pass = encoding.GetBytes(password);
-			byte[] array = new byte[3 + name.Length + pass.Length];
-			array[0] = 1;
-			array[1] = (byte)name.Length;
-			name.CopyTo(array, 2);
-			array[2 + name.Length] = (byte)pass.Length;
-			pass.CopyTo(array, 3 + name.Length);
-			return array;
+			byte[] login = new byte[3 + name.Length + pass.Length];
+			login[0] = 1;
+			login[1] = (byte)name.Length;
+			name.CopyTo(login, 2);
+			login[2 + name.Length] = (byte)pass.Length;
+			pass.CopyTo(login, 3 + name.Length);
+			return login;
 		}
 
 		/// <summary>
@@ -149,9 +149,9 @@ namespace App.Imap
 		protected override byte[] ReceiveResponse()
 		{
 			byte[] head = this.Read(new byte[5], 0);
-			byte[] array = new byte[ReplyLength(head)];
-			head.CopyTo(array, 0);
-			return this.Read(array, head.Length);
+			byte[] reply = new byte[ReplyLength(head)];
+			head.CopyTo(reply, 0);
+			return this.Read(reply, head.Length);
 		}
 
 		protected override bool IsSuccessResponse(byte[] data)
@@ -173,9 +173,9 @@ namespace App.Imap
 		protected override async Task<byte[]> ReceiveResponseAsync()
 		{
 			byte[] head = await this.ReadAsync(new byte[5], 0);
-			byte[] array = new byte[ReplyLength(head)];
-			head.CopyTo(array, 0);
-			return await this.ReadAsync(array, head.Length);
+			byte[] reply = new byte[ReplyLength(head)];
+			head.CopyTo(reply, 0);
+			return await this.ReadAsync(reply, head.Length);
 		}
 	}
 }
