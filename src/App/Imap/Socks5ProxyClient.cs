@@ -31,13 +31,13 @@ namespace App.Imap
 		{
 			byte[] name = encoding.GetBytes(userName);
 			byte[] pass = encoding.GetBytes(password);
-			byte[] array = new byte[3 + name.Length + pass.Length];
-			array[0] = 1;
-			array[1] = (byte)name.Length;
-			name.CopyTo(array, 2);
-			array[2 + name.Length] = (byte)pass.Length;
-			pass.CopyTo(array, 3 + name.Length);
-			return array;
+			byte[] login = new byte[3 + name.Length + pass.Length];
+			login[0] = 1;
+			login[1] = (byte)name.Length;
+			name.CopyTo(login, 2);
+			login[2 + name.Length] = (byte)pass.Length;
+			pass.CopyTo(login, 3 + name.Length);
+			return login;
 		}
 
 		/// <summary>
@@ -111,7 +111,7 @@ namespace App.Imap
 		{
 			while (offset < array.Length)
 			{
-				int read = conn.A(array, offset);
+				int read = conn.Receive(array, offset);
 				if (read <= 0)
 				{
 					throw Refused();
@@ -125,7 +125,7 @@ namespace App.Imap
 		{
 			while (offset < array.Length)
 			{
-				int read = await conn.B(array, offset);
+				int read = await conn.ReceiveAsync(array, offset);
 				if (read <= 0)
 				{
 					throw Refused();
@@ -137,21 +137,21 @@ namespace App.Imap
 
 		protected override void SendConnectRequest(string host, int port)
 		{
-			conn.a(this.BuildGreeting());
+			conn.Send(this.BuildGreeting());
 			if (this.IsLoginNeeded(this.Read(new byte[2], 0)))
 			{
-				conn.a(this.BuildLogin());
+				conn.Send(this.BuildLogin());
 				this.CheckLogin(this.Read(new byte[2], 0));
 			}
-			conn.a(this.BuildRequest(host, port));
+			conn.Send(this.BuildRequest(host, port));
 		}
 
 		protected override byte[] ReceiveResponse()
 		{
 			byte[] head = this.Read(new byte[5], 0);
-			byte[] array = new byte[ReplyLength(head)];
-			head.CopyTo(array, 0);
-			return this.Read(array, head.Length);
+			byte[] reply = new byte[ReplyLength(head)];
+			head.CopyTo(reply, 0);
+			return this.Read(reply, head.Length);
 		}
 
 		protected override bool IsSuccessResponse(byte[] data)
@@ -161,21 +161,21 @@ namespace App.Imap
 
 		protected override async Task SendConnectRequestAsync(string host, int port)
 		{
-			await conn.c(this.BuildGreeting());
+			await conn.SendAsync(this.BuildGreeting());
 			if (this.IsLoginNeeded(await this.ReadAsync(new byte[2], 0)))
 			{
-				await conn.c(this.BuildLogin());
+				await conn.SendAsync(this.BuildLogin());
 				this.CheckLogin(await this.ReadAsync(new byte[2], 0));
 			}
-			await conn.c(this.BuildRequest(host, port));
+			await conn.SendAsync(this.BuildRequest(host, port));
 		}
 
 		protected override async Task<byte[]> ReceiveResponseAsync()
 		{
 			byte[] head = await this.ReadAsync(new byte[5], 0);
-			byte[] array = new byte[ReplyLength(head)];
-			head.CopyTo(array, 0);
-			return await this.ReadAsync(array, head.Length);
+			byte[] reply = new byte[ReplyLength(head)];
+			head.CopyTo(reply, 0);
+			return await this.ReadAsync(reply, head.Length);
 		}
 	}
 }

@@ -31,17 +31,17 @@ namespace Mail.Connection
 
 		public virtual Socket GetSocket()
 		{
-			return this.bav.m();
+			return this.bav.GetSocket();
 		}
 
 		public virtual Stream GetStream()
 		{
-			return this.bav.N();
+			return this.bav.GetStream();
 		}
 
 		public virtual int GetAvailableBytes()
 		{
-			return this.bav.n();
+			return this.bav.GetAvailableBytes();
 		}
 
 		public virtual void RelayUpstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
@@ -54,7 +54,7 @@ namespace Mail.Connection
 				// an empty array on.
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).B(array);
+				((ClientContext)data_transfer_info).B(array);
 			}
 		}
 
@@ -64,7 +64,7 @@ namespace Mail.Connection
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).b(array);
+				((ClientContext)data_transfer_info).b(array);
 			}
 		}
 
@@ -74,7 +74,7 @@ namespace Mail.Connection
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).B(array);
+				((ClientContext)data_transfer_info).B(array);
 			}
 			// All work is done synchronously before this returns; the task is already complete and
 			// carries no byte count the caller can rely on.
@@ -87,7 +87,7 @@ namespace Mail.Connection
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).b(array);
+				((ClientContext)data_transfer_info).b(array);
 			}
 			return Task.FromResult<int>(0);
 		}
@@ -100,7 +100,7 @@ namespace Mail.Connection
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).A(array);
+				((ClientContext)data_transfer_info).A(array);
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace Mail.Connection
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).a(array);
+				((ClientContext)data_transfer_info).a(array);
 			}
 		}
 
