@@ -13,7 +13,7 @@ namespace App.Imap
 {
 	/// <summary>
 	/// The async members that the other parts call and none holds: the starts of the state machines
-	/// of EnvelopeFetcher.3.cs, and the async twins of a few sync steps.
+	/// of EnvelopeFetcher.StateMachines.cs, and the async twins of a few sync steps.
 	/// </summary>
 	internal partial class EnvelopeFetcher : ImapClientBase
 	{
