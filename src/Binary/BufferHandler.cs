@@ -1,5 +1,5 @@
 using ByteUtil;
-using e;
+using App.Imap;
 
 namespace Binary
 {

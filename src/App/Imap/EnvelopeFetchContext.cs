@@ -46,7 +46,7 @@ namespace App.Imap
 		/// The request a FETCH response belongs to: the single active one, or the pending one whose id
 		/// (UID or message number) the response carries; null when none matches.
 		/// </summary>
-		public static EnvelopeFetchContext Find(EnvelopeFetchContext active, EnvelopeFetchContext[] pending, e.FetchedItem item, long[] requestedIds, bool byUid)
+		public static EnvelopeFetchContext Find(EnvelopeFetchContext active, EnvelopeFetchContext[] pending, FetchedItem item, long[] requestedIds, bool byUid)
 		{
 			if (active != null || pending == null)
 			{

@@ -149,7 +149,7 @@ namespace App.Imap
             idleInProgress = false;
 
             await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, LogMessageType.Info, this);
-            var options = new global::e.FetchOptions(true, false, true, null);
+            var options = new FetchOptions(true, false, true, null);
             string tag = BuildTaggedCommand(StringTable.ahO(), options);
 
             await base.ExecuteCommandAsync(tag, options, true);

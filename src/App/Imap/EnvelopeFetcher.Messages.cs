@@ -52,7 +52,7 @@ namespace App.Imap
         /// Rejects items that lack the Text2620 key. It also rejects items whose only keys are
         /// Text3201 and one other, when context.A() is above 1.
         /// </summary>
-        private bool IsEnvelopeMatch(e.FetchedItem item, EnvelopeFetchContext context)
+        private bool IsEnvelopeMatch(FetchedItem item, EnvelopeFetchContext context)
         {
             if (!(item.GetAttributes().ContainsKey(StringTable.Text2620())) || ((item.GetAttributes().Keys.Count == 2) && item.GetAttributes().ContainsKey(StringTable.Text3201()) && ((int)context.A() > 1)))
             {
@@ -66,7 +66,7 @@ namespace App.Imap
         /// request context, or that fail IsEnvelopeMatch. An item for which f() is false yields an
         /// envelope holding only its index.
         /// </summary>
-        private MailBee.ImapMail.Envelope CreateEnvelope(e.FetchedItem item)
+        private MailBee.ImapMail.Envelope CreateEnvelope(FetchedItem item)
         {
             MailBee.ImapMail.Envelope envelope = null;
             if (item.GetKeyword() != StringTable.Text3457())
@@ -83,7 +83,7 @@ namespace App.Imap
                 EnvelopeFetchContext context = EnvelopeFetchContext.Find(this.activeRequest, this.pendingRequests, item, this.requestedUids, this.requestedByUid);
                 if (context != null && (context != null && this.IsEnvelopeMatch(item, context)))
                 {
-                    envelope = e.EnvelopeFactory.A(item.GetAttributes(), item.GetNumber(), context.A(), context.a(), context.B(), context.b(), context.C(), this.GetEncoding());
+                    envelope = EnvelopeFactory.A(item.GetAttributes(), item.GetNumber(), context.A(), context.a(), context.B(), context.b(), context.C(), this.GetEncoding());
                 }
                 return envelope;
             }
@@ -179,7 +179,7 @@ namespace App.Imap
             {
                 for (int i = 0; i < this.GetSession().GetProtocol().GetResponses().Count; i++)
                 {
-                    e.FetchedItem responseItem = (e.FetchedItem)(object)this.GetSession().GetProtocol().GetResponses().Get(i);
+                    FetchedItem responseItem = (FetchedItem)(object)this.GetSession().GetProtocol().GetResponses().Get(i);
                     MailBee.ImapMail.Envelope envelope = this.CreateEnvelope(responseItem);
                     if (envelope != null)
                     {
@@ -314,7 +314,7 @@ namespace App.Imap
             {
                 for (int j = 0; j < this.GetSession().GetProtocol().GetResponses().Count; j++)
                 {
-                    e.FetchedItem responseItem = (e.FetchedItem)(object)this.GetSession().GetProtocol().GetResponses().Get(j);
+                    FetchedItem responseItem = (FetchedItem)(object)this.GetSession().GetProtocol().GetResponses().Get(j);
                     MailBee.ImapMail.Envelope envelope = this.CreateEnvelope(responseItem);
                     if (envelope != null)
                     {
@@ -425,7 +425,7 @@ namespace App.Imap
                 throw exception;
             }
             ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(StringTable.Text3494(), true);
-            e.FetchedItem response = this.FindResponse(Binary.ConnectionState.Open, null, StringTable.Text3494(), true);
+            FetchedItem response = this.FindResponse(Binary.ConnectionState.Open, null, StringTable.Text3494(), true);
             MailBee.ImapMail.ImapNamespaceCollectionSet set = MailBee.ImapMail.ImapNamespaceCollectionSet.Parse(response.GetData(), this.GetEncoding());
             if (set == null)
             {
@@ -550,7 +550,7 @@ namespace App.Imap
                 }
                 else
                 {
-                    e.FetchedItem response = this.FindResponse(Binary.ConnectionState.Opening, this.currentTag, StringTable.Text3505(), true);
+                    FetchedItem response = this.FindResponse(Binary.ConnectionState.Opening, this.currentTag, StringTable.Text3505(), true);
                     if (!this.TryParseAppendUid(response.GetResponseCodes()[StringTable.Text3223()] as ArrayList, result))
                     {
                         result.A(true);
@@ -580,7 +580,7 @@ namespace App.Imap
             // directly, without waiting for a reply.
             if (literalPlus)
             {
-                e.FetchOptions options = new e.FetchOptions(false, false, false, null);
+                FetchOptions options = new FetchOptions(false, false, false, null);
                 // Both paths call M() after any non-literal command has gone out and before the
                 // message bytes are written.
                 string command = this.BuildTaggedCommand(this.BuildAppendCommand(folderName, flags, date, data.Count(), true), options);
@@ -606,7 +606,7 @@ namespace App.Imap
                     length = (data.Start() + data.Count()) - offset;
                     isLast = true;
                 }
-                connection.GetChannel().A(data.Bytes(), offset, length, new e.FetchOptions(false, false, true, null, isFirst, isLast));
+                connection.GetChannel().A(data.Bytes(), offset, length, new FetchOptions(false, false, true, null, isFirst, isLast));
                 connection.GetChannel().EndSend();
                 isFirst = false;
                 // This may step past the end on the last piece. That is harmless because the loop
@@ -615,7 +615,7 @@ namespace App.Imap
             }
             // The tagged completion is read only after every byte has been written. The append UID
             // can be looked up only after that.
-            base.ExecuteCommand(StringTable.Text464(), new e.FetchOptions(true, true, true, this.currentTag), true);
+            base.ExecuteCommand(StringTable.Text464(), new FetchOptions(true, true, true, this.currentTag), true);
             this.ApplyCopyUid(result);
             MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
             logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapUploadMessageDone), null, type2, (ByteUtil.ResponseContext)this);
@@ -687,7 +687,7 @@ namespace App.Imap
                 }
                 else
                 {
-                    e.FetchedItem response = this.FindResponse(Binary.ConnectionState.Opening, this.currentTag, StringTable.Text3505(), true);
+                    FetchedItem response = this.FindResponse(Binary.ConnectionState.Opening, this.currentTag, StringTable.Text3505(), true);
                     if (!this.TryParseCopyUid(response.GetResponseCodes()[StringTable.Text3224()] as ArrayList, result))
                     {
                         response = this.FindResponse(Binary.ConnectionState.Open, null, StringTable.Text3505(), false);
@@ -874,7 +874,7 @@ namespace App.Imap
             this.idleInProgress = false;
             type = MailBee.LogMessageType.Info;
             logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, type, (ByteUtil.ResponseContext)this);
-            e.FetchOptions options = new e.FetchOptions(true, false, true, null);
+            FetchOptions options = new FetchOptions(true, false, true, null);
             string command = this.BuildTaggedCommand(StringTable.Text3512(), options);
             base.ExecuteCommand(command, options, true);
             type = MailBee.LogMessageType.Info;
@@ -894,7 +894,7 @@ namespace App.Imap
         /// Reports progress only for fetch-command items, and only while events are wanted and not
         /// suppressed.
         /// </summary>
-        private void OnMessageDataReceived(e.FetchedItem item, byte[] buffer, int offset, int count, int position, ByteUtil.ResponseContext context)
+        private void OnMessageDataReceived(FetchedItem item, byte[] buffer, int offset, int count, int position, ByteUtil.ResponseContext context)
         {
             IImapEvents events = (IImapEvents)(object)eventTarget;
             if ((events.WantsImapEnvelopeDataChunk() && !eventTarget.IsRaisingSuppressed()) && (item.GetKeyword() == StringTable.Text3457()))
@@ -911,7 +911,7 @@ namespace App.Imap
         private void OnEnvelopeParsed(ByteUtil.IResponseLine line, ByteUtil.ResponseContext context)
         {
             IImapEvents events = (IImapEvents)(object)eventTarget;
-            e.FetchedItem item = (e.FetchedItem)(object)line;
+            FetchedItem item = (FetchedItem)(object)line;
             MailBee.ImapMail.Envelope envelope = this.CreateEnvelope(item);
             if (envelope != null)
             {
@@ -941,7 +941,7 @@ namespace App.Imap
             }
         }
 
-        private Task ThrowInvalidResponseAsync(e.FetchedItem item, bool useRawText)
+        private Task ThrowInvalidResponseAsync(FetchedItem item, bool useRawText)
         {
             string text;
             text = useRawText ? item.GetText() : item.ToString();
@@ -951,7 +951,7 @@ namespace App.Imap
 
         public override Task<bool> ExecuteCommandAsync(string command, bool flag)
         {
-            return base.ExecuteCommandAsync(command, new e.FetchOptions(true, true, false, null), flag);
+            return base.ExecuteCommandAsync(command, new FetchOptions(true, true, false, null), flag);
         }
 
         /// <summary>
@@ -970,7 +970,7 @@ namespace App.Imap
 
         public override Task<bool> SendRawCommandAsync(string command, bool flag)
         {
-            return base.SendRawCommandAsync(command, new e.FetchOptions(true, true, false, null), flag);
+            return base.SendRawCommandAsync(command, new FetchOptions(true, true, false, null), flag);
         }
 
         public virtual Task<bool> ExecuteCommandBatchAsync(string[] commands, bool flag)
@@ -978,7 +978,7 @@ namespace App.Imap
             ByteUtil.AppendOptions[] options = new ByteUtil.AppendOptions[commands.Length];
             for (int i = 0; i < commands.Length; i++)
             {
-                options[i] = new e.FetchOptions(true, true, false, null);
+                options[i] = new FetchOptions(true, true, false, null);
             }
             return this.ExecuteCommandsWithTagsAsync(commands, options, flag);
         }

@@ -6,7 +6,6 @@ using App.Strings;
 using Binary;
 using ByteUtil;
 using Mail.Connection;
-using e;
 
 namespace App.Imap {
     internal partial class EnvelopeFetcher : ImapClientBase {

@@ -11,7 +11,6 @@ namespace App.Imap
 	using ByteUtil;
 	using global::Mail.Connection;
 	using Scoring;
-	using e;
 
 	using MailBee;
 	using MailBee.ImapMail;

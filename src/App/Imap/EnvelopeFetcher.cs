@@ -87,7 +87,7 @@ namespace App.Imap
 		/// </summary>
 		internal EnvelopeFetcher(ConnectionSettings owner, ResponseContext parent, Logger log, int additionalWaitTime) : base(owner, parent, log, additionalWaitTime)
 		{
-			keywords = e.ImapKeywords.Create();
+			keywords = ImapKeywords.Create();
 			this.commandSequence = 0;
 			this.currentTag = null;
 			ResetSelection();
@@ -126,7 +126,7 @@ namespace App.Imap
 
 		protected internal override AppendOptions CreateRequest(bool useBaseTagging)
 		{
-			return new e.FetchOptions(useBaseTagging, true, true, this.currentTag);
+			return new FetchOptions(useBaseTagging, true, true, this.currentTag);
 		}
 
 		/// <summary>
@@ -137,17 +137,17 @@ namespace App.Imap
 		/// </remarks>
 		public AppendOptions CreateDefaultRequest()
 		{
-			return new e.FetchOptions(true, true, false, null);
+			return new FetchOptions(true, true, false, null);
 		}
 
 		protected override IResponseHandler CreateSessionHandler()
 		{
-			return new e.ImapCommandHandler(this);
+			return new ImapCommandHandler(this);
 		}
 
 		public override App.Mail.ServerSettings CreateResponseReader()
 		{
-			return new e.ImapResponseParser();
+			return new ImapResponseParser();
 		}
 
 		protected override void ProcessGreeting()
@@ -333,7 +333,7 @@ namespace App.Imap
 		/// <summary>
 		/// Reports an invalid response from the server.
 		/// </summary>
-		private void ReportInvalidResponse(e.FetchedItem item, bool useText)
+		private void ReportInvalidResponse(FetchedItem item, bool useText)
 		{
 			string text = (useText) ? item.GetText() : item.ToString();
 			HandleError(new MailBeeInvalidTextResponseException(121, GetServerName(), text, GetEncoding()));
@@ -362,7 +362,7 @@ namespace App.Imap
 			}
 			for (int i = 0; i < GetSession().GetProtocol().GetResponses().Count; i++)
 			{
-				e.FetchedItem item = (e.FetchedItem)GetSession().GetProtocol().GetResponses().Get(i);
+				FetchedItem item = (FetchedItem)GetSession().GetProtocol().GetResponses().Get(i);
 				bool reported = false;
 				if (item.IsStatusResponse())
 				{
@@ -677,7 +677,7 @@ namespace App.Imap
 		{
 			// Requests flagged for base tagging use the inherited tag scheme. All others get a tag
 			// from this class's own counter.
-			if (((e.FetchOptions)request).UseBaseTagging)
+			if (((FetchOptions)request).UseBaseTagging)
 			{
 				return base.BuildTaggedCommand(command, request);
 			}
@@ -686,7 +686,7 @@ namespace App.Imap
 			// the last issued tag.
 			this.commandSequence++;
 			currentTag = StringTable.TagPrefix() + this.commandSequence.ToString(StringTable.TagNumberFormat());
-			((e.FetchOptions)request).Tag = this.currentTag;
+			((FetchOptions)request).Tag = this.currentTag;
 			return currentTag + StringTable.Space() + command + StringTable.LineEnd();
 		}
 
@@ -699,11 +699,11 @@ namespace App.Imap
 			}
 		}
 
-		private e.FetchedItem FindResponse(ConnectionState responseType, string tag, string keyword, bool throwIfNotFound)
+		private FetchedItem FindResponse(ConnectionState responseType, string tag, string keyword, bool throwIfNotFound)
 		{
 			for (int i = 0; i < GetSession().GetProtocol().GetResponses().Count; i++)
 			{
-				e.FetchedItem item = (e.FetchedItem)GetSession().GetProtocol().GetResponses().Get(i);
+				FetchedItem item = (FetchedItem)GetSession().GetProtocol().GetResponses().Get(i);
 				if (item.GetResponseType() == responseType)
 				{
 					// Opening-type responses are matched by tag. All other types are matched by
@@ -869,7 +869,7 @@ namespace App.Imap
 			ArrayList matches = new ArrayList();
 			for (int j = 0; j < GetSession().GetProtocol().GetResponses().Count; j++)
 			{
-				e.FetchedItem item = (e.FetchedItem)GetSession().GetProtocol().GetResponses().Get(j);
+				FetchedItem item = (FetchedItem)GetSession().GetProtocol().GetResponses().Get(j);
 				if (item.GetKeyword() == keyword)
 				{
 					matches.Add(item.ToString());
@@ -930,7 +930,7 @@ namespace App.Imap
 		{
 			// Reads the untagged CAPABILITY response left by the preceding CAPABILITY command. It
 			// throws if the server sent none.
-			e.FetchedItem item = this.FindResponse(ConnectionState.Open, null, StringTable.CapabilityKeyword(), true);
+			FetchedItem item = this.FindResponse(ConnectionState.Open, null, StringTable.CapabilityKeyword(), true);
 			capabilities = CapabilityParser.Parse(item.GetData(), this.GetEncoding());
 			if (capabilities == null)
 			{
@@ -1185,7 +1185,7 @@ namespace App.Imap
 			this.logger.WriteLine(String.Format(Resources.Instance.Log_ImapFolderStatus0, folderName), null, LogMessageType.Info, this);
 			this.ValidateFolderName(folderName);
 			this.SendRawCommand(StringTable.StatusCommand() + CommandBuilder.EncodeFolderName(folderName, this.useUtf7Names) + StringTable.StatusItems(), true);
-			e.FetchedItem item = this.FindResponse(ConnectionState.Open, null, StringTable.StatusKeyword(), true);
+			FetchedItem item = this.FindResponse(ConnectionState.Open, null, StringTable.StatusKeyword(), true);
 			FolderStatus status = FolderStatus.Parse(item.GetData(), this.GetEncoding());
 			if (status == null)
 			{
@@ -1198,7 +1198,7 @@ namespace App.Imap
 		/// </summary>
 		private FolderQuota ReadFolderQuota()
 		{
-			e.FetchedItem item = this.FindResponse(ConnectionState.Open, null, StringTable.QuotaRootKeyword(), true);
+			FetchedItem item = this.FindResponse(ConnectionState.Open, null, StringTable.QuotaRootKeyword(), true);
 			ArrayList data = item.GetData();
 			string quotaRoot = null;
 			if (FolderQuota.HasQuotaRoot(data))
@@ -1216,7 +1216,7 @@ namespace App.Imap
 			{
 				for (int i = 0; i < GetSession().GetProtocol().GetResponses().Count; i++)
 				{
-					item = (e.FetchedItem)GetSession().GetProtocol().GetResponses().Get(i);
+					item = (FetchedItem)GetSession().GetProtocol().GetResponses().Get(i);
 					if (item.GetKeyword() == StringTable.QuotaKeyword())
 					{
 						logger.WriteLine(String.Format(Resources.Instance.Log_ImapGettingQuotaFromList), null, LogMessageType.Info, this);
@@ -1265,7 +1265,7 @@ namespace App.Imap
 			FolderCollection folders = new FolderCollection();
 			for (int i = 0; i < GetSession().GetProtocol().GetResponses().Count; i++)
 			{
-				e.FetchedItem item = (e.FetchedItem)GetSession().GetProtocol().GetResponses().Get(i);
+				FetchedItem item = (FetchedItem)GetSession().GetProtocol().GetResponses().Get(i);
 				// In legacy mode, plain LIST lines are accepted alongside XLIST lines. LSUB
 				// listings also pick up stray LIST lines in this mode.
 				if (item.GetKeyword() == command || (useLegacyNamespace && item.GetKeyword() == StringTable.ListCommand()))
@@ -1355,7 +1355,7 @@ namespace App.Imap
 			MessageIndexCollection indexes = null;
 			for (int i = 0; i < GetSession().GetProtocol().GetResponses().Count; i++)
 			{
-				e.FetchedItem item = (e.FetchedItem)GetSession().GetProtocol().GetResponses().Get(i);
+				FetchedItem item = (FetchedItem)GetSession().GetProtocol().GetResponses().Get(i);
 				// SORT and SEARCH results may be split over several untagged responses. They are
 				// all merged into one collection, sized from the first response.
 				if (item.GetKeyword() == ((sort) ? StringTable.SortCommand() : StringTable.SearchCommand()))

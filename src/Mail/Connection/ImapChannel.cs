@@ -3,7 +3,7 @@ using System.Text;
 using System.Threading.Tasks;
 using Binary;
 using ByteUtil;
-using e;
+using App.Imap;
 using MailBee;
 
 namespace Mail.Connection

@@ -4,7 +4,6 @@ using System.Text;
 using System.Threading.Tasks;
 using App.Imap;
 using ByteUtil;
-using e;
 using MailBee;
 using MailBee.Security;
 using Scoring;

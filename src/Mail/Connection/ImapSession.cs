@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Threading.Tasks;
 using ByteUtil;
-using e;
+using App.Imap;
 using MailBee;
 using MailBee.ImapMail;
 
@@ -389,6 +389,6 @@ namespace ByteUtil
 	/// </summary>
 	internal interface IResponseHandler
 	{
-		bool IsCompletion(e.FetchedItem item);
+		bool IsCompletion(FetchedItem item);
 	}
 }

@@ -85,7 +85,7 @@ namespace MailBee.ImapMail
 	}
 }
 
-namespace e
+namespace App.Imap
 {
 	using MailBee.ImapMail;
 

@@ -1,6 +1,6 @@
 using ByteUtil;
 
-namespace e
+namespace App.Imap
 {
 	/// <summary>
 	/// Ends a command on its tagged completion, or on a continuation request, which the command

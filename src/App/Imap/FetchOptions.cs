@@ -1,6 +1,6 @@
 using ByteUtil;
 
-namespace e
+namespace App.Imap
 {
 	/// <summary>
 	/// How an IMAP line goes out: who tags it, whether it continues a command already sent (so it

@@ -5,7 +5,7 @@ using Binary;
 using ByteUtil;
 using MailBee.ImapMail;
 
-namespace e
+namespace App.Imap
 {
 	/// <summary>
 	/// One IMAP response: its tag ("*" untagged, "+" continuation), number, keyword, response code

@@ -3,7 +3,7 @@ using App.Mail;
 using MailBee;
 using MailBee.Security;
 
-namespace e
+namespace App.Imap
 {
 	/// <summary>
 	/// The IMAP server to connect to and how: host, port (143), SSL mode, account, login methods and
