@@ -30,17 +30,17 @@ namespace App.Imap
 			this.tolerateInvalid = tolerateInvalid;
 		}
 
-		public EnvelopeParts A() { return parts; }
+		public EnvelopeParts Parts() { return parts; }
 
-		public string a() { return headersKey; }
+		public string HeadersKey() { return headersKey; }
 
-		public string B() { return headersNotKey; }
+		public string HeadersNotKey() { return headersNotKey; }
 
-		public string b() { return previewKey; }
+		public string PreviewKey() { return previewKey; }
 
-		public string[] C() { return headerFieldsNot; }
+		public string[] HeaderFieldsNot() { return headerFieldsNot; }
 
-		public bool c() { return tolerateInvalid; }
+		public bool ToleratesInvalid() { return tolerateInvalid; }
 
 		/// <summary>
 		/// The request a FETCH response belongs to: the single active one, or the pending one whose id

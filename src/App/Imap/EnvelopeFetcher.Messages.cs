@@ -50,11 +50,11 @@ namespace App.Imap
 
         /// <summary>
         /// Rejects items that lack the Text2620 key. It also rejects items whose only keys are
-        /// Text3201 and one other, when context.A() is above 1.
+        /// Text3201 and one other, when context.Parts() is above 1.
         /// </summary>
         private bool IsEnvelopeMatch(FetchedItem item, EnvelopeFetchContext context)
         {
-            if (!(item.GetAttributes().ContainsKey(StringTable.Text2620())) || ((item.GetAttributes().Keys.Count == 2) && item.GetAttributes().ContainsKey(StringTable.Text3201()) && ((int)context.A() > 1)))
+            if (!(item.GetAttributes().ContainsKey(StringTable.Text2620())) || ((item.GetAttributes().Keys.Count == 2) && item.GetAttributes().ContainsKey(StringTable.Text3201()) && ((int)context.Parts() > 1)))
             {
                 return false;
             }
@@ -63,7 +63,7 @@ namespace App.Imap
 
         /// <summary>
         /// Returns null for items that are not from the fetch command, or that have no matching
-        /// request context, or that fail IsEnvelopeMatch. An item for which f() is false yields an
+        /// request context, or that fail IsEnvelopeMatch. An item for which HasData() is false yields an
         /// envelope holding only its index.
         /// </summary>
         private MailBee.ImapMail.Envelope CreateEnvelope(FetchedItem item)
@@ -83,12 +83,12 @@ namespace App.Imap
                 EnvelopeFetchContext context = EnvelopeFetchContext.Find(this.activeRequest, this.pendingRequests, item, this.requestedUids, this.requestedByUid);
                 if (context != null && (context != null && this.IsEnvelopeMatch(item, context)))
                 {
-                    envelope = EnvelopeFactory.A(item.GetAttributes(), item.GetNumber(), context.A(), context.a(), context.B(), context.b(), context.C(), this.GetEncoding());
+                    envelope = EnvelopeFactory.Create(item.GetAttributes(), item.GetNumber(), context.Parts(), context.HeadersKey(), context.HeadersNotKey(), context.PreviewKey(), context.HeaderFieldsNot(), this.GetEncoding());
                 }
                 return envelope;
             }
             envelope = new MailBee.ImapMail.Envelope();
-            envelope.A(item.GetNumber());
+            envelope.SetMessageNumber(item.GetNumber());
             return envelope;
         }
 
@@ -262,7 +262,7 @@ namespace App.Imap
             this.envelopeCollection = new MailBee.ImapMail.EnvelopeCollection();
             MailBee.ImapMail.EnvelopeCollection result = null;
             bool succeeded = false;
-            // These fields let EnvelopeFetchContext.A match each response to the request for its
+            // These fields let EnvelopeFetchContext.Find match each response to the request for its
             // id. They are cleared on failure and after the envelopes are built.
             this.requestedUids = messageIds;
             this.requestedByUid = useUids;
@@ -537,7 +537,7 @@ namespace App.Imap
 
         /// <summary>
         /// After an append, reads the UID data from the tagged completion. This applies only when
-        /// the capability checked by base.A is present; otherwise the result is marked unsupported.
+        /// the capability checked by base.GetCapability is present; otherwise the result is marked unsupported.
         /// A null result is ignored.
         /// </summary>
         private void ApplyCopyUid(MailBee.ImapMail.UidPlusResult result)
@@ -546,14 +546,14 @@ namespace App.Imap
             {
                 if (base.GetCapability(StringTable.Text3474()) == null)
                 {
-                    result.A(false);
+                    result.Set(false);
                 }
                 else
                 {
                     FetchedItem response = this.FindResponse(Binary.ConnectionState.Opening, this.currentTag, StringTable.Text3505(), true);
                     if (!this.TryParseAppendUid(response.GetResponseCodes()[StringTable.Text3223()] as ArrayList, result))
                     {
-                        result.A(true);
+                        result.Set(true);
                     }
                 }
             }
@@ -575,13 +575,13 @@ namespace App.Imap
             }
             connection.GetChannel().BeginSend();
             // A server without the literal-plus capability gets the plain form instead:
-            // literalPlus was cleared above when base.A found no such capability. The plain form
+            // literalPlus was cleared above when base.GetCapability found no such capability. The plain form
             // is sent through SendRawCommand; the literal-plus form is tagged and written
             // directly, without waiting for a reply.
             if (literalPlus)
             {
                 FetchOptions options = new FetchOptions(false, false, false, null);
-                // Both paths call M() after any non-literal command has gone out and before the
+                // Both paths call BeginSend() after any non-literal command has gone out and before the
                 // message bytes are written.
                 string command = this.BuildTaggedCommand(this.BuildAppendCommand(folderName, flags, date, data.Count(), true), options);
                 connection.GetChannel().A(command, options);
@@ -635,7 +635,7 @@ namespace App.Imap
             {
                 long uidValidity = long.Parse(((ByteUtil.ByteSegment)values[0]).GetString(Encoding.ASCII));
                 string destUids = ((ByteUtil.ByteSegment)values[1]).GetString(Encoding.ASCII);
-                result.A(true, null, destUids, uidValidity);
+                result.Set(true, null, destUids, uidValidity);
                 return true;
             }
             catch
@@ -683,7 +683,7 @@ namespace App.Imap
             {
                 if (base.GetCapability(StringTable.Text3474()) == null)
                 {
-                    result.A(false);
+                    result.Set(false);
                 }
                 else
                 {
@@ -693,7 +693,7 @@ namespace App.Imap
                         response = this.FindResponse(Binary.ConnectionState.Open, null, StringTable.Text3505(), false);
                         if ((response == null) || !this.TryParseCopyUid(response.GetResponseCodes()[StringTable.Text3224()] as ArrayList, result))
                         {
-                            result.A(true);
+                            result.Set(true);
                         }
                     }
                 }
@@ -743,7 +743,7 @@ namespace App.Imap
         {
             if (values == null)
             {
-                result.A(true, string.Empty, string.Empty, -1L);
+                result.Set(true, string.Empty, string.Empty, -1L);
                 return false;
             }
             if (values.Count < 3)
@@ -755,7 +755,7 @@ namespace App.Imap
                 long uidValidity = long.Parse(((ByteUtil.ByteSegment)values[0]).GetString(Encoding.ASCII));
                 string srcUids = ((ByteUtil.ByteSegment)values[1]).GetString(Encoding.ASCII);
                 string destUids = ((ByteUtil.ByteSegment)values[2]).GetString(Encoding.ASCII);
-                result.A(true, srcUids, destUids, uidValidity);
+                result.Set(true, srcUids, destUids, uidValidity);
                 return true;
             }
             catch
@@ -834,7 +834,7 @@ namespace App.Imap
         /// <summary>
         /// Blocks until StopIdle is called, typically from another thread or from an event handler.
         /// Incoming data is processed as it arrives. When nothing arrives, the idling event is
-        /// raised, unless ac() reports that events are suppressed.
+        /// raised, unless IsRaisingSuppressed() reports that events are suppressed.
         /// </summary>
         public void Idle()
         {
@@ -916,7 +916,7 @@ namespace App.Imap
             if (envelope != null)
             {
                 EnvelopeFetchContext fetchContext = EnvelopeFetchContext.Find(this.activeRequest, this.pendingRequests, item, this.requestedUids, this.requestedByUid);
-                if (!envelope.IsValid && fetchContext != null && fetchContext.c() && ((ByteUtil.IDataSink)events).HasErrorHandler() && !eventTarget.IsRaisingSuppressed())
+                if (!envelope.IsValid && fetchContext != null && fetchContext.ToleratesInvalid() && ((ByteUtil.IDataSink)events).HasErrorHandler() && !eventTarget.IsRaisingSuppressed())
                 {
                     MailBee.ImapMail.MailBeeImapInvalidEnvelopeException exception = new MailBee.ImapMail.MailBeeImapInvalidEnvelopeException(613, this.GetServerName(), envelope);
                     this.HandleError(exception);
@@ -937,7 +937,7 @@ namespace App.Imap
                 this.envelopeCollection.Add(envelope);
                 // The item is released once its envelope is stored, so it is not built again after
                 // the fetch.
-                item.A();
+                item.ReleaseData();
             }
         }
 
@@ -990,7 +990,7 @@ namespace App.Imap
         }
 
         /// <summary>
-        /// Logs in only when biu is null. Otherwise it returns an already completed task.
+        /// Requests the capabilities only when none are known. Otherwise it returns an already completed task.
         /// </summary>
         private Task EnsureCapabilitiesAsync()
         {

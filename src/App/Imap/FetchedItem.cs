@@ -318,7 +318,7 @@ namespace App.Imap
 		/// <summary>
 		/// Drops the parsed data once an envelope has been built from it.
 		/// </summary>
-		public void A()
+		public void ReleaseData()
 		{
 			data = null;
 			attributes = null;

@@ -65,7 +65,7 @@ namespace MailBee.ImapMail
 			get { return messageNumber; }
 		}
 
-		internal void A(int number)
+		internal void SetMessageNumber(int number)
 		{
 			messageNumber = number;
 		}
@@ -94,10 +94,10 @@ namespace App.Imap
 	/// </summary>
 	internal static class EnvelopeFactory
 	{
-		public static Envelope A(Hashtable attributes, int messageNumber, EnvelopeParts parts, string headersKey, string headersNotKey, string previewKey, string[] headerFieldsNot, Encoding encoding)
+		public static Envelope Create(Hashtable attributes, int messageNumber, EnvelopeParts parts, string headersKey, string headersNotKey, string previewKey, string[] headerFieldsNot, Encoding encoding)
 		{
 			Envelope envelope = new Envelope();
-			envelope.A(messageNumber);
+			envelope.SetMessageNumber(messageNumber);
 			try
 			{
 				envelope.Uid = long.Parse(Text(attributes["UID"], encoding));

@@ -295,12 +295,12 @@ namespace MailBee.ImapMail
 		public string DestUidString;
 		public long DestUidValidity = -1;
 
-		public void A(bool supported)
+		public void Set(bool supported)
 		{
 			IsSupported = supported;
 		}
 
-		public void A(bool supported, string srcUids, string destUids, long uidValidity)
+		public void Set(bool supported, string srcUids, string destUids, long uidValidity)
 		{
 			IsSupported = supported;
 			SrcUidString = srcUids;
