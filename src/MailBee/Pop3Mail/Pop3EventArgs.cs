@@ -14,7 +14,7 @@ namespace MailBee.Pop3Mail
 		/// <summary>
 		/// The message object is stored as passed in; this constructor does not copy it.
 		/// </summary>
-		internal Pop3MessageDownloadedEventArgs(int msgnum, int datalen, MailBee.Mime.MailMessage msgCopy, ByteUtil.ResponseContext eureka) : base(eureka)
+		internal Pop3MessageDownloadedEventArgs(int msgnum, int datalen, MailBee.Mime.MailMessage msgCopy, ByteUtil.ResponseContext parent) : base(parent)
 		{
 			this._msgnum = msgnum;
 			this._datalen = datalen;
@@ -67,7 +67,7 @@ namespace MailBee.Pop3Mail
 		/// </summary>
 		private int _estdatalen;
 
-		internal Pop3MessageDataChunkReceivedEventArgs(int msgnum, int bytesRcvd, int bytesRcvdTotal, int estimatedDataLen, ByteUtil.ResponseContext eureka) : base(eureka)
+		internal Pop3MessageDataChunkReceivedEventArgs(int msgnum, int bytesRcvd, int bytesRcvdTotal, int estimatedDataLen, ByteUtil.ResponseContext parent) : base(parent)
 		{
 			this._msgnum = msgnum;
 			this._bytesrcvd = bytesRcvd;
