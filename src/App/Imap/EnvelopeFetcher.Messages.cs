@@ -18,32 +18,26 @@ namespace App.Imap
             bool isSort = sortCondition != null;
             if (isSort)
             {
-                MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillSort), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillSort), null, MailBee.LogMessageType.Info, this);
 
                 if (base.GetCapability(StringTable.Text3484()) == null)
                 {
-                    MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(623, this.GetServerName());
-                    throw exception;
+                    throw new MailBeeProtocolExtensionNotSupportedException(623, this.GetServerName());
                 }
             }
             else
             {
-                MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillSearch), null, type2, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillSearch), null, MailBee.LogMessageType.Info, this);
             }
-            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildListCommand(isSort, useUids, condition, charset, sortCondition), true);
+            this.SendRawCommand(this.BuildListCommand(isSort, useUids, condition, charset, sortCondition), true);
             MailBee.ImapMail.MessageIndexCollection indexes = this.CollectMessageIndexes(isSort, useUids);
             if (isSort)
             {
-                MailBee.LogMessageType type3 = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSortDone), null, type3, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSortDone), null, MailBee.LogMessageType.Info, this);
             }
             else
             {
-                MailBee.LogMessageType type4 = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSearchDone), null, type4, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSearchDone), null, MailBee.LogMessageType.Info, this);
             }
             return indexes;
         }
@@ -81,7 +75,7 @@ namespace App.Imap
                     item.SetAttributes(Binary.QuotaDecoder.Decode(item.GetData(), this.GetEncoding()));
                 }
                 EnvelopeFetchContext context = EnvelopeFetchContext.Find(this.activeRequest, this.pendingRequests, item, this.requestedUids, this.requestedByUid);
-                if (context != null && (context != null && this.IsEnvelopeMatch(item, context)))
+                if (context != null && this.IsEnvelopeMatch(item, context))
                 {
                     envelope = EnvelopeFactory.Create(item.GetAttributes(), item.GetNumber(), context.Parts(), context.HeadersKey(), context.HeadersNotKey(), context.PreviewKey(), context.HeaderFieldsNot(), this.GetEncoding());
                 }
@@ -111,8 +105,7 @@ namespace App.Imap
             // Cleared here because OnEnvelopeParsed sets it when a handler discards an envelope.
             // GetMessagePreview reads it after this call.
             this.indexNotFound = false;
-            MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillDownloadEnvelopes), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillDownloadEnvelopes), null, MailBee.LogMessageType.Info, this);
             this.ValidateFolderNameNotEmpty(messageSet);
             if (useUids)
             {
@@ -128,16 +121,16 @@ namespace App.Imap
             StringBuilder builder = new StringBuilder(Binary.CommandBuilder.BuildFetchItems(envelopeItems, maxAncestor, dumpHeaders, preloadHeaders, out itemsPart, out headersPart, out bodyPart));
             bool chunkHandlerAttached = false;
             bool envelopeHandlerAttached = false;
-            global::Mail.Connection.ImapChannel handler = (global::Mail.Connection.ImapChannel)connection.GetChannel();
+            global::Mail.Connection.ImapChannel handler = connection.GetChannel();
             if (raiseEvents)
             {
-                if ((eventTarget != null) && ((IImapEvents)(object)eventTarget).WantsImapEnvelopeDataChunk())
+                if ((eventTarget != null) && ((IImapEvents)eventTarget).WantsImapEnvelopeDataChunk())
                 {
                     chunkHandlerAttached = true;
-                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Combine((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Combine(handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 envelopeHandlerAttached = true;
-                handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Combine((Delegate)handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Combine(handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
             }
             this.envelopeCollection = new MailBee.ImapMail.EnvelopeCollection();
             MailBee.ImapMail.EnvelopeCollection result = null;
@@ -147,7 +140,7 @@ namespace App.Imap
             this.activeRequest = new EnvelopeFetchContext(envelopeItems, itemsPart, headersPart, bodyPart, preloadHeaders, !strictValidation);
             try
             {
-                ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(((fetchCommand + StringTable.Text458()) + messageSet + StringTable.Text3251()) + builder.ToString() + StringTable.Text796(), true);
+                this.SendRawCommand(((fetchCommand + StringTable.Text458()) + messageSet + StringTable.Text3251()) + builder.ToString() + StringTable.Text796(), true);
                 connection.GetChannel().SetReceiveBufferSize(MailBee.Global.TcpBufSize * 8);
                 result = this.envelopeCollection;
                 succeeded = true;
@@ -162,11 +155,11 @@ namespace App.Imap
                 // attached to the shared connection object for a later command.
                 if (envelopeHandlerAttached)
                 {
-                    handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Remove((Delegate)handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                    handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Remove(handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
                 }
                 if (chunkHandlerAttached)
                 {
-                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Remove((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Remove(handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 if (!this.isEnvelopeCollectionEnabled)
                 {
@@ -179,7 +172,7 @@ namespace App.Imap
             {
                 for (int i = 0; i < this.GetSession().GetProtocol().GetResponses().Count; i++)
                 {
-                    FetchedItem responseItem = (FetchedItem)(object)this.GetSession().GetProtocol().GetResponses().Get(i);
+                    FetchedItem responseItem = (FetchedItem)this.GetSession().GetProtocol().GetResponses().Get(i);
                     MailBee.ImapMail.Envelope envelope = this.CreateEnvelope(responseItem);
                     if (envelope != null)
                     {
@@ -208,8 +201,7 @@ namespace App.Imap
                     }
                 }
             }
-            MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone), null, type2, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone), null, MailBee.LogMessageType.Info, this);
             return result;
         }
 
@@ -226,17 +218,14 @@ namespace App.Imap
                 this.envelopeCollection = null;
             }
             this.indexNotFound = false;
-            MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillDownloadEnvelopes), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillDownloadEnvelopes), null, MailBee.LogMessageType.Info, this);
             if ((messageIds == null) || (messageIds.Length == 0))
             {
-                MailBee.MailBeeInvalidArgumentException exception = new MailBee.MailBeeInvalidArgumentException(0x16);
-                throw exception;
+                throw new MailBee.MailBeeInvalidArgumentException(22);
             }
             if ((((envelopeItemsList != null) && (envelopeItemsList.Length != messageIds.Length)) || ((maxAncestorList != null) && (maxAncestorList.Length != messageIds.Length))) || (((dumpHeadersList != null) && (dumpHeadersList.Length != messageIds.Length)) || ((preloadHeadersList != null) && (preloadHeadersList.Length != messageIds.Length))))
             {
-                MailBee.MailBeeInvalidArgumentException exception2 = new MailBee.MailBeeInvalidArgumentException(20);
-                throw exception2;
+                throw new MailBee.MailBeeInvalidArgumentException(20);
             }
             if (useUids)
             {
@@ -248,16 +237,16 @@ namespace App.Imap
             }
             bool chunkHandlerAttached = false;
             bool envelopeHandlerAttached = false;
-            global::Mail.Connection.ImapChannel handler = (global::Mail.Connection.ImapChannel)connection.GetChannel();
+            global::Mail.Connection.ImapChannel handler = connection.GetChannel();
             if (raiseEvents)
             {
-                if ((eventTarget != null) && ((IImapEvents)(object)eventTarget).WantsImapEnvelopeDataChunk())
+                if ((eventTarget != null) && ((IImapEvents)eventTarget).WantsImapEnvelopeDataChunk())
                 {
                     chunkHandlerAttached = true;
-                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Combine((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Combine(handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 envelopeHandlerAttached = true;
-                handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Combine((Delegate)handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Combine(handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
             }
             this.envelopeCollection = new MailBee.ImapMail.EnvelopeCollection();
             MailBee.ImapMail.EnvelopeCollection result = null;
@@ -299,11 +288,11 @@ namespace App.Imap
                 }
                 if (envelopeHandlerAttached)
                 {
-                    handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Remove((Delegate)handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                    handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Remove(handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
                 }
                 if (chunkHandlerAttached)
                 {
-                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Remove((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Remove(handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 if (!this.isEnvelopeCollectionEnabled)
                 {
@@ -314,7 +303,7 @@ namespace App.Imap
             {
                 for (int j = 0; j < this.GetSession().GetProtocol().GetResponses().Count; j++)
                 {
-                    FetchedItem responseItem = (FetchedItem)(object)this.GetSession().GetProtocol().GetResponses().Get(j);
+                    FetchedItem responseItem = (FetchedItem)this.GetSession().GetProtocol().GetResponses().Get(j);
                     MailBee.ImapMail.Envelope envelope = this.CreateEnvelope(responseItem);
                     if (envelope != null)
                     {
@@ -339,8 +328,7 @@ namespace App.Imap
                     }
                 }
             }
-            MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone), null, type2, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone), null, MailBee.LogMessageType.Info, this);
             return result;
         }
 
@@ -354,7 +342,7 @@ namespace App.Imap
         {
             if ((index < 0L) && !useUids)
             {
-                index = ((long)this.messageCount) + 1L + index;
+                index = this.messageCount + 1L + index;
             }
             // Strict validation is always on here, so an invalid envelope throws instead of
             // returning a partial preview.
@@ -367,8 +355,7 @@ namespace App.Imap
             {
                 return null;
             }
-            MailBee.ImapMail.MailBeeImapMessageIndexNotFoundException exception = new MailBee.ImapMail.MailBeeImapMessageIndexNotFoundException(611, this.GetServerName(), index, useUids);
-            throw exception;
+            throw new MailBee.ImapMail.MailBeeImapMessageIndexNotFoundException(611, this.GetServerName(), index, useUids);
         }
 
         /// <summary>
@@ -417,20 +404,17 @@ namespace App.Imap
         /// </summary>
         public MailBee.ImapMail.ImapNamespaceCollectionSet GetNamespaces()
         {
-            MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapNamespace), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapNamespace), null, MailBee.LogMessageType.Info, this);
             if (base.GetCapability(StringTable.Text3494()) == null)
             {
-                MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(0x270, this.GetServerName());
-                throw exception;
+                throw new MailBeeProtocolExtensionNotSupportedException(624, this.GetServerName());
             }
-            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(StringTable.Text3494(), true);
+            this.SendRawCommand(StringTable.Text3494(), true);
             FetchedItem response = this.FindResponse(Binary.ConnectionState.Open, null, StringTable.Text3494(), true);
             MailBee.ImapMail.ImapNamespaceCollectionSet set = MailBee.ImapMail.ImapNamespaceCollectionSet.Parse(response.GetData(), this.GetEncoding());
             if (set == null)
             {
-                MailBee.MailBeeInvalidTextResponseException exception2 = new MailBee.MailBeeInvalidTextResponseException(0x79, this.GetServerName(), response.ToString(), this.GetEncoding());
-                throw exception2;
+                throw new MailBee.MailBeeInvalidTextResponseException(121, this.GetServerName(), response.ToString(), this.GetEncoding());
             }
             return set;
         }
@@ -505,10 +489,9 @@ namespace App.Imap
 
         public void SetMessageFlags(string messageSet, bool useUids, string flagList, MailBee.ImapMail.MessageFlagAction action, bool silent)
         {
-            MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSetMessageFlags), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSetMessageFlags), null, MailBee.LogMessageType.Info, this);
             this.ValidateFolderNameNotEmpty(messageSet);
-            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildStoreFlagsCommand(messageSet, useUids, flagList, action, silent), true);
+            this.SendRawCommand(this.BuildStoreFlagsCommand(messageSet, useUids, flagList, action, silent), true);
         }
 
         /// <summary>
@@ -561,8 +544,7 @@ namespace App.Imap
 
         public void UploadMessage(MailBee.Mime.MailMessage message, string folderName, string flags, string date, bool literalPlus, MailBee.ImapMail.UidPlusResult result)
         {
-            MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillUploadMessageTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillUploadMessageTo0, folderName), null, MailBee.LogMessageType.Info, this);
             this.ValidateFolderName(folderName);
             ByteUtil.ByteSegment data = message.GetRawData();
             if (literalPlus && (base.GetCapability(StringTable.Text3506()) == null))
@@ -571,7 +553,7 @@ namespace App.Imap
             }
             if (!literalPlus)
             {
-                ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildAppendCommand(folderName, flags, date, data.Count(), false), true);
+                this.SendRawCommand(this.BuildAppendCommand(folderName, flags, date, data.Count(), false), true);
             }
             connection.GetChannel().BeginSend();
             // A server without the literal-plus capability gets the plain form instead:
@@ -617,8 +599,7 @@ namespace App.Imap
             // can be looked up only after that.
             base.ExecuteCommand(StringTable.Text464(), new FetchOptions(true, true, true, this.currentTag), true);
             this.ApplyCopyUid(result);
-            MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapUploadMessageDone), null, type2, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapUploadMessageDone), null, MailBee.LogMessageType.Info, this);
         }
 
         /// <summary>
@@ -706,30 +687,25 @@ namespace App.Imap
         /// </summary>
         public void CopyOrMoveMessages(string messageSet, bool useUids, string folderName, MailBee.ImapMail.UidPlusResult result, bool copy)
         {
-            MailBee.LogMessageType type;
             if (!copy)
             {
-                type = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, folderName), null, MailBee.LogMessageType.Info, this);
             }
             else
             {
-                type = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillCopyMessagesTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillCopyMessagesTo0, folderName), null, MailBee.LogMessageType.Info, this);
             }
             this.ValidateFolderName(folderName);
             this.ValidateFolderNameNotEmpty(messageSet);
-            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildCopyCommand(messageSet, useUids, folderName, result, copy), true);
+            this.SendRawCommand(this.BuildCopyCommand(messageSet, useUids, folderName, result, copy), true);
             this.ApplyMoveUid(result);
             if (copy)
             {
-                type = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, MailBee.LogMessageType.Info, this);
             }
             else
             {
-                type = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, MailBee.LogMessageType.Info, this);
             }
         }
 
@@ -775,7 +751,7 @@ namespace App.Imap
         {
             // This search is always by UID, so the restore step can address the same messages
             // whatever useUids is.
-            string deletedUids = ((MailBee.ImapMail.UidCollection)(object)this.SearchAndSortMessages(true, StringTable.Text3511(), null, null)).ToString();
+            string deletedUids = ((MailBee.ImapMail.UidCollection)this.SearchAndSortMessages(true, StringTable.Text3511(), null, null)).ToString();
             if (deletedUids != string.Empty)
             {
                 this.SetMessageFlags(deletedUids, true, Binary.CommandBuilder.FormatFlags(MailBee.ImapMail.SystemMessageFlags.Deleted), MailBee.ImapMail.MessageFlagAction.Remove, true);
@@ -807,8 +783,7 @@ namespace App.Imap
             }
             else
             {
-                MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, folderName), null, MailBee.LogMessageType.Info, this);
                 this.CopyOrMoveMessages(messageSet, useUids, folderName, result, true);
                 // With source UIDs from the copy response, only those exact messages are flagged
                 // and expunged by UID.
@@ -826,8 +801,7 @@ namespace App.Imap
                 {
                     this.MoveByFlagAndExpunge(messageSet, useUids);
                 }
-                type = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, MailBee.LogMessageType.Info, this);
             }
         }
 
@@ -838,23 +812,21 @@ namespace App.Imap
         /// </summary>
         public void Idle()
         {
-            MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillIdle), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillIdle), null, MailBee.LogMessageType.Info, this);
             if (base.GetCapability(StringTable.Text3493()) == null)
             {
-                MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(0x26e, this.GetServerName());
-                throw exception;
+                throw new MailBeeProtocolExtensionNotSupportedException(622, this.GetServerName());
             }
             // Reset before the command goes out, so a StopIdle from an earlier session does not
             // end this one at once.
             this.isIdling = false;
-            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(StringTable.Text3493(), true);
+            this.SendRawCommand(StringTable.Text3493(), true);
             // This flag stays set while idling and is cleared before the done command is sent.
             this.idleInProgress = true;
-            bool raiseIdling = (eventTarget != null) && eventTarget.IsEventsEnabled() && ((IImapEvents)(object)eventTarget).WantsImapIdling();
+            bool raiseIdling = (eventTarget != null) && eventTarget.IsEventsEnabled() && ((IImapEvents)eventTarget).WantsImapIdling();
             while (!this.isIdling)
             {
-                if (connection.GetChannel().A(0x2710))
+                if (connection.GetChannel().A(10000))
                 {
                     this.GetSession().GetProtocol().M();
                     this.GetSession().GetProtocol().k();
@@ -872,13 +844,11 @@ namespace App.Imap
             // command ends the idle and waits for its completion.
             this.isIdling = false;
             this.idleInProgress = false;
-            type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, MailBee.LogMessageType.Info, this);
             FetchOptions options = new FetchOptions(true, false, true, null);
             string command = this.BuildTaggedCommand(StringTable.Text3512(), options);
             base.ExecuteCommand(command, options, true);
-            type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, MailBee.LogMessageType.Info, this);
         }
 
         /// <summary>
@@ -896,7 +866,7 @@ namespace App.Imap
         /// </summary>
         private void OnMessageDataReceived(FetchedItem item, byte[] buffer, int offset, int count, int position, ByteUtil.ResponseContext context)
         {
-            IImapEvents events = (IImapEvents)(object)eventTarget;
+            IImapEvents events = (IImapEvents)eventTarget;
             if ((events.WantsImapEnvelopeDataChunk() && !eventTarget.IsRaisingSuppressed()) && (item.GetKeyword() == StringTable.Text3457()))
             {
                 this.OnEnvelopeDataChunkReceived(item.GetNumber(), position, count + position);
@@ -910,20 +880,19 @@ namespace App.Imap
         /// </summary>
         private void OnEnvelopeParsed(ByteUtil.IResponseLine line, ByteUtil.ResponseContext context)
         {
-            IImapEvents events = (IImapEvents)(object)eventTarget;
-            FetchedItem item = (FetchedItem)(object)line;
+            IImapEvents events = (IImapEvents)eventTarget;
+            FetchedItem item = (FetchedItem)line;
             MailBee.ImapMail.Envelope envelope = this.CreateEnvelope(item);
             if (envelope != null)
             {
                 EnvelopeFetchContext fetchContext = EnvelopeFetchContext.Find(this.activeRequest, this.pendingRequests, item, this.requestedUids, this.requestedByUid);
-                if (!envelope.IsValid && fetchContext != null && fetchContext.ToleratesInvalid() && ((ByteUtil.IDataSink)events).HasErrorHandler() && !eventTarget.IsRaisingSuppressed())
+                if (!envelope.IsValid && fetchContext != null && fetchContext.ToleratesInvalid() && events.HasErrorHandler() && !eventTarget.IsRaisingSuppressed())
                 {
-                    MailBee.ImapMail.MailBeeImapInvalidEnvelopeException exception = new MailBee.ImapMail.MailBeeImapInvalidEnvelopeException(613, this.GetServerName(), envelope);
-                    this.HandleError(exception);
+                    this.HandleError(new MailBee.ImapMail.MailBeeImapInvalidEnvelopeException(613, this.GetServerName(), envelope));
                 }
                 if (events.WantsImapEnvelopeDownloaded() && !eventTarget.IsRaisingSuppressed())
                 {
-                    MailBee.ImapMail.ImapEnvelopeDownloadedEventArgs args = new MailBee.ImapMail.ImapEnvelopeDownloadedEventArgs(item.GetNumber(), ((ByteUtil.IResponseLine)item).GetLine().Length, envelope, context);
+                    MailBee.ImapMail.ImapEnvelopeDownloadedEventArgs args = new MailBee.ImapMail.ImapEnvelopeDownloadedEventArgs(item.GetNumber(), item.GetLine().Length, envelope, context);
                     this.OnEnvelopeDownloaded(args);
                     envelope = args.DownloadedEnvelope;
                     if (envelope == null)
@@ -943,10 +912,8 @@ namespace App.Imap
 
         private Task ThrowInvalidResponseAsync(FetchedItem item, bool useRawText)
         {
-            string text;
-            text = useRawText ? item.GetText() : item.ToString();
-            MailBeeInvalidTextResponseException exception = new MailBeeInvalidTextResponseException(0x79, this.GetServerName(), text, this.GetEncoding());
-            return this.ReportErrorAsync(exception);
+            string text = useRawText ? item.GetText() : item.ToString();
+            return this.ReportErrorAsync(new MailBeeInvalidTextResponseException(121, this.GetServerName(), text, this.GetEncoding()));
         }
 
         public override Task<bool> ExecuteCommandAsync(string command, bool flag)
@@ -985,8 +952,7 @@ namespace App.Imap
 
         public Task RequestCapabilitiesAsync()
         {
-            MailBee.SaslMethod method = options.GetSaslMethod();
-            return this.GetCapabilitiesAsync(method);
+            return this.GetCapabilitiesAsync(options.GetSaslMethod());
         }
 
         /// <summary>

@@ -29,58 +29,58 @@ namespace App.Imap {
                 throw new MailBeeInvalidArgumentException(20);
             }
             string strCommand = (bIndexesAreUids ? StringTable.UidFetchCommand() : StringTable.FetchCommand());
-            bool flag = false;
-            bool flag1 = false;
+            bool chunkHandlerAttached = false;
+            bool envelopeHandlerAttached = false;
             ImapChannel channel = this.connection.GetChannel();
             // In event mode, envelopes are built by ProcessEnvelopeAsync while chunks arrive.
             // Otherwise they are built afterwards from the parsed response items.
             if (bUseEvents) {
                 if (this.imapEvents != null && this.imapEvents.WantsImapEnvelopeDataChunk()) {
-                    flag = true;
+                    chunkHandlerAttached = true;
                     channel.SetBufferHandler((BufferHandler)Delegate.Combine(channel.GetBufferHandler(), new BufferHandler(this.OnMessageDataReceived)));
                 }
-                flag1 = true;
+                envelopeHandlerAttached = true;
                 channel.SetChunkHandler((ChunkHandler)Delegate.Combine(channel.GetChunkHandler(), new ChunkHandler(this.ProcessEnvelopeAsync)));
             }
-            string[] strArrays = null;
+            string[] commands = null;
             this.envelopeCollection = new EnvelopeCollection();
-            EnvelopeCollection envelopeCollection1 = null;
-            bool flag2 = false;
+            EnvelopeCollection result = null;
+            bool succeeded = false;
             // requestedUids and pendingRequests must stay set while the commands run, because the
             // chunk handler reads them. They are cleared on every path, in the finally block on
             // failure and after the read on success.
             this.requestedUids = vnIndexes;
             this.requestedByUid = bIndexesAreUids;
             this.pendingRequests = new EnvelopeFetchContext[vnIndexes.Length];
-            strArrays = new string[vnIndexes.Length];
+            commands = new string[vnIndexes.Length];
             for (int i = 0; i < vnIndexes.Length; i++) {
                 MailBee.ImapMail.EnvelopeParts envelopePart = (vnParts == null ? MailBee.ImapMail.EnvelopeParts.Uid : vnParts[i]);
                 int nPreviewLength = (nPreviewLengths == null ? 0 : nPreviewLengths[i]);
-                string[] strArrays1 = (aszHeaderFields == null ? null : aszHeaderFields[i]);
-                string[] strArrays2 = (aszHeaderFieldsNot == null ? null : aszHeaderFieldsNot[i]);
-                string strBBList = null;
-                string strSection = null;
-                string strPartialPeek = null;
-                StringBuilder stringBuilder = new StringBuilder(CommandBuilder.BuildFetchItems(envelopePart, nPreviewLength, strArrays1, strArrays2, out strBBList, out strSection, out strPartialPeek));
+                string[] headerFields = (aszHeaderFields == null ? null : aszHeaderFields[i]);
+                string[] headerFieldsNot = (aszHeaderFieldsNot == null ? null : aszHeaderFieldsNot[i]);
+                string headersKey = null;
+                string headersNotKey = null;
+                string previewKey = null;
+                StringBuilder stringBuilder = new StringBuilder(CommandBuilder.BuildFetchItems(envelopePart, nPreviewLength, headerFields, headerFieldsNot, out headersKey, out headersNotKey, out previewKey));
                 // The context stores the section and partial strings that BuildFetchItems
                 // produced, so a response can be matched back to what was requested for index i.
-                this.pendingRequests[i] = new EnvelopeFetchContext(envelopePart, strBBList, strSection, strPartialPeek, strArrays2, !bThrowIfResponseIndexIsBad);
-                strArrays[i] = string.Concat(new string[] { strCommand, StringTable.Separator(), vnIndexes[i].ToString(), StringTable.ItemListOpen(), stringBuilder.ToString(), StringTable.ItemListClose() });
+                this.pendingRequests[i] = new EnvelopeFetchContext(envelopePart, headersKey, headersNotKey, previewKey, headerFieldsNot, !bThrowIfResponseIndexIsBad);
+                commands[i] = string.Concat(new string[] { strCommand, StringTable.Separator(), vnIndexes[i].ToString(), StringTable.ItemListOpen(), stringBuilder.ToString(), StringTable.ItemListClose() });
             }
             try {
-                await this.ExecuteCommandBatchAsync(strArrays, true);
+                await this.ExecuteCommandBatchAsync(commands, true);
                 this.connection.GetChannel().SetReceiveBufferSize(Global.TcpBufSize * 8);
-                envelopeCollection1 = this.envelopeCollection;
-                flag2 = true;
+                result = this.envelopeCollection;
+                succeeded = true;
             } finally {
-                if (!flag2) {
+                if (!succeeded) {
                     this.pendingRequests = null;
                     this.requestedUids = null;
                 }
-                if (flag1) {
+                if (envelopeHandlerAttached) {
                     channel.SetChunkHandler((ChunkHandler)Delegate.Remove(channel.GetChunkHandler(), new ChunkHandler(this.ProcessEnvelopeAsync)));
                 }
-                if (flag) {
+                if (chunkHandlerAttached) {
                     channel.SetBufferHandler((BufferHandler)Delegate.Remove(channel.GetBufferHandler(), new BufferHandler(this.OnMessageDataReceived)));
                 }
                 // When collection is not enabled, the field is dropped here, but the local
@@ -91,12 +91,12 @@ namespace App.Imap {
             }
             // With no chunk handler attached, envelopes are built here from the whole response.
             // Items that CreateEnvelope rejects (null) are skipped.
-            if (!flag1) {
+            if (!envelopeHandlerAttached) {
                 for (int j = 0; j < this.GetSession().GetProtocol().GetResponses().Count; j++) {
                     FetchedItem item = (FetchedItem)this.GetSession().GetProtocol().GetResponses().Get(j);
                     Envelope envelope = this.CreateEnvelope(item);
                     if (envelope != null) {
-                        envelopeCollection1.Add(envelope);
+                        result.Add(envelope);
                     }
                 }
             }
@@ -104,42 +104,40 @@ namespace App.Imap {
             this.requestedUids = null;
             // Invalid envelopes throw only when bThrowIfResponseIndexIsBad is set. Otherwise the
             // error is raised only in non-event mode, and the envelope stays in the result.
-            for (int k = 0; k < envelopeCollection1.Count; k++) {
-                if (!envelopeCollection1[k].IsValid) {
-                    MailBeeImapInvalidEnvelopeException mailBeeImapInvalidEnvelopeException = new MailBeeImapInvalidEnvelopeException(613, this.GetServerName(), envelopeCollection1[k]);
+            for (int k = 0; k < result.Count; k++) {
+                if (!result[k].IsValid) {
+                    MailBeeImapInvalidEnvelopeException mailBeeImapInvalidEnvelopeException = new MailBeeImapInvalidEnvelopeException(613, this.GetServerName(), result[k]);
                     if (bThrowIfResponseIndexIsBad) {
                         throw mailBeeImapInvalidEnvelopeException;
                     }
-                    if (!flag1) {
+                    if (!envelopeHandlerAttached) {
                         await this.ReportErrorAsync(mailBeeImapInvalidEnvelopeException);
                     }
                 }
             }
             await this.logger.WriteAsync(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone, new object[0]), null, LogMessageType.Info, this);
-            EnvelopeCollection envelopeCollection2 = envelopeCollection1;
-            return envelopeCollection2;
+            return result;
         }
 
         public async System.Threading.Tasks.Task<MailBee.Mime.MailMessage> GetMessagePreviewAsync(long lIndex, bool bIndexIsUid, int nPreviewLength, bool bThrowIfResponseIndexIsBad) {
             // For a sequence number, a negative index counts from the end: with 50 messages, -1
             // becomes 50 and -2 becomes 49. A negative UID is left unchanged.
-            if (lIndex < (long)0 && !bIndexIsUid) {
+            if (lIndex < 0 && !bIndexIsUid) {
                 lIndex = this.messageCount + 1 + lIndex;
             }
             MailBee.ImapMail.EnvelopeCollection envelopeCollection = await this.DownloadEnvelopesAsync(lIndex.ToString(), bIndexIsUid, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, nPreviewLength, null, null, bThrowIfResponseIndexIsBad, true);
-            MailBee.Mime.MailMessage previewEmpty;
+            MailBee.Mime.MailMessage preview;
             // An empty result throws only if no index-not-found condition was recorded. In that
             // case the preview is null.
             if (envelopeCollection.Count <= 0) {
                 if (!this.indexNotFound) {
                     throw new MailBee.ImapMail.MailBeeImapMessageIndexNotFoundException(611, this.GetServerName(), lIndex, bIndexIsUid);
                 }
-                previewEmpty = null;
+                preview = null;
             } else {
-                previewEmpty = envelopeCollection[0].MessagePreview;
+                preview = envelopeCollection[0].MessagePreview;
             }
-            MailBee.Mime.MailMessage messagePreview = previewEmpty;
-            return messagePreview;
+            return preview;
         }
 
         /// <summary>
@@ -152,8 +150,7 @@ namespace App.Imap {
             for (int i = 0; i < envelopeCollection.Count; i++) {
                 mailMessageCollection.Add(envelopeCollection[i].MessagePreview);
             }
-            MailBee.Mime.MailMessageCollection mailMessageCollection1 = mailMessageCollection;
-            return mailMessageCollection1;
+            return mailMessageCollection;
         }
 
         public async System.Threading.Tasks.Task<long> DownloadMessagesSizeInBytesAsync() {
@@ -161,16 +158,16 @@ namespace App.Imap {
                 return 0L;
             }
             EnvelopeCollection envelopeCollection = await this.DownloadEnvelopesAsync(StringTable.AllMessagesSet(), false, MailBee.ImapMail.EnvelopeParts.Rfc822Size, 0, null, null, false, false);
-            long num = (long)0;
+            long total = 0L;
             // Sizes of -1 or less mark a size that was not received, and they are left out of the
             // total. The sum is long, so many int sizes cannot overflow it.
             for (int i = 0; i < envelopeCollection.Count; i++) {
                 int size = envelopeCollection[i].Size;
                 if (size > -1) {
-                    num = num + (long)size;
+                    total = total + size;
                 }
             }
-            return num;
+            return total;
         }
 
         public async System.Threading.Tasks.Task<ImapNamespaceCollectionSet> GetNamespacesAsync() {
@@ -188,8 +185,7 @@ namespace App.Imap {
             if (imapNamespaceCollectionSet == null) {
                 throw new MailBeeInvalidTextResponseException(121, this.GetServerName(), namespaceResponse.ToString(), this.GetEncoding());
             }
-            ImapNamespaceCollectionSet imapNamespaceCollectionSet1 = imapNamespaceCollectionSet;
-            return imapNamespaceCollectionSet1;
+            return imapNamespaceCollectionSet;
         }
 
         public async System.Threading.Tasks.Task SetMessageFlagsAsync(string strMessageSet, bool bUid, string strFlagList, MailBee.ImapMail.MessageFlagAction nAction, bool bSilent) {
@@ -217,14 +213,14 @@ namespace App.Imap {
             // With LITERAL+, the tagged APPEND is written directly and the bytes follow at once,
             // with no wait for a continuation.
             if (bUseLiteralPlus) {
-                FetchOptions vv = new FetchOptions(false, false, false, null);
-                string strBeginAppend = this.BuildTaggedCommand(this.BuildAppendCommand(strMailbox, strFlags, strDate, messageData.Count(), true), vv);
-                await this.connection.GetChannel().SendAsync(strBeginAppend, vv);
+                FetchOptions options = new FetchOptions(false, false, false, null);
+                string strBeginAppend = this.BuildTaggedCommand(this.BuildAppendCommand(strMailbox, strFlags, strDate, messageData.Count(), true), options);
+                await this.connection.GetChannel().SendAsync(strBeginAppend, options);
                 this.connection.GetChannel().EndSend();
             }
             // Only the first chunk sent is flagged as the start of the literal; every later chunk
             // clears it.
-            bool flag1 = true;
+            bool isFirst = true;
             bool bLastChunk = false;
             int offset = messageData.Start();
             while (offset < messageData.Start() + messageData.Count()) {
@@ -238,9 +234,9 @@ namespace App.Imap {
                     nChunk = messageData.Start() + messageData.Count() - offset;
                     bLastChunk = true;
                 }
-                await this.connection.GetChannel().SendAsync(messageData.Bytes(), offset, nChunk, new FetchOptions(false, false, true, null, flag1, bLastChunk));
+                await this.connection.GetChannel().SendAsync(messageData.Bytes(), offset, nChunk, new FetchOptions(false, false, true, null, isFirst, bLastChunk));
                 this.connection.GetChannel().EndSend();
-                flag1 = false;
+                isFirst = false;
                 // Advancing by the full buffer size, not by nChunk, still ends the loop, because
                 // the last chunk always reaches the end of the segment.
                 offset = offset + MailBee.Global.TcpBufSize;

@@ -514,11 +514,11 @@ namespace App.Imap
 					{
 						if (item.IsStatusResponse())
 						{
-							this.OnServerStatus(item.GetKeyword(), item.GetText(), ((IResponseLine)item).GetLine(), null);
+							this.OnServerStatus(item.GetKeyword(), item.GetText(), item.GetLine(), null);
 						}
 						else
 						{
-							this.OnServerStatus(item.GetKeyword(), item.GetText(), null, ((IResponseLine)item).GetLine());
+							this.OnServerStatus(item.GetKeyword(), item.GetText(), null, item.GetLine());
 						}
 					}
 				}
@@ -1276,7 +1276,7 @@ namespace App.Imap
 						folder = new Folder();
 						this.ReportInvalidResponse(item, false);
 					}
-					else if (((int)folder.Flags & 16) > 0 && folder.RawName.ToUpper() != StringTable.InboxName())
+					else if ((folder.Flags & FolderFlags.Inbox) != 0 && folder.RawName.ToUpper() != StringTable.InboxName())
 					{
 						folder.SetRawName(StringTable.InboxName());
 					}
