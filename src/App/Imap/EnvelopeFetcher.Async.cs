@@ -27,9 +27,9 @@ namespace App.Imap
 			public int State;
 			public AsyncTaskMethodBuilder builder;
 			public EnvelopeFetcher owner;
-			public string folderName;
-			public bool strictMode;
-			private TaskAwaiter<bool> existsAwaiter;
+			public string uids;
+			public bool throwIfUnsupported;
+			private TaskAwaiter<bool> commandAwaiter;
 			private TaskAwaiter expungeAwaiter;
 		}
 
@@ -37,8 +37,8 @@ namespace App.Imap
 		{
 			ExpungeStateMachine machine = new ExpungeStateMachine();
 			machine.owner = this;
-			machine.folderName = uids;
-			machine.strictMode = throwIfUnsupported;
+			machine.uids = uids;
+			machine.throwIfUnsupported = throwIfUnsupported;
 			machine.builder = AsyncTaskMethodBuilder.Create();
 			machine.State = -1;
 			machine.builder.Start(ref machine);
@@ -84,7 +84,7 @@ namespace App.Imap
 		{
 			SearchMessagesStateMachine machine = new SearchMessagesStateMachine();
 			machine.owner = this;
-			machine.searchAll = useUids;
+			machine.useUids = useUids;
 			machine.criteria = condition;
 			machine.charset = charset;
 			machine.sortKeys = sortCondition;
@@ -98,14 +98,14 @@ namespace App.Imap
 		{
 			DownloadEnvelopesStateMachine machine = new DownloadEnvelopesStateMachine();
 			machine.owner = this;
-			machine.folderName = messageSet;
-			machine.useExtendedEnvelope = useUids;
+			machine.messageSet = messageSet;
+			machine.useUids = useUids;
 			machine.parts = envelopeItems;
-			machine.maxCount = previewLength;
-			machine.headers = headerFields;
-			machine.fields = headerFieldsNot;
-			machine.hasEventHandlers = raiseEvents;
-			machine.skipInvalid = strictValidation;
+			machine.previewLength = previewLength;
+			machine.headerFields = headerFields;
+			machine.headerFieldsNot = headerFieldsNot;
+			machine.raiseEvents = raiseEvents;
+			machine.strictValidation = strictValidation;
 			machine.builder = AsyncTaskMethodBuilder<EnvelopeCollection>.Create();
 			machine.State = -1;
 			machine.builder.Start(ref machine);

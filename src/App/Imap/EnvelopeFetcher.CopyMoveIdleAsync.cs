@@ -16,7 +16,7 @@ namespace App.Imap
 {
     internal partial class EnvelopeFetcher : ImapClientBase
     {
-        public async Task CopyOrMoveMessagesAsync(string flags, bool isUidCopy, string mailbox, UidPlusResult uidPlusResult, bool isCopy)
+        public async Task CopyOrMoveMessagesAsync(string messageSet, bool useUids, string mailbox, UidPlusResult uidPlusResult, bool isCopy)
         {
             if (isCopy)
                 await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillCopyMessagesTo0, mailbox), null, LogMessageType.Info, this);
@@ -24,9 +24,9 @@ namespace App.Imap
                 await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, mailbox), null, LogMessageType.Info, this);
             // Both names are validated before any server command is built.
             ValidateFolderName(mailbox);
-            ValidateFolderNameNotEmpty(flags);
+            ValidateFolderNameNotEmpty(messageSet);
 
-            await SendRawCommandAsync(BuildCopyCommand(flags, isUidCopy, mailbox, uidPlusResult, isCopy), true);
+            await SendRawCommandAsync(BuildCopyCommand(messageSet, useUids, mailbox, uidPlusResult, isCopy), true);
             // Runs only after the command completes, so the result holds the server's response
             // data.
             ApplyMoveUid(uidPlusResult);
@@ -36,7 +36,7 @@ namespace App.Imap
                 await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, LogMessageType.Info, this);
         }
 
-        private async Task DeleteAndExpungeMessagesAsync(string folder, bool isUidMode)
+        private async Task DeleteAndExpungeMessagesAsync(string messageSet, bool useUids)
         {
             // The UIDs found here keep their Deleted flag across the purge: it is removed before
             // and added back after, so only messages marked by this move are purged.
@@ -47,7 +47,7 @@ namespace App.Imap
             if (uidList != String.Empty)
                 await SetMessageFlagsAsync(uidList, true, CommandBuilder.FormatFlags(SystemMessageFlags.Deleted), MessageFlagAction.Remove, true);
 
-            await DeleteMessagesAsync(folder, isUidMode);
+            await DeleteMessagesAsync(messageSet, useUids);
             await ExpungeFolderAsync(null, false);
 
             // This must run after the purge. Restoring the flag earlier would purge these messages
@@ -56,7 +56,7 @@ namespace App.Imap
                 await SetMessageFlagsAsync(uidList, true, CommandBuilder.FormatFlags(SystemMessageFlags.Deleted), MessageFlagAction.Add, true);
         }
 
-        public async Task MoveMessagesAsync(string folder, bool isUid, string destinationFolder, UidPlusResult uidPlusResult)
+        public async Task MoveMessagesAsync(string messageSet, bool useUids, string destinationFolder, UidPlusResult uidPlusResult)
         {
             // A null result is replaced so the copy step always has an object to fill with UIDPLUS
             // data.
@@ -70,7 +70,7 @@ namespace App.Imap
                 await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, destinationFolder), null, LogMessageType.Info, this);
 
                 // Copy
-                await CopyOrMoveMessagesAsync(folder, isUid, destinationFolder, uidPlusResult, true);
+                await CopyOrMoveMessagesAsync(messageSet, useUids, destinationFolder, uidPlusResult, true);
 
                 // With UIDPLUS source UIDs available, marking and purging are limited to exactly
                 // the copied messages, so no other message's deletion mark is touched.
@@ -82,17 +82,17 @@ namespace App.Imap
                 }
                 else
                 {
-                    // For this folder every message marked as deleted is purged, without
+                    // For this message set every message marked as deleted is purged, without
                     // preserving earlier marks.
-                    if (folder == StringTable.ZH())
+                    if (messageSet == StringTable.ZH())
                     {
                         // Just Delete all marked as deleted
-                        await DeleteMessagesAsync(StringTable.ZH(), isUid);
+                        await DeleteMessagesAsync(StringTable.ZH(), useUids);
                         await ExpungeFolderAsync(null, false);
                     }
                     else
                     {
-                        await DeleteAndExpungeMessagesAsync(folder, isUid);
+                        await DeleteAndExpungeMessagesAsync(messageSet, useUids);
                     }
                 }
 
@@ -100,7 +100,7 @@ namespace App.Imap
             }
             else
             {
-                await CopyOrMoveMessagesAsync(folder, isUid, destinationFolder, uidPlusResult, false);
+                await CopyOrMoveMessagesAsync(messageSet, useUids, destinationFolder, uidPlusResult, false);
             }
         }
 
@@ -119,7 +119,7 @@ namespace App.Imap
             await SendRawCommandAsync(StringTable.ahe(), true);
 
             idleInProgress = true;
-            bool needsRestart = eventTarget != null && eventTarget.IsEventsEnabled() && ((IImapEvents)eventTarget).WantsImapIdling();
+            bool raiseIdling = eventTarget != null && eventTarget.IsEventsEnabled() && ((IImapEvents)eventTarget).WantsImapIdling();
 
             while (!isIdling)
             {
@@ -138,7 +138,7 @@ namespace App.Imap
                 {
                     // OnIdling is raised once per timed-out wait, only when the handler asked for
                     // idling events.
-                    if (needsRestart && !eventTarget.IsRaisingSuppressed())
+                    if (raiseIdling && !eventTarget.IsRaisingSuppressed())
                         OnIdling();
                 }
             }
@@ -150,9 +150,9 @@ namespace App.Imap
 
             await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, LogMessageType.Info, this);
             var options = new FetchOptions(true, false, true, null);
-            string tag = BuildTaggedCommand(StringTable.ahO(), options);
+            string command = BuildTaggedCommand(StringTable.ahO(), options);
 
-            await base.ExecuteCommandAsync(tag, options, true);
+            await base.ExecuteCommandAsync(command, options, true);
 
             await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, LogMessageType.Info, this);
         }

@@ -92,7 +92,7 @@ namespace App.Imap
         /// the stored response items. Invalid envelopes throw when strictValidation is set;
         /// otherwise they are reported and kept.
         /// </summary>
-        public MailBee.ImapMail.EnvelopeCollection DownloadEnvelopes(string messageSet, bool useUids, MailBee.ImapMail.EnvelopeParts envelopeItems, int maxAncestor, string[] dumpHeaders, string[] preloadHeaders, bool raiseEvents, bool strictValidation)
+        public MailBee.ImapMail.EnvelopeCollection DownloadEnvelopes(string messageSet, bool useUids, MailBee.ImapMail.EnvelopeParts envelopeItems, int previewLength, string[] headerFields, string[] headerFieldsNot, bool raiseEvents, bool strictValidation)
         {
             string fetchCommand;
             if (this.isEnvelopeCollectionEnabled)
@@ -115,29 +115,29 @@ namespace App.Imap
             {
                 fetchCommand = StringTable.Text3457();
             }
-            string itemsPart;
-            string headersPart;
-            string bodyPart;
-            StringBuilder builder = new StringBuilder(Binary.CommandBuilder.BuildFetchItems(envelopeItems, maxAncestor, dumpHeaders, preloadHeaders, out itemsPart, out headersPart, out bodyPart));
+            string headersKey;
+            string headersNotKey;
+            string previewKey;
+            StringBuilder builder = new StringBuilder(Binary.CommandBuilder.BuildFetchItems(envelopeItems, previewLength, headerFields, headerFieldsNot, out headersKey, out headersNotKey, out previewKey));
             bool chunkHandlerAttached = false;
             bool envelopeHandlerAttached = false;
-            global::Mail.Connection.ImapChannel handler = connection.GetChannel();
+            global::Mail.Connection.ImapChannel channel = connection.GetChannel();
             if (raiseEvents)
             {
                 if ((eventTarget != null) && ((IImapEvents)eventTarget).WantsImapEnvelopeDataChunk())
                 {
                     chunkHandlerAttached = true;
-                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Combine(handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    channel.SetBufferHandler((Binary.BufferHandler)Delegate.Combine(channel.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 envelopeHandlerAttached = true;
-                handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Combine(handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                channel.A((ByteUtil.EnvelopeParsedHandler)Delegate.Combine(channel.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
             }
             this.envelopeCollection = new MailBee.ImapMail.EnvelopeCollection();
             MailBee.ImapMail.EnvelopeCollection result = null;
             bool succeeded = false;
             // OnEnvelopeParsed and CreateEnvelope look this context up while responses arrive, so
             // it must be set before the command is sent.
-            this.activeRequest = new EnvelopeFetchContext(envelopeItems, itemsPart, headersPart, bodyPart, preloadHeaders, !strictValidation);
+            this.activeRequest = new EnvelopeFetchContext(envelopeItems, headersKey, headersNotKey, previewKey, headerFieldsNot, !strictValidation);
             try
             {
                 this.SendRawCommand(((fetchCommand + StringTable.Text458()) + messageSet + StringTable.Text3251()) + builder.ToString() + StringTable.Text796(), true);
@@ -155,11 +155,11 @@ namespace App.Imap
                 // attached to the shared connection object for a later command.
                 if (envelopeHandlerAttached)
                 {
-                    handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Remove(handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                    channel.A((ByteUtil.EnvelopeParsedHandler)Delegate.Remove(channel.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
                 }
                 if (chunkHandlerAttached)
                 {
-                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Remove(handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    channel.SetBufferHandler((Binary.BufferHandler)Delegate.Remove(channel.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 if (!this.isEnvelopeCollectionEnabled)
                 {
@@ -208,9 +208,9 @@ namespace App.Imap
         /// <summary>
         /// Like DownloadEnvelopes, but sends one fetch per id, each with its own parts and headers.
         /// Every non-null list must have exactly messageIds.Length entries. A null list means Uid
-        /// parts, 0 for maxAncestor, and no headers for every id.
+        /// parts, 0 for previewLength, and no headers for every id.
         /// </summary>
-        public MailBee.ImapMail.EnvelopeCollection DownloadEnvelopesByUid(long[] messageIds, bool useUids, MailBee.ImapMail.EnvelopeParts[] envelopeItemsList, int[] maxAncestorList, string[][] dumpHeadersList, string[][] preloadHeadersList, bool raiseEvents, bool strictValidation)
+        public MailBee.ImapMail.EnvelopeCollection DownloadEnvelopesByUid(long[] messageIds, bool useUids, MailBee.ImapMail.EnvelopeParts[] envelopeItemsList, int[] previewLengths, string[][] headerFieldsList, string[][] headerFieldsNotList, bool raiseEvents, bool strictValidation)
         {
             string fetchCommand;
             if (this.isEnvelopeCollectionEnabled)
@@ -223,7 +223,7 @@ namespace App.Imap
             {
                 throw new MailBee.MailBeeInvalidArgumentException(22);
             }
-            if ((((envelopeItemsList != null) && (envelopeItemsList.Length != messageIds.Length)) || ((maxAncestorList != null) && (maxAncestorList.Length != messageIds.Length))) || (((dumpHeadersList != null) && (dumpHeadersList.Length != messageIds.Length)) || ((preloadHeadersList != null) && (preloadHeadersList.Length != messageIds.Length))))
+            if ((((envelopeItemsList != null) && (envelopeItemsList.Length != messageIds.Length)) || ((previewLengths != null) && (previewLengths.Length != messageIds.Length))) || (((headerFieldsList != null) && (headerFieldsList.Length != messageIds.Length)) || ((headerFieldsNotList != null) && (headerFieldsNotList.Length != messageIds.Length))))
             {
                 throw new MailBee.MailBeeInvalidArgumentException(20);
             }
@@ -237,16 +237,16 @@ namespace App.Imap
             }
             bool chunkHandlerAttached = false;
             bool envelopeHandlerAttached = false;
-            global::Mail.Connection.ImapChannel handler = connection.GetChannel();
+            global::Mail.Connection.ImapChannel channel = connection.GetChannel();
             if (raiseEvents)
             {
                 if ((eventTarget != null) && ((IImapEvents)eventTarget).WantsImapEnvelopeDataChunk())
                 {
                     chunkHandlerAttached = true;
-                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Combine(handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    channel.SetBufferHandler((Binary.BufferHandler)Delegate.Combine(channel.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 envelopeHandlerAttached = true;
-                handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Combine(handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                channel.A((ByteUtil.EnvelopeParsedHandler)Delegate.Combine(channel.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
             }
             this.envelopeCollection = new MailBee.ImapMail.EnvelopeCollection();
             MailBee.ImapMail.EnvelopeCollection result = null;
@@ -259,15 +259,15 @@ namespace App.Imap
             string[] commands = new string[messageIds.Length];
             for (int i = 0; i < messageIds.Length; i++)
             {
-                string itemsPart;
-                string headersPart;
-                string bodyPart;
+                string headersKey;
+                string headersNotKey;
+                string previewKey;
                 MailBee.ImapMail.EnvelopeParts envelopeItems = (envelopeItemsList == null) ? MailBee.ImapMail.EnvelopeParts.Uid : envelopeItemsList[i];
-                int maxAncestor = (maxAncestorList == null) ? 0 : maxAncestorList[i];
-                string[] dumpHeaders = (dumpHeadersList == null) ? null : dumpHeadersList[i];
-                string[] preloadHeaders = (preloadHeadersList == null) ? null : preloadHeadersList[i];
-                StringBuilder builder = new StringBuilder(Binary.CommandBuilder.BuildFetchItems(envelopeItems, maxAncestor, dumpHeaders, preloadHeaders, out itemsPart, out headersPart, out bodyPart));
-                this.pendingRequests[i] = new EnvelopeFetchContext(envelopeItems, itemsPart, headersPart, bodyPart, preloadHeaders, !strictValidation);
+                int previewLength = (previewLengths == null) ? 0 : previewLengths[i];
+                string[] headerFields = (headerFieldsList == null) ? null : headerFieldsList[i];
+                string[] headerFieldsNot = (headerFieldsNotList == null) ? null : headerFieldsNotList[i];
+                StringBuilder builder = new StringBuilder(Binary.CommandBuilder.BuildFetchItems(envelopeItems, previewLength, headerFields, headerFieldsNot, out headersKey, out headersNotKey, out previewKey));
+                this.pendingRequests[i] = new EnvelopeFetchContext(envelopeItems, headersKey, headersNotKey, previewKey, headerFieldsNot, !strictValidation);
                 commands[i] = ((fetchCommand + StringTable.Text458()) + messageIds[i].ToString() + StringTable.Text3251()) + builder.ToString() + StringTable.Text796();
             }
             try
@@ -288,11 +288,11 @@ namespace App.Imap
                 }
                 if (envelopeHandlerAttached)
                 {
-                    handler.A((ByteUtil.EnvelopeParsedHandler)Delegate.Remove(handler.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                    channel.A((ByteUtil.EnvelopeParsedHandler)Delegate.Remove(channel.p(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
                 }
                 if (chunkHandlerAttached)
                 {
-                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Remove(handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    channel.SetBufferHandler((Binary.BufferHandler)Delegate.Remove(channel.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 if (!this.isEnvelopeCollectionEnabled)
                 {
@@ -338,7 +338,7 @@ namespace App.Imap
         /// when an event handler discarded the envelope. If nothing came back and no handler
         /// discarded it, a not-found exception is thrown.
         /// </summary>
-        public MailBee.Mime.MailMessage GetMessagePreview(long index, bool useUids, int maxAncestor, bool raiseEvents)
+        public MailBee.Mime.MailMessage GetMessagePreview(long index, bool useUids, int previewLength, bool raiseEvents)
         {
             if ((index < 0L) && !useUids)
             {
@@ -346,7 +346,7 @@ namespace App.Imap
             }
             // Strict validation is always on here, so an invalid envelope throws instead of
             // returning a partial preview.
-            MailBee.ImapMail.EnvelopeCollection envelopes = this.DownloadEnvelopes(index.ToString(), useUids, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, maxAncestor, null, null, raiseEvents, true);
+            MailBee.ImapMail.EnvelopeCollection envelopes = this.DownloadEnvelopes(index.ToString(), useUids, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, previewLength, null, null, raiseEvents, true);
             if (envelopes.Count > 0)
             {
                 return envelopes[0].MessagePreview;
@@ -362,9 +362,9 @@ namespace App.Imap
         /// Previews are listed in the order the server returned them. Missing messages are simply
         /// absent from the result.
         /// </summary>
-        public MailBee.Mime.MailMessageCollection GetMessagePreviews(string messageSet, bool useUids, int maxAncestor, bool raiseEvents)
+        public MailBee.Mime.MailMessageCollection GetMessagePreviews(string messageSet, bool useUids, int previewLength, bool raiseEvents)
         {
-            MailBee.ImapMail.EnvelopeCollection envelopes = this.DownloadEnvelopes(messageSet, useUids, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, maxAncestor, null, null, raiseEvents, true);
+            MailBee.ImapMail.EnvelopeCollection envelopes = this.DownloadEnvelopes(messageSet, useUids, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, previewLength, null, null, raiseEvents, true);
             MailBee.Mime.MailMessageCollection messages = new MailBee.Mime.MailMessageCollection();
             for (int i = 0; i < envelopes.Count; i++)
             {

@@ -36,8 +36,8 @@ namespace App.Imap
 					// exceptions surface.
 					if (state == 2 || state == 4)
 					{
-						pendingCommand = existsAwaiter;
-						existsAwaiter = default(TaskAwaiter<bool>);
+						pendingCommand = commandAwaiter;
+						commandAwaiter = default(TaskAwaiter<bool>);
 						State = state = -1;
 						pendingCommand.GetResult();
 					}
@@ -61,20 +61,20 @@ namespace App.Imap
 						}
 						else
 						{
-							// A null folderName means expunge every message flagged as deleted;
-							// otherwise folderName is passed to the UID expunge command as its
+							// Null uids mean expunge every message flagged as deleted;
+							// otherwise uids is passed to the UID expunge command as its
 							// argument.
-							if (folderName == null)
+							if (uids == null)
 								pendingStep = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapExpunge, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
 							else
-								pendingStep = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapExpunge0, folderName), null, LogMessageType.Info, fetcher).GetAwaiter();
+								pendingStep = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapExpunge0, uids), null, LogMessageType.Info, fetcher).GetAwaiter();
 
 							if (!pendingStep.IsCompleted)
 							{
 								// The awaiter is saved before AwaitUnsafeOnCompleted so that on
 								// resumption MoveNext can call GetResult on it and then clear the
 								// field.
-								State = state = folderName == null ? 0 : 1;
+								State = state = uids == null ? 0 : 1;
 								expungeAwaiter = pendingStep;
 								builder.AwaitUnsafeOnCompleted(ref pendingStep, ref this);
 								return;
@@ -82,13 +82,13 @@ namespace App.Imap
 						}
 						pendingStep.GetResult();
 
-						if (folderName == null)
+						if (uids == null)
 						{
 							pendingCommand = fetcher.SendRawCommandAsync(StringTable.ExpungeCommand(), true).GetAwaiter();
 							if (!pendingCommand.IsCompleted)
 							{
 								State = state = 2;
-								existsAwaiter = pendingCommand;
+								commandAwaiter = pendingCommand;
 								builder.AwaitUnsafeOnCompleted(ref pendingCommand, ref this);
 								return;
 							}
@@ -96,11 +96,11 @@ namespace App.Imap
 						}
 						else if (fetcher.GetCapability(StringTable.UidPlusCapability()) != null)
 						{
-							pendingCommand = fetcher.SendRawCommandAsync(StringTable.UidExpungeCommand() + folderName, true).GetAwaiter();
+							pendingCommand = fetcher.SendRawCommandAsync(StringTable.UidExpungeCommand() + uids, true).GetAwaiter();
 							if (!pendingCommand.IsCompleted)
 							{
 								State = state = 4;
-								existsAwaiter = pendingCommand;
+								commandAwaiter = pendingCommand;
 								builder.AwaitUnsafeOnCompleted(ref pendingCommand, ref this);
 								return;
 							}
@@ -110,10 +110,10 @@ namespace App.Imap
 						{
 							// In strict mode a missing capability is an error; otherwise the
 							// slower fallback expunge is used.
-							if (strictMode)
+							if (throwIfUnsupported)
 								throw new MailBeeProtocolExtensionNotSupportedException(620, fetcher.GetServerName());
 
-							pendingStep = fetcher.ExpungeUidsFallbackAsync(folderName).GetAwaiter();
+							pendingStep = fetcher.ExpungeUidsFallbackAsync(uids).GetAwaiter();
 							if (!pendingStep.IsCompleted)
 							{
 								State = state = 3;
@@ -157,7 +157,7 @@ namespace App.Imap
 			public EnvelopeFetcher owner;
 			public string folderName;
 			private TaskAwaiter logAwaiter;
-			private TaskAwaiter<bool> selectAwaiter;
+			private TaskAwaiter<bool> commandAwaiter;
 
 			void IAsyncStateMachine.MoveNext()
 			{
@@ -198,15 +198,15 @@ namespace App.Imap
 						if (!pendingCommand.IsCompleted)
 						{
 							State = state = 1;
-							selectAwaiter = pendingCommand;
+							commandAwaiter = pendingCommand;
 							builder.AwaitUnsafeOnCompleted(ref pendingCommand, ref this);
 							return;
 						}
 					}
 					else
 					{
-						pendingCommand = selectAwaiter;
-						selectAwaiter = default(TaskAwaiter<bool>);
+						pendingCommand = commandAwaiter;
+						commandAwaiter = default(TaskAwaiter<bool>);
 						State = state = -1;
 					}
 					pendingCommand.GetResult();
@@ -252,7 +252,7 @@ namespace App.Imap
 			public EnvelopeFetcher owner;
 			public string folderName;
 			private TaskAwaiter logAwaiter;
-			private TaskAwaiter<bool> quotaCheckAwaiter;
+			private TaskAwaiter<bool> commandAwaiter;
 			private TaskAwaiter<FolderQuota> quotaAwaiter;
 
 			void IAsyncStateMachine.MoveNext()
@@ -303,15 +303,15 @@ namespace App.Imap
 							if (!pendingCommand.IsCompleted)
 							{
 								State = state = 1;
-								quotaCheckAwaiter = pendingCommand;
+								commandAwaiter = pendingCommand;
 								builder.AwaitUnsafeOnCompleted(ref pendingCommand, ref this);
 								return;
 							}
 						}
 						else
 						{
-							pendingCommand = quotaCheckAwaiter;
-							quotaCheckAwaiter = default(TaskAwaiter<bool>);
+							pendingCommand = commandAwaiter;
+							commandAwaiter = default(TaskAwaiter<bool>);
 							State = state = -1;
 						}
 						pendingCommand.GetResult();
@@ -481,7 +481,7 @@ namespace App.Imap
 			public string sortKeys;
 			public EnvelopeFetcher owner;
 			private bool useSort;
-			public bool searchAll;
+			public bool useUids;
 			public string charset;
 			public string criteria;
 			private MessageIndexCollection results;
@@ -533,7 +533,7 @@ namespace App.Imap
 							if (useSort && fetcher.GetCapability(StringTable.SortCapability()) == null)
 								throw new MailBeeProtocolExtensionNotSupportedException(623, fetcher.GetServerName());
 
-							pendingCommand = fetcher.SendRawCommandAsync(fetcher.BuildListCommand(useSort, searchAll, criteria, charset, sortKeys), true).GetAwaiter();
+							pendingCommand = fetcher.SendRawCommandAsync(fetcher.BuildListCommand(useSort, useUids, criteria, charset, sortKeys), true).GetAwaiter();
 							if (!pendingCommand.IsCompleted)
 							{
 								State = state = 2;
@@ -550,7 +550,7 @@ namespace App.Imap
 						}
 						pendingCommand.GetResult();
 
-						results = fetcher.CollectMessageIndexes(useSort, searchAll);
+						results = fetcher.CollectMessageIndexes(useSort, useUids);
 						if (useSort)
 							pendingLog = fetcher.logger.WriteAsync(string.Format(Resources.Instance.Log_ImapSortDone, Array.Empty<object>()), null, LogMessageType.Info, fetcher).GetAwaiter();
 						else
@@ -603,14 +603,14 @@ namespace App.Imap
 			public int State;
 			public AsyncTaskMethodBuilder<EnvelopeCollection> builder;
 			public EnvelopeFetcher owner;
-			public string folderName;
-			public bool useExtendedEnvelope;
+			public string messageSet;
+			public bool useUids;
 			public EnvelopeParts parts;
-			public int maxCount;
-			public string[] headers;
-			public string[] fields;
-			public bool hasEventHandlers;
-			public bool skipInvalid;
+			public int previewLength;
+			public string[] headerFields;
+			public string[] headerFieldsNot;
+			public bool raiseEvents;
+			public bool strictValidation;
 			private bool succeeded;
 			private bool eventsAttached;
 			private ImapChannel eventSource;
@@ -635,9 +635,9 @@ namespace App.Imap
 					{
 						if (state != 1)
 						{
-							string envelopeItems;
-							string headerItems;
-							string extraItems;
+							string headersKey;
+							string headersNotKey;
+							string previewKey;
 							if (state != 0)
 							{
 								// A cached collection from an earlier download is cleared only
@@ -664,15 +664,15 @@ namespace App.Imap
 							}
 							pendingStep.GetResult();
 
-							fetcher.ValidateFolderNameNotEmpty(folderName);
-							// useExtendedEnvelope selects the UID form of FETCH, so folderName
+							fetcher.ValidateFolderNameNotEmpty(messageSet);
+							// useUids selects the UID form of FETCH, so messageSet
 							// then holds UIDs rather than sequence numbers.
-							fetchCommand = useExtendedEnvelope ? StringTable.UidFetchCommand() : StringTable.FetchCommand();
-							fetchItems = new StringBuilder(CommandBuilder.BuildFetchItems(parts, maxCount, headers, fields, out envelopeItems, out headerItems, out extraItems));
+							fetchCommand = useUids ? StringTable.UidFetchCommand() : StringTable.FetchCommand();
+							fetchItems = new StringBuilder(CommandBuilder.BuildFetchItems(parts, previewLength, headerFields, headerFieldsNot, out headersKey, out headersNotKey, out previewKey));
 							hasProgressHandler = false;
 							eventsAttached = false;
 							eventSource = (ImapChannel)fetcher.connection.GetChannel();
-							if (hasEventHandlers)
+							if (raiseEvents)
 							{
 								if (fetcher.eventTarget != null && ((IImapEvents)fetcher.eventTarget).WantsImapEnvelopeDataChunk())
 								{
@@ -694,9 +694,9 @@ namespace App.Imap
 							envelopes = null;
 							succeeded = false;
 							// activeRequest tells the handlers which items to parse; when
-							// skipInvalid is false, the context is told to tolerate invalid
+							// strictValidation is false, the context is told to tolerate invalid
 							// envelopes.
-							fetcher.activeRequest = new EnvelopeFetchContext(parts, envelopeItems, headerItems, extraItems, fields, !skipInvalid);
+							fetcher.activeRequest = new EnvelopeFetchContext(parts, headersKey, headersNotKey, previewKey, headerFieldsNot, !strictValidation);
 						}
 
 						TaskAwaiter<bool> pendingCommand;
@@ -704,7 +704,7 @@ namespace App.Imap
 						{
 							if (state != 1)
 							{
-								pendingCommand = fetcher.SendRawCommandAsync(fetchCommand + StringTable.Separator() + folderName + StringTable.ItemListOpen() + fetchItems.ToString() + StringTable.ItemListClose(), true).GetAwaiter();
+								pendingCommand = fetcher.SendRawCommandAsync(fetchCommand + StringTable.Separator() + messageSet + StringTable.ItemListOpen() + fetchItems.ToString() + StringTable.ItemListClose(), true).GetAwaiter();
 								if (!pendingCommand.IsCompleted)
 								{
 									State = state = 1;
@@ -793,9 +793,9 @@ namespace App.Imap
 								continue;
 
 							MailBeeImapInvalidEnvelopeException error = new MailBeeImapInvalidEnvelopeException(613, fetcher.GetServerName(), envelopes[index]);
-							// With skipInvalid set, the first invalid envelope aborts the whole
+							// With strictValidation set, the first invalid envelope aborts the whole
 							// download instead of only being reported.
-							if (skipInvalid)
+							if (strictValidation)
 								throw error;
 
 							// When events are attached, the invalid envelope is skipped here
