@@ -22,7 +22,7 @@ namespace Mail.Tests
 		internal static Imap Create(SslStartupMode mode, int port)
 		{
 			Imap imap = new Imap();
-			ImapResponseParser options = imap.Client.GetOptions();
+			ImapConnectionOptions options = imap.Client.GetOptions();
 			options.Name = Setting("IMAP_HOST", "127.0.0.1");
 			options.Port = port;
 			options.SslMode = mode;

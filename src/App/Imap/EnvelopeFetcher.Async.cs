@@ -179,7 +179,7 @@ namespace App.Imap
 		{
 			await logger.WriteAsync(String.Format(Resources.Instance.Log_ImapGetCapabilitiesViaCapability), null, LogMessageType.Info, this);
 			await SendRawCommandAsync(StringTable.CapabilityKeyword(), true);
-			AuthenticateWithSasl(saslMethod);
+			ReadCapabilities(saslMethod);
 		}
 
 		private async Task ExpungeUidsFallbackAsync(string uids)

@@ -157,14 +157,14 @@ namespace App.Imap
             await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, LogMessageType.Info, this);
         }
 
-        protected delegate void EnvelopeDataChunkHandler(int p0, int p1, int p2, ResponseContext p3);
+        protected delegate void EnvelopeDataChunkHandler(int chunkLength, int receivedLength, int totalLength, ResponseContext sender);
 
-        protected delegate void FlagsFetchedHandler(string p0, int p1, MessageFlagSet p2, ResponseContext p3);
+        protected delegate void FlagsFetchedHandler(string keyword, int messageNumber, MessageFlagSet flags, ResponseContext sender);
 
-        protected delegate void EnvelopeDownloadedHandler(ImapEnvelopeDownloadedEventArgs p0);
+        protected delegate void EnvelopeDownloadedHandler(ImapEnvelopeDownloadedEventArgs args);
 
-        protected delegate void ResponseReceivedHandler(string p0, string p1, string p2, string p3, ResponseContext p4);
+        protected delegate void ResponseReceivedHandler(string responseType, string responseText, string statusResponse, string untaggedResponse, ResponseContext sender);
 
-        protected delegate void IdlingHandler(ResponseContext p0);
+        protected delegate void IdlingHandler(ResponseContext sender);
     }
 }

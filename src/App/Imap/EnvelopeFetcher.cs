@@ -147,7 +147,7 @@ namespace App.Imap
 
 		public override App.Mail.ServerSettings CreateResponseReader()
 		{
-			return new ImapResponseParser();
+			return new ImapConnectionOptions();
 		}
 
 		protected override void ProcessGreeting()
@@ -926,7 +926,7 @@ namespace App.Imap
 		/// <remarks>
 		/// Re-examines protocol capabilities. For internal use only.
 		/// </remarks>
-		private void AuthenticateWithSasl(SaslMethod saslMethod)
+		private void ReadCapabilities(SaslMethod saslMethod)
 		{
 			// Reads the untagged CAPABILITY response left by the preceding CAPABILITY command. It
 			// throws if the server sent none.
@@ -951,7 +951,7 @@ namespace App.Imap
 		{
 			this.logger.WriteLine(String.Format(Resources.Instance.Log_ImapGetCapabilitiesViaCapability), null, LogMessageType.Info, this);
 			this.SendRawCommand(StringTable.CapabilityKeyword(), true);
-			this.AuthenticateWithSasl(saslMethod);
+			this.ReadCapabilities(saslMethod);
 		}
 
 		public void RequestCapabilities()

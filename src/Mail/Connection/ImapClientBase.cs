@@ -19,7 +19,7 @@ namespace Mail.Connection
 		protected ImapKeywords keywords;
 		protected CommandQueue commandQueue = new CommandQueue();
 		protected object sessionOptions;
-		protected ImapResponseParser options;
+		protected ImapConnectionOptions options;
 		protected Hashtable capabilities;
 		protected AuthenticationMethods authenticationMethods;
 		protected bool isLoggedIn;
@@ -34,7 +34,7 @@ namespace Mail.Connection
 			eventTarget = owner;
 			logger = log;
 			this.additionalWaitTime = additionalWaitTime;
-			options = (ImapResponseParser)CreateResponseReader();
+			options = (ImapConnectionOptions)CreateResponseReader();
 			ResetEventLists();
 		}
 
@@ -43,7 +43,7 @@ namespace Mail.Connection
 			get { return eventTarget as IImapEvents; }
 		}
 
-		public ImapResponseParser GetOptions()
+		public ImapConnectionOptions GetOptions()
 		{
 			return options;
 		}

@@ -9,7 +9,7 @@ namespace App.Imap
 	/// The IMAP server to connect to and how: host, port (143), SSL mode, account, login methods and
 	/// proxy, in the fields of ServerSettings.
 	/// </summary>
-	internal class ImapResponseParser : ServerSettings
+	internal class ImapConnectionOptions : ServerSettings
 	{
 		public SaslMethod SaslMethod;
 
@@ -18,7 +18,7 @@ namespace App.Imap
 		/// </summary>
 		public RemoteCertificateValidationCallback CertificateValidation;
 
-		public ImapResponseParser()
+		public ImapConnectionOptions()
 		{
 			name = Global.DefaultServerName;
 			port = GetDefaultPort();
