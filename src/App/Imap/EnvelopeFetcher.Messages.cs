@@ -18,43 +18,37 @@ namespace App.Imap
             bool isSort = sortCondition != null;
             if (isSort)
             {
-                MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillSort), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillSort), null, MailBee.LogMessageType.Info, this);
 
                 if (base.GetCapability(StringTable.Text3484()) == null)
                 {
-                    MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(623, this.GetServerName());
-                    throw exception;
+                    throw new MailBeeProtocolExtensionNotSupportedException(623, this.GetServerName());
                 }
             }
             else
             {
-                MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillSearch), null, type2, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillSearch), null, MailBee.LogMessageType.Info, this);
             }
-            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildListCommand(isSort, useUids, condition, charset, sortCondition), true);
+            this.SendRawCommand(this.BuildListCommand(isSort, useUids, condition, charset, sortCondition), true);
             MailBee.ImapMail.MessageIndexCollection indexes = this.CollectMessageIndexes(isSort, useUids);
             if (isSort)
             {
-                MailBee.LogMessageType type3 = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSortDone), null, type3, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSortDone), null, MailBee.LogMessageType.Info, this);
             }
             else
             {
-                MailBee.LogMessageType type4 = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSearchDone), null, type4, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSearchDone), null, MailBee.LogMessageType.Info, this);
             }
             return indexes;
         }
 
         /// <summary>
         /// Rejects items that lack the Text2620 key. It also rejects items whose only keys are
-        /// Text3201 and one other, when context.A() is above 1.
+        /// Text3201 and one other, when context.Parts() is above 1.
         /// </summary>
-        private bool IsEnvelopeMatch(e.FetchedItem item, EnvelopeFetchContext context)
+        private bool IsEnvelopeMatch(FetchedItem item, EnvelopeFetchContext context)
         {
-            if (!(item.GetAttributes().ContainsKey(StringTable.Text2620())) || ((item.GetAttributes().Keys.Count == 2) && item.GetAttributes().ContainsKey(StringTable.Text3201()) && ((int)context.A() > 1)))
+            if (!(item.GetAttributes().ContainsKey(StringTable.Text2620())) || ((item.GetAttributes().Keys.Count == 2) && item.GetAttributes().ContainsKey(StringTable.Text3201()) && ((int)context.Parts() > 1)))
             {
                 return false;
             }
@@ -63,10 +57,10 @@ namespace App.Imap
 
         /// <summary>
         /// Returns null for items that are not from the fetch command, or that have no matching
-        /// request context, or that fail IsEnvelopeMatch. An item for which f() is false yields an
+        /// request context, or that fail IsEnvelopeMatch. An item for which HasData() is false yields an
         /// envelope holding only its index.
         /// </summary>
-        private MailBee.ImapMail.Envelope CreateEnvelope(e.FetchedItem item)
+        private MailBee.ImapMail.Envelope CreateEnvelope(FetchedItem item)
         {
             MailBee.ImapMail.Envelope envelope = null;
             if (item.GetKeyword() != StringTable.Text3457())
@@ -81,14 +75,14 @@ namespace App.Imap
                     item.SetAttributes(Binary.QuotaDecoder.Decode(item.GetData(), this.GetEncoding()));
                 }
                 EnvelopeFetchContext context = EnvelopeFetchContext.Find(this.activeRequest, this.pendingRequests, item, this.requestedUids, this.requestedByUid);
-                if (context != null && (context != null && this.IsEnvelopeMatch(item, context)))
+                if (context != null && this.IsEnvelopeMatch(item, context))
                 {
-                    envelope = e.EnvelopeFactory.A(item.GetAttributes(), item.GetNumber(), context.A(), context.a(), context.B(), context.b(), context.C(), this.GetEncoding());
+                    envelope = EnvelopeFactory.Create(item.GetAttributes(), item.GetNumber(), context.Parts(), context.HeadersKey(), context.HeadersNotKey(), context.PreviewKey(), context.HeaderFieldsNot(), this.GetEncoding());
                 }
                 return envelope;
             }
             envelope = new MailBee.ImapMail.Envelope();
-            envelope.A(item.GetNumber());
+            envelope.SetMessageNumber(item.GetNumber());
             return envelope;
         }
 
@@ -98,7 +92,7 @@ namespace App.Imap
         /// the stored response items. Invalid envelopes throw when strictValidation is set;
         /// otherwise they are reported and kept.
         /// </summary>
-        public MailBee.ImapMail.EnvelopeCollection DownloadEnvelopes(string messageSet, bool useUids, MailBee.ImapMail.EnvelopeParts envelopeItems, int maxAncestor, string[] dumpHeaders, string[] preloadHeaders, bool raiseEvents, bool strictValidation)
+        public MailBee.ImapMail.EnvelopeCollection DownloadEnvelopes(string messageSet, bool useUids, MailBee.ImapMail.EnvelopeParts envelopeItems, int previewLength, string[] headerFields, string[] headerFieldsNot, bool raiseEvents, bool strictValidation)
         {
             string fetchCommand;
             if (this.isEnvelopeCollectionEnabled)
@@ -111,8 +105,7 @@ namespace App.Imap
             // Cleared here because OnEnvelopeParsed sets it when a handler discards an envelope.
             // GetMessagePreview reads it after this call.
             this.indexNotFound = false;
-            MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillDownloadEnvelopes), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillDownloadEnvelopes), null, MailBee.LogMessageType.Info, this);
             this.ValidateFolderNameNotEmpty(messageSet);
             if (useUids)
             {
@@ -122,32 +115,32 @@ namespace App.Imap
             {
                 fetchCommand = StringTable.Text3457();
             }
-            string itemsPart;
-            string headersPart;
-            string bodyPart;
-            StringBuilder builder = new StringBuilder(Binary.CommandBuilder.BuildFetchItems(envelopeItems, maxAncestor, dumpHeaders, preloadHeaders, out itemsPart, out headersPart, out bodyPart));
+            string headersKey;
+            string headersNotKey;
+            string previewKey;
+            StringBuilder builder = new StringBuilder(Binary.CommandBuilder.BuildFetchItems(envelopeItems, previewLength, headerFields, headerFieldsNot, out headersKey, out headersNotKey, out previewKey));
             bool chunkHandlerAttached = false;
             bool envelopeHandlerAttached = false;
-            global::Mail.Connection.ImapChannel handler = (global::Mail.Connection.ImapChannel)connection.GetChannel();
+            global::Mail.Connection.ImapChannel channel = connection.GetChannel();
             if (raiseEvents)
             {
-                if ((eventTarget != null) && ((IImapEvents)(object)eventTarget).WantsImapEnvelopeDataChunk())
+                if ((eventTarget != null) && ((IImapEvents)eventTarget).WantsImapEnvelopeDataChunk())
                 {
                     chunkHandlerAttached = true;
-                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Combine((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    channel.SetBufferHandler((Binary.BufferHandler)Delegate.Combine(channel.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 envelopeHandlerAttached = true;
-                handler.SetEnvelopeParsedHandler((ByteUtil.EnvelopeParsedHandler)Delegate.Combine((Delegate)handler.GetEnvelopeParsedHandler(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                channel.SetEnvelopeParsedHandler((ByteUtil.EnvelopeParsedHandler)Delegate.Combine(channel.GetEnvelopeParsedHandler(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
             }
             this.envelopeCollection = new MailBee.ImapMail.EnvelopeCollection();
             MailBee.ImapMail.EnvelopeCollection result = null;
             bool succeeded = false;
             // OnEnvelopeParsed and CreateEnvelope look this context up while responses arrive, so
             // it must be set before the command is sent.
-            this.activeRequest = new EnvelopeFetchContext(envelopeItems, itemsPart, headersPart, bodyPart, preloadHeaders, !strictValidation);
+            this.activeRequest = new EnvelopeFetchContext(envelopeItems, headersKey, headersNotKey, previewKey, headerFieldsNot, !strictValidation);
             try
             {
-                ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(((fetchCommand + StringTable.Text458()) + messageSet + StringTable.Text3251()) + builder.ToString() + StringTable.Text796(), true);
+                this.SendRawCommand(((fetchCommand + StringTable.Text458()) + messageSet + StringTable.Text3251()) + builder.ToString() + StringTable.Text796(), true);
                 connection.GetChannel().SetReceiveBufferSize(MailBee.Global.TcpBufSize * 8);
                 result = this.envelopeCollection;
                 succeeded = true;
@@ -162,11 +155,11 @@ namespace App.Imap
                 // attached to the shared connection object for a later command.
                 if (envelopeHandlerAttached)
                 {
-                    handler.SetEnvelopeParsedHandler((ByteUtil.EnvelopeParsedHandler)Delegate.Remove((Delegate)handler.GetEnvelopeParsedHandler(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                    channel.SetEnvelopeParsedHandler((ByteUtil.EnvelopeParsedHandler)Delegate.Remove(channel.GetEnvelopeParsedHandler(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
                 }
                 if (chunkHandlerAttached)
                 {
-                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Remove((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    channel.SetBufferHandler((Binary.BufferHandler)Delegate.Remove(channel.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 if (!this.isEnvelopeCollectionEnabled)
                 {
@@ -179,7 +172,7 @@ namespace App.Imap
             {
                 for (int i = 0; i < this.GetSession().GetProtocol().GetResponses().Count; i++)
                 {
-                    e.FetchedItem responseItem = (e.FetchedItem)(object)this.GetSession().GetProtocol().GetResponses().Get(i);
+                    FetchedItem responseItem = (FetchedItem)this.GetSession().GetProtocol().GetResponses().Get(i);
                     MailBee.ImapMail.Envelope envelope = this.CreateEnvelope(responseItem);
                     if (envelope != null)
                     {
@@ -208,17 +201,16 @@ namespace App.Imap
                     }
                 }
             }
-            MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone), null, type2, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone), null, MailBee.LogMessageType.Info, this);
             return result;
         }
 
         /// <summary>
         /// Like DownloadEnvelopes, but sends one fetch per id, each with its own parts and headers.
         /// Every non-null list must have exactly messageIds.Length entries. A null list means Uid
-        /// parts, 0 for maxAncestor, and no headers for every id.
+        /// parts, 0 for previewLength, and no headers for every id.
         /// </summary>
-        public MailBee.ImapMail.EnvelopeCollection DownloadEnvelopesByUid(long[] messageIds, bool useUids, MailBee.ImapMail.EnvelopeParts[] envelopeItemsList, int[] maxAncestorList, string[][] dumpHeadersList, string[][] preloadHeadersList, bool raiseEvents, bool strictValidation)
+        public MailBee.ImapMail.EnvelopeCollection DownloadEnvelopesByUid(long[] messageIds, bool useUids, MailBee.ImapMail.EnvelopeParts[] envelopeItemsList, int[] previewLengths, string[][] headerFieldsList, string[][] headerFieldsNotList, bool raiseEvents, bool strictValidation)
         {
             string fetchCommand;
             if (this.isEnvelopeCollectionEnabled)
@@ -226,17 +218,14 @@ namespace App.Imap
                 this.envelopeCollection = null;
             }
             this.indexNotFound = false;
-            MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillDownloadEnvelopes), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillDownloadEnvelopes), null, MailBee.LogMessageType.Info, this);
             if ((messageIds == null) || (messageIds.Length == 0))
             {
-                MailBee.MailBeeInvalidArgumentException exception = new MailBee.MailBeeInvalidArgumentException(0x16);
-                throw exception;
+                throw new MailBee.MailBeeInvalidArgumentException(22);
             }
-            if ((((envelopeItemsList != null) && (envelopeItemsList.Length != messageIds.Length)) || ((maxAncestorList != null) && (maxAncestorList.Length != messageIds.Length))) || (((dumpHeadersList != null) && (dumpHeadersList.Length != messageIds.Length)) || ((preloadHeadersList != null) && (preloadHeadersList.Length != messageIds.Length))))
+            if ((((envelopeItemsList != null) && (envelopeItemsList.Length != messageIds.Length)) || ((previewLengths != null) && (previewLengths.Length != messageIds.Length))) || (((headerFieldsList != null) && (headerFieldsList.Length != messageIds.Length)) || ((headerFieldsNotList != null) && (headerFieldsNotList.Length != messageIds.Length))))
             {
-                MailBee.MailBeeInvalidArgumentException exception2 = new MailBee.MailBeeInvalidArgumentException(20);
-                throw exception2;
+                throw new MailBee.MailBeeInvalidArgumentException(20);
             }
             if (useUids)
             {
@@ -248,21 +237,21 @@ namespace App.Imap
             }
             bool chunkHandlerAttached = false;
             bool envelopeHandlerAttached = false;
-            global::Mail.Connection.ImapChannel handler = (global::Mail.Connection.ImapChannel)connection.GetChannel();
+            global::Mail.Connection.ImapChannel channel = connection.GetChannel();
             if (raiseEvents)
             {
-                if ((eventTarget != null) && ((IImapEvents)(object)eventTarget).WantsImapEnvelopeDataChunk())
+                if ((eventTarget != null) && ((IImapEvents)eventTarget).WantsImapEnvelopeDataChunk())
                 {
                     chunkHandlerAttached = true;
-                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Combine((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    channel.SetBufferHandler((Binary.BufferHandler)Delegate.Combine(channel.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 envelopeHandlerAttached = true;
-                handler.SetEnvelopeParsedHandler((ByteUtil.EnvelopeParsedHandler)Delegate.Combine((Delegate)handler.GetEnvelopeParsedHandler(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                channel.SetEnvelopeParsedHandler((ByteUtil.EnvelopeParsedHandler)Delegate.Combine(channel.GetEnvelopeParsedHandler(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
             }
             this.envelopeCollection = new MailBee.ImapMail.EnvelopeCollection();
             MailBee.ImapMail.EnvelopeCollection result = null;
             bool succeeded = false;
-            // These fields let EnvelopeFetchContext.A match each response to the request for its
+            // These fields let EnvelopeFetchContext.Find match each response to the request for its
             // id. They are cleared on failure and after the envelopes are built.
             this.requestedUids = messageIds;
             this.requestedByUid = useUids;
@@ -270,15 +259,15 @@ namespace App.Imap
             string[] commands = new string[messageIds.Length];
             for (int i = 0; i < messageIds.Length; i++)
             {
-                string itemsPart;
-                string headersPart;
-                string bodyPart;
+                string headersKey;
+                string headersNotKey;
+                string previewKey;
                 MailBee.ImapMail.EnvelopeParts envelopeItems = (envelopeItemsList == null) ? MailBee.ImapMail.EnvelopeParts.Uid : envelopeItemsList[i];
-                int maxAncestor = (maxAncestorList == null) ? 0 : maxAncestorList[i];
-                string[] dumpHeaders = (dumpHeadersList == null) ? null : dumpHeadersList[i];
-                string[] preloadHeaders = (preloadHeadersList == null) ? null : preloadHeadersList[i];
-                StringBuilder builder = new StringBuilder(Binary.CommandBuilder.BuildFetchItems(envelopeItems, maxAncestor, dumpHeaders, preloadHeaders, out itemsPart, out headersPart, out bodyPart));
-                this.pendingRequests[i] = new EnvelopeFetchContext(envelopeItems, itemsPart, headersPart, bodyPart, preloadHeaders, !strictValidation);
+                int previewLength = (previewLengths == null) ? 0 : previewLengths[i];
+                string[] headerFields = (headerFieldsList == null) ? null : headerFieldsList[i];
+                string[] headerFieldsNot = (headerFieldsNotList == null) ? null : headerFieldsNotList[i];
+                StringBuilder builder = new StringBuilder(Binary.CommandBuilder.BuildFetchItems(envelopeItems, previewLength, headerFields, headerFieldsNot, out headersKey, out headersNotKey, out previewKey));
+                this.pendingRequests[i] = new EnvelopeFetchContext(envelopeItems, headersKey, headersNotKey, previewKey, headerFieldsNot, !strictValidation);
                 commands[i] = ((fetchCommand + StringTable.Text458()) + messageIds[i].ToString() + StringTable.Text3251()) + builder.ToString() + StringTable.Text796();
             }
             try
@@ -299,11 +288,11 @@ namespace App.Imap
                 }
                 if (envelopeHandlerAttached)
                 {
-                    handler.SetEnvelopeParsedHandler((ByteUtil.EnvelopeParsedHandler)Delegate.Remove((Delegate)handler.GetEnvelopeParsedHandler(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
+                    channel.SetEnvelopeParsedHandler((ByteUtil.EnvelopeParsedHandler)Delegate.Remove(channel.GetEnvelopeParsedHandler(), new ByteUtil.EnvelopeParsedHandler(this.OnEnvelopeParsed)));
                 }
                 if (chunkHandlerAttached)
                 {
-                    handler.SetBufferHandler((Binary.BufferHandler)Delegate.Remove((Delegate)handler.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
+                    channel.SetBufferHandler((Binary.BufferHandler)Delegate.Remove(channel.GetBufferHandler(), new Binary.BufferHandler(this.OnMessageDataReceived)));
                 }
                 if (!this.isEnvelopeCollectionEnabled)
                 {
@@ -314,7 +303,7 @@ namespace App.Imap
             {
                 for (int j = 0; j < this.GetSession().GetProtocol().GetResponses().Count; j++)
                 {
-                    e.FetchedItem responseItem = (e.FetchedItem)(object)this.GetSession().GetProtocol().GetResponses().Get(j);
+                    FetchedItem responseItem = (FetchedItem)this.GetSession().GetProtocol().GetResponses().Get(j);
                     MailBee.ImapMail.Envelope envelope = this.CreateEnvelope(responseItem);
                     if (envelope != null)
                     {
@@ -339,8 +328,7 @@ namespace App.Imap
                     }
                 }
             }
-            MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone), null, type2, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapDownloadEnvelopesDone), null, MailBee.LogMessageType.Info, this);
             return result;
         }
 
@@ -350,15 +338,15 @@ namespace App.Imap
         /// when an event handler discarded the envelope. If nothing came back and no handler
         /// discarded it, a not-found exception is thrown.
         /// </summary>
-        public MailBee.Mime.MailMessage GetMessagePreview(long index, bool useUids, int maxAncestor, bool raiseEvents)
+        public MailBee.Mime.MailMessage GetMessagePreview(long index, bool useUids, int previewLength, bool raiseEvents)
         {
             if ((index < 0L) && !useUids)
             {
-                index = ((long)this.messageCount) + 1L + index;
+                index = this.messageCount + 1L + index;
             }
             // Strict validation is always on here, so an invalid envelope throws instead of
             // returning a partial preview.
-            MailBee.ImapMail.EnvelopeCollection envelopes = this.DownloadEnvelopes(index.ToString(), useUids, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, maxAncestor, null, null, raiseEvents, true);
+            MailBee.ImapMail.EnvelopeCollection envelopes = this.DownloadEnvelopes(index.ToString(), useUids, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, previewLength, null, null, raiseEvents, true);
             if (envelopes.Count > 0)
             {
                 return envelopes[0].MessagePreview;
@@ -367,17 +355,16 @@ namespace App.Imap
             {
                 return null;
             }
-            MailBee.ImapMail.MailBeeImapMessageIndexNotFoundException exception = new MailBee.ImapMail.MailBeeImapMessageIndexNotFoundException(611, this.GetServerName(), index, useUids);
-            throw exception;
+            throw new MailBee.ImapMail.MailBeeImapMessageIndexNotFoundException(611, this.GetServerName(), index, useUids);
         }
 
         /// <summary>
         /// Previews are listed in the order the server returned them. Missing messages are simply
         /// absent from the result.
         /// </summary>
-        public MailBee.Mime.MailMessageCollection GetMessagePreviews(string messageSet, bool useUids, int maxAncestor, bool raiseEvents)
+        public MailBee.Mime.MailMessageCollection GetMessagePreviews(string messageSet, bool useUids, int previewLength, bool raiseEvents)
         {
-            MailBee.ImapMail.EnvelopeCollection envelopes = this.DownloadEnvelopes(messageSet, useUids, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, maxAncestor, null, null, raiseEvents, true);
+            MailBee.ImapMail.EnvelopeCollection envelopes = this.DownloadEnvelopes(messageSet, useUids, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, previewLength, null, null, raiseEvents, true);
             MailBee.Mime.MailMessageCollection messages = new MailBee.Mime.MailMessageCollection();
             for (int i = 0; i < envelopes.Count; i++)
             {
@@ -417,20 +404,17 @@ namespace App.Imap
         /// </summary>
         public MailBee.ImapMail.ImapNamespaceCollectionSet GetNamespaces()
         {
-            MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapNamespace), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapNamespace), null, MailBee.LogMessageType.Info, this);
             if (base.GetCapability(StringTable.Text3494()) == null)
             {
-                MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(0x270, this.GetServerName());
-                throw exception;
+                throw new MailBeeProtocolExtensionNotSupportedException(624, this.GetServerName());
             }
-            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(StringTable.Text3494(), true);
-            e.FetchedItem response = this.FindResponse(Binary.ConnectionState.Open, null, StringTable.Text3494(), true);
+            this.SendRawCommand(StringTable.Text3494(), true);
+            FetchedItem response = this.FindResponse(Binary.ConnectionState.Open, null, StringTable.Text3494(), true);
             MailBee.ImapMail.ImapNamespaceCollectionSet set = MailBee.ImapMail.ImapNamespaceCollectionSet.Parse(response.GetData(), this.GetEncoding());
             if (set == null)
             {
-                MailBee.MailBeeInvalidTextResponseException exception2 = new MailBee.MailBeeInvalidTextResponseException(0x79, this.GetServerName(), response.ToString(), this.GetEncoding());
-                throw exception2;
+                throw new MailBee.MailBeeInvalidTextResponseException(121, this.GetServerName(), response.ToString(), this.GetEncoding());
             }
             return set;
         }
@@ -505,10 +489,9 @@ namespace App.Imap
 
         public void SetMessageFlags(string messageSet, bool useUids, string flagList, MailBee.ImapMail.MessageFlagAction action, bool silent)
         {
-            MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSetMessageFlags), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapSetMessageFlags), null, MailBee.LogMessageType.Info, this);
             this.ValidateFolderNameNotEmpty(messageSet);
-            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildStoreFlagsCommand(messageSet, useUids, flagList, action, silent), true);
+            this.SendRawCommand(this.BuildStoreFlagsCommand(messageSet, useUids, flagList, action, silent), true);
         }
 
         /// <summary>
@@ -537,7 +520,7 @@ namespace App.Imap
 
         /// <summary>
         /// After an append, reads the UID data from the tagged completion. This applies only when
-        /// the capability checked by base.A is present; otherwise the result is marked unsupported.
+        /// the capability checked by base.GetCapability is present; otherwise the result is marked unsupported.
         /// A null result is ignored.
         /// </summary>
         private void ApplyCopyUid(MailBee.ImapMail.UidPlusResult result)
@@ -546,14 +529,14 @@ namespace App.Imap
             {
                 if (base.GetCapability(StringTable.Text3474()) == null)
                 {
-                    result.A(false);
+                    result.Set(false);
                 }
                 else
                 {
-                    e.FetchedItem response = this.FindResponse(Binary.ConnectionState.Opening, this.currentTag, StringTable.Text3505(), true);
+                    FetchedItem response = this.FindResponse(Binary.ConnectionState.Opening, this.currentTag, StringTable.Text3505(), true);
                     if (!this.TryParseAppendUid(response.GetResponseCodes()[StringTable.Text3223()] as ArrayList, result))
                     {
-                        result.A(true);
+                        result.Set(true);
                     }
                 }
             }
@@ -561,8 +544,7 @@ namespace App.Imap
 
         public void UploadMessage(MailBee.Mime.MailMessage message, string folderName, string flags, string date, bool literalPlus, MailBee.ImapMail.UidPlusResult result)
         {
-            MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillUploadMessageTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillUploadMessageTo0, folderName), null, MailBee.LogMessageType.Info, this);
             this.ValidateFolderName(folderName);
             ByteUtil.ByteSegment data = message.GetRawData();
             if (literalPlus && (base.GetCapability(StringTable.Text3506()) == null))
@@ -571,17 +553,17 @@ namespace App.Imap
             }
             if (!literalPlus)
             {
-                ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildAppendCommand(folderName, flags, date, data.Count(), false), true);
+                this.SendRawCommand(this.BuildAppendCommand(folderName, flags, date, data.Count(), false), true);
             }
             connection.GetChannel().BeginSend();
             // A server without the literal-plus capability gets the plain form instead:
-            // literalPlus was cleared above when base.A found no such capability. The plain form
+            // literalPlus was cleared above when base.GetCapability found no such capability. The plain form
             // is sent through SendRawCommand; the literal-plus form is tagged and written
             // directly, without waiting for a reply.
             if (literalPlus)
             {
-                e.FetchOptions options = new e.FetchOptions(false, false, false, null);
-                // Both paths call M() after any non-literal command has gone out and before the
+                FetchOptions options = new FetchOptions(false, false, false, null);
+                // Both paths call BeginSend() after any non-literal command has gone out and before the
                 // message bytes are written.
                 string command = this.BuildTaggedCommand(this.BuildAppendCommand(folderName, flags, date, data.Count(), true), options);
                 connection.GetChannel().Send(command, options);
@@ -606,7 +588,7 @@ namespace App.Imap
                     length = (data.Start() + data.Count()) - offset;
                     isLast = true;
                 }
-                connection.GetChannel().Send(data.Bytes(), offset, length, new e.FetchOptions(false, false, true, null, isFirst, isLast));
+                connection.GetChannel().Send(data.Bytes(), offset, length, new FetchOptions(false, false, true, null, isFirst, isLast));
                 connection.GetChannel().EndSend();
                 isFirst = false;
                 // This may step past the end on the last piece. That is harmless because the loop
@@ -615,10 +597,9 @@ namespace App.Imap
             }
             // The tagged completion is read only after every byte has been written. The append UID
             // can be looked up only after that.
-            base.ExecuteCommand(StringTable.Text464(), new e.FetchOptions(true, true, true, this.currentTag), true);
+            base.ExecuteCommand(StringTable.Text464(), new FetchOptions(true, true, true, this.currentTag), true);
             this.ApplyCopyUid(result);
-            MailBee.LogMessageType type2 = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapUploadMessageDone), null, type2, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapUploadMessageDone), null, MailBee.LogMessageType.Info, this);
         }
 
         /// <summary>
@@ -635,7 +616,7 @@ namespace App.Imap
             {
                 long uidValidity = long.Parse(((ByteUtil.ByteSegment)values[0]).GetString(Encoding.ASCII));
                 string destUids = ((ByteUtil.ByteSegment)values[1]).GetString(Encoding.ASCII);
-                result.A(true, null, destUids, uidValidity);
+                result.Set(true, null, destUids, uidValidity);
                 return true;
             }
             catch
@@ -683,17 +664,17 @@ namespace App.Imap
             {
                 if (base.GetCapability(StringTable.Text3474()) == null)
                 {
-                    result.A(false);
+                    result.Set(false);
                 }
                 else
                 {
-                    e.FetchedItem response = this.FindResponse(Binary.ConnectionState.Opening, this.currentTag, StringTable.Text3505(), true);
+                    FetchedItem response = this.FindResponse(Binary.ConnectionState.Opening, this.currentTag, StringTable.Text3505(), true);
                     if (!this.TryParseCopyUid(response.GetResponseCodes()[StringTable.Text3224()] as ArrayList, result))
                     {
                         response = this.FindResponse(Binary.ConnectionState.Open, null, StringTable.Text3505(), false);
                         if ((response == null) || !this.TryParseCopyUid(response.GetResponseCodes()[StringTable.Text3224()] as ArrayList, result))
                         {
-                            result.A(true);
+                            result.Set(true);
                         }
                     }
                 }
@@ -706,30 +687,25 @@ namespace App.Imap
         /// </summary>
         public void CopyOrMoveMessages(string messageSet, bool useUids, string folderName, MailBee.ImapMail.UidPlusResult result, bool copy)
         {
-            MailBee.LogMessageType type;
             if (!copy)
             {
-                type = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, folderName), null, MailBee.LogMessageType.Info, this);
             }
             else
             {
-                type = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillCopyMessagesTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillCopyMessagesTo0, folderName), null, MailBee.LogMessageType.Info, this);
             }
             this.ValidateFolderName(folderName);
             this.ValidateFolderNameNotEmpty(messageSet);
-            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(this.BuildCopyCommand(messageSet, useUids, folderName, result, copy), true);
+            this.SendRawCommand(this.BuildCopyCommand(messageSet, useUids, folderName, result, copy), true);
             this.ApplyMoveUid(result);
             if (copy)
             {
-                type = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, MailBee.LogMessageType.Info, this);
             }
             else
             {
-                type = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, MailBee.LogMessageType.Info, this);
             }
         }
 
@@ -743,7 +719,7 @@ namespace App.Imap
         {
             if (values == null)
             {
-                result.A(true, string.Empty, string.Empty, -1L);
+                result.Set(true, string.Empty, string.Empty, -1L);
                 return false;
             }
             if (values.Count < 3)
@@ -755,7 +731,7 @@ namespace App.Imap
                 long uidValidity = long.Parse(((ByteUtil.ByteSegment)values[0]).GetString(Encoding.ASCII));
                 string srcUids = ((ByteUtil.ByteSegment)values[1]).GetString(Encoding.ASCII);
                 string destUids = ((ByteUtil.ByteSegment)values[2]).GetString(Encoding.ASCII);
-                result.A(true, srcUids, destUids, uidValidity);
+                result.Set(true, srcUids, destUids, uidValidity);
                 return true;
             }
             catch
@@ -775,7 +751,7 @@ namespace App.Imap
         {
             // This search is always by UID, so the restore step can address the same messages
             // whatever useUids is.
-            string deletedUids = ((MailBee.ImapMail.UidCollection)(object)this.SearchAndSortMessages(true, StringTable.Text3511(), null, null)).ToString();
+            string deletedUids = ((MailBee.ImapMail.UidCollection)this.SearchAndSortMessages(true, StringTable.Text3511(), null, null)).ToString();
             if (deletedUids != string.Empty)
             {
                 this.SetMessageFlags(deletedUids, true, Binary.CommandBuilder.FormatFlags(MailBee.ImapMail.SystemMessageFlags.Deleted), MailBee.ImapMail.MessageFlagAction.Remove, true);
@@ -807,8 +783,7 @@ namespace App.Imap
             }
             else
             {
-                MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, (object) folderName), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillMoveMessagesTo0, folderName), null, MailBee.LogMessageType.Info, this);
                 this.CopyOrMoveMessages(messageSet, useUids, folderName, result, true);
                 // With source UIDs from the copy response, only those exact messages are flagged
                 // and expunged by UID.
@@ -826,35 +801,32 @@ namespace App.Imap
                 {
                     this.MoveByFlagAndExpunge(messageSet, useUids);
                 }
-                type = MailBee.LogMessageType.Info;
-                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, type, (ByteUtil.ResponseContext)this);
+                logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapMoveMessagesDone), null, MailBee.LogMessageType.Info, this);
             }
         }
 
         /// <summary>
         /// Blocks until StopIdle is called, typically from another thread or from an event handler.
         /// Incoming data is processed as it arrives. When nothing arrives, the idling event is
-        /// raised, unless ac() reports that events are suppressed.
+        /// raised, unless IsRaisingSuppressed() reports that events are suppressed.
         /// </summary>
         public void Idle()
         {
-            MailBee.LogMessageType type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillIdle), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillIdle), null, MailBee.LogMessageType.Info, this);
             if (base.GetCapability(StringTable.Text3493()) == null)
             {
-                MailBeeProtocolExtensionNotSupportedException exception = new MailBeeProtocolExtensionNotSupportedException(0x26e, this.GetServerName());
-                throw exception;
+                throw new MailBeeProtocolExtensionNotSupportedException(622, this.GetServerName());
             }
             // Reset before the command goes out, so a StopIdle from an earlier session does not
             // end this one at once.
             this.isIdling = false;
-            ((global::Mail.Connection.ImapClientBase)this).SendRawCommand(StringTable.Text3493(), true);
+            this.SendRawCommand(StringTable.Text3493(), true);
             // This flag stays set while idling and is cleared before the done command is sent.
             this.idleInProgress = true;
-            bool raiseIdling = (eventTarget != null) && eventTarget.IsEventsEnabled() && ((IImapEvents)(object)eventTarget).WantsImapIdling();
+            bool raiseIdling = (eventTarget != null) && eventTarget.IsEventsEnabled() && ((IImapEvents)eventTarget).WantsImapIdling();
             while (!this.isIdling)
             {
-                if (connection.GetChannel().WaitForData(0x2710))
+                if (connection.GetChannel().WaitForData(10000))
                 {
                     this.GetSession().GetProtocol().StartUnsolicited();
                     this.GetSession().GetProtocol().StopExpectingResponse();
@@ -872,13 +844,11 @@ namespace App.Imap
             // command ends the idle and waits for its completion.
             this.isIdling = false;
             this.idleInProgress = false;
-            type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, type, (ByteUtil.ResponseContext)this);
-            e.FetchOptions options = new e.FetchOptions(true, false, true, null);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, MailBee.LogMessageType.Info, this);
+            FetchOptions options = new FetchOptions(true, false, true, null);
             string command = this.BuildTaggedCommand(StringTable.Text3512(), options);
             base.ExecuteCommand(command, options, true);
-            type = MailBee.LogMessageType.Info;
-            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, type, (ByteUtil.ResponseContext)this);
+            logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, MailBee.LogMessageType.Info, this);
         }
 
         /// <summary>
@@ -894,9 +864,9 @@ namespace App.Imap
         /// Reports progress only for fetch-command items, and only while events are wanted and not
         /// suppressed.
         /// </summary>
-        private void OnMessageDataReceived(e.FetchedItem item, byte[] buffer, int offset, int count, int position, ByteUtil.ResponseContext context)
+        private void OnMessageDataReceived(FetchedItem item, byte[] buffer, int offset, int count, int position, ByteUtil.ResponseContext context)
         {
-            IImapEvents events = (IImapEvents)(object)eventTarget;
+            IImapEvents events = (IImapEvents)eventTarget;
             if ((events.WantsImapEnvelopeDataChunk() && !eventTarget.IsRaisingSuppressed()) && (item.GetKeyword() == StringTable.Text3457()))
             {
                 this.OnEnvelopeDataChunkReceived(item.GetNumber(), position, count + position);
@@ -910,20 +880,19 @@ namespace App.Imap
         /// </summary>
         private void OnEnvelopeParsed(ByteUtil.IResponseLine line, ByteUtil.ResponseContext context)
         {
-            IImapEvents events = (IImapEvents)(object)eventTarget;
-            e.FetchedItem item = (e.FetchedItem)(object)line;
+            IImapEvents events = (IImapEvents)eventTarget;
+            FetchedItem item = (FetchedItem)line;
             MailBee.ImapMail.Envelope envelope = this.CreateEnvelope(item);
             if (envelope != null)
             {
                 EnvelopeFetchContext fetchContext = EnvelopeFetchContext.Find(this.activeRequest, this.pendingRequests, item, this.requestedUids, this.requestedByUid);
-                if (!envelope.IsValid && fetchContext != null && fetchContext.c() && ((ByteUtil.IDataSink)events).HasErrorHandler() && !eventTarget.IsRaisingSuppressed())
+                if (!envelope.IsValid && fetchContext != null && fetchContext.ToleratesInvalid() && events.HasErrorHandler() && !eventTarget.IsRaisingSuppressed())
                 {
-                    MailBee.ImapMail.MailBeeImapInvalidEnvelopeException exception = new MailBee.ImapMail.MailBeeImapInvalidEnvelopeException(613, this.GetServerName(), envelope);
-                    this.HandleError(exception);
+                    this.HandleError(new MailBee.ImapMail.MailBeeImapInvalidEnvelopeException(613, this.GetServerName(), envelope));
                 }
                 if (events.WantsImapEnvelopeDownloaded() && !eventTarget.IsRaisingSuppressed())
                 {
-                    MailBee.ImapMail.ImapEnvelopeDownloadedEventArgs args = new MailBee.ImapMail.ImapEnvelopeDownloadedEventArgs(item.GetNumber(), ((ByteUtil.IResponseLine)item).GetLine().Length, envelope, context);
+                    MailBee.ImapMail.ImapEnvelopeDownloadedEventArgs args = new MailBee.ImapMail.ImapEnvelopeDownloadedEventArgs(item.GetNumber(), item.GetLine().Length, envelope, context);
                     this.OnEnvelopeDownloaded(args);
                     envelope = args.DownloadedEnvelope;
                     if (envelope == null)
@@ -937,21 +906,19 @@ namespace App.Imap
                 this.envelopeCollection.Add(envelope);
                 // The item is released once its envelope is stored, so it is not built again after
                 // the fetch.
-                item.A();
+                item.ReleaseData();
             }
         }
 
-        private Task ThrowInvalidResponseAsync(e.FetchedItem item, bool useRawText)
+        private Task ThrowInvalidResponseAsync(FetchedItem item, bool useRawText)
         {
-            string text;
-            text = useRawText ? item.GetText() : item.ToString();
-            MailBeeInvalidTextResponseException exception = new MailBeeInvalidTextResponseException(0x79, this.GetServerName(), text, this.GetEncoding());
-            return this.ReportErrorAsync(exception);
+            string text = useRawText ? item.GetText() : item.ToString();
+            return this.ReportErrorAsync(new MailBeeInvalidTextResponseException(121, this.GetServerName(), text, this.GetEncoding()));
         }
 
         public override Task<bool> ExecuteCommandAsync(string command, bool flag)
         {
-            return base.ExecuteCommandAsync(command, new e.FetchOptions(true, true, false, null), flag);
+            return base.ExecuteCommandAsync(command, new FetchOptions(true, true, false, null), flag);
         }
 
         /// <summary>
@@ -970,7 +937,7 @@ namespace App.Imap
 
         public override Task<bool> SendRawCommandAsync(string command, bool flag)
         {
-            return base.SendRawCommandAsync(command, new e.FetchOptions(true, true, false, null), flag);
+            return base.SendRawCommandAsync(command, new FetchOptions(true, true, false, null), flag);
         }
 
         public virtual Task<bool> ExecuteCommandBatchAsync(string[] commands, bool flag)
@@ -978,19 +945,18 @@ namespace App.Imap
             ByteUtil.AppendOptions[] options = new ByteUtil.AppendOptions[commands.Length];
             for (int i = 0; i < commands.Length; i++)
             {
-                options[i] = new e.FetchOptions(true, true, false, null);
+                options[i] = new FetchOptions(true, true, false, null);
             }
             return this.ExecuteCommandsWithTagsAsync(commands, options, flag);
         }
 
         public Task RequestCapabilitiesAsync()
         {
-            MailBee.SaslMethod method = options.GetSaslMethod();
-            return this.GetCapabilitiesAsync(method);
+            return this.GetCapabilitiesAsync(options.GetSaslMethod());
         }
 
         /// <summary>
-        /// Logs in only when biu is null. Otherwise it returns an already completed task.
+        /// Requests the capabilities only when none are known. Otherwise it returns an already completed task.
         /// </summary>
         private Task EnsureCapabilitiesAsync()
         {

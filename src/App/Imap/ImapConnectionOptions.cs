@@ -3,13 +3,13 @@ using App.Mail;
 using MailBee;
 using MailBee.Security;
 
-namespace e
+namespace App.Imap
 {
 	/// <summary>
 	/// The IMAP server to connect to and how: host, port (143), SSL mode, account, login methods and
 	/// proxy, in the fields of ServerSettings.
 	/// </summary>
-	internal class ImapResponseParser : ServerSettings
+	internal class ImapConnectionOptions : ServerSettings
 	{
 		public SaslMethod SaslMethod;
 
@@ -18,7 +18,7 @@ namespace e
 		/// </summary>
 		public RemoteCertificateValidationCallback CertificateValidation;
 
-		public ImapResponseParser()
+		public ImapConnectionOptions()
 		{
 			name = Global.DefaultServerName;
 			port = GetDefaultPort();

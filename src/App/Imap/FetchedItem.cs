@@ -5,7 +5,7 @@ using Binary;
 using ByteUtil;
 using MailBee.ImapMail;
 
-namespace e
+namespace App.Imap
 {
 	/// <summary>
 	/// One IMAP response: its tag ("*" untagged, "+" continuation), number, keyword, response code
@@ -318,7 +318,7 @@ namespace e
 		/// <summary>
 		/// Drops the parsed data once an envelope has been built from it.
 		/// </summary>
-		public void A()
+		public void ReleaseData()
 		{
 			data = null;
 			attributes = null;
