@@ -493,7 +493,7 @@ namespace Scoring
 				{
 					word = word.ToLower();
 				}
-				tokens.Add(new F(word.Replace(StringTable.EY(), string.Empty).Replace(StringTable.vS(), string.Empty)));
+				tokens.Add(new MessageToken(word.Replace(StringTable.EY(), string.Empty).Replace(StringTable.vS(), string.Empty)));
 			}
 		}
 
@@ -562,9 +562,9 @@ namespace Scoring
 					// Later equal tokens are removed and counted into the first one; j steps back
 					// so the element shifted into place is still checked. This is quadratic in
 					// token count.
-					if (((F)tokens[i]).A == ((F)tokens[j]).A)
+					if (((MessageToken)tokens[i]).Name == ((MessageToken)tokens[j]).Name)
 					{
-						((F)tokens[i]).gyd++;
+						((MessageToken)tokens[i]).Count++;
 						tokens.RemoveAt(j);
 						j--;
 					}

@@ -42,24 +42,24 @@ namespace Scoring
 
 		private string GetName(int index)
 		{
-			return ((F)tokens[index]).A;
+			return ((MessageToken)tokens[index]).Name;
 		}
 
 		private double GetProbability(int index)
 		{
-			return ((F)tokens[index]).B;
+			return ((MessageToken)tokens[index]).Probability;
 		}
 
 		private bool IsMarked(int index)
 		{
-			return ((F)tokens[index]).gyf;
+			return ((MessageToken)tokens[index]).Marked;
 		}
 
 		private void SetMarked(int index, bool marked)
 		{
-			F token = (F)tokens[index];
-			token.gyf = marked;
-			// Writing the token back keeps the mark even if F is a value type.
+			MessageToken token = (MessageToken)tokens[index];
+			token.Marked = marked;
+			// Writing the token back keeps the mark even if MessageToken is a value type.
 			tokens[index] = token;
 		}
 
@@ -152,8 +152,8 @@ namespace Scoring
 			ArrayList arrayList = new ArrayList();
 			for (int i = 0; i < tokens.Count; i++)
 			{
-				F token = (F)tokens[i];
-				if (!token.gyf)
+				MessageToken token = (MessageToken)tokens[i];
+				if (!token.Marked)
 				{
 					arrayList.Add(token);
 				}

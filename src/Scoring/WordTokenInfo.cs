@@ -25,20 +25,20 @@ namespace Scoring
 	}
 
 	/// <summary>
-	/// The same token under the names the tokenizer and the selector use: A is the word, B the
-	/// likeness, gyd the occurrence count and gyf the mark set by TokenSelector.
+	/// The same token under the names the tokenizer and the selector use: Name is the word,
+	/// Probability the likeness, Count the occurrence count and Marked the mark set by TokenSelector.
 	/// </summary>
-	internal class F : WordTokenInfo
+	internal class MessageToken : WordTokenInfo
 	{
-		public int gyd = 1;
+		public int Count = 1;
 
-		public bool gyf;
+		public bool Marked;
 
-		public F(string word) : base(word)
+		public MessageToken(string word) : base(word)
 		{
 		}
 
-		public string A
+		public string Name
 		{
 			get
 			{
@@ -46,7 +46,7 @@ namespace Scoring
 			}
 		}
 
-		public double B
+		public double Probability
 		{
 			get
 			{

@@ -7,9 +7,9 @@ namespace Mail.Tests
 {
 	public class BayesTests
 	{
-		private static F Token(string word, double likeness)
+		private static MessageToken Token(string word, double likeness)
 		{
-			F token = new F(word);
+			MessageToken token = new MessageToken(word);
 			token.Likeness = likeness;
 			return token;
 		}
@@ -19,7 +19,7 @@ namespace Mail.Tests
 			string[] words = new string[tokens.Count];
 			for (int i = 0; i < tokens.Count; i++)
 			{
-				words[i] = ((F)tokens[i]).A;
+				words[i] = ((MessageToken)tokens[i]).Name;
 			}
 			return string.Join("|", words);
 		}
@@ -60,8 +60,8 @@ namespace Mail.Tests
 				+ "|hidden|words|shop.example|deals|mailto:help@shop.example|comic sans|red|color*ff0000|logo.png"
 				+ "|tag*p|tag*font|tag*a|tag*img|tag*i|tag*b|big|sale|caf\u00e9|shoes|faq|&#1|now", Words(tokens));
 			// Duplicates are merged into the first one with their count.
-			Assert.Equal(2, ((F)tokens[0]).gyd);
-			Assert.Equal(2, ((F)tokens[10]).gyd);
+			Assert.Equal(2, ((MessageToken)tokens[0]).Count);
+			Assert.Equal(2, ((MessageToken)tokens[10]).Count);
 			// Asking again parses nothing twice.
 			Assert.Equal(29, tokenizer.GetTokens().Count);
 		}

@@ -44,11 +44,11 @@ namespace MailBee.AntiSpam
 		public void Add(ArrayList tokens, bool isSpam)
 		{
 			Dictionary<string, int> words = isSpam ? spamWords : hamWords;
-			foreach (F token in tokens)
+			foreach (MessageToken token in tokens)
 			{
 				int count;
-				words.TryGetValue(token.A, out count);
-				words[token.A] = count + token.gyd;
+				words.TryGetValue(token.Name, out count);
+				words[token.Name] = count + token.Count;
 			}
 			if (isSpam)
 			{
