@@ -30,7 +30,7 @@ namespace Scoring
 
 		private static bool IsNeutral(double probability)
 		{
-			return probability >= 0.4 && probability <= 0.6;
+			return probability >= NeutralLow && probability <= NeutralHigh;
 		}
 
 		public TokenSelector()
@@ -93,11 +93,11 @@ namespace Scoring
 					// A run ends on a strongly spammy token or two very low ones in a row; runs
 					// longer than 1 and shorter than 4 are then unmarked between their start and
 					// that end.
-					if (GetProbability(current) >= 0.8 || (-1 != next && GetProbability(current) <= 0.25 && GetProbability(next) <= 0.25))
+					if (GetProbability(current) >= RunEndHigh || (-1 != next && GetProbability(current) <= RunEndLow && GetProbability(next) <= RunEndLow))
 					{
 						inRun = false;
 						runEnd = i;
-						if (runLength < 4 && runLength > 1)
+						if (runLength < MaxRunLength && runLength > 1)
 						{
 							for (int j = runStart + 1; j != runEnd && j < count; j++)
 							{
@@ -116,14 +116,14 @@ namespace Scoring
 				}
 				// Tokens containing '*' never start a run, but a run already under way marks them
 				// anyway.
-				if (inRun || (-1 == GetName(current).IndexOf('*') && GetProbability(current) <= 0.3 && ((-1 != previous && IsNeutral(GetProbability(previous))) || (-1 != next && IsNeutral(GetProbability(next))))))
+				if (inRun || (-1 == GetName(current).IndexOf('*') && GetProbability(current) <= LowProbability && ((-1 != previous && IsNeutral(GetProbability(previous))) || (-1 != next && IsNeutral(GetProbability(next))))))
 				{
 					if (!IsMarked(current))
 					{
 						markedCount += 1u;
 						SetMarked(current, true);
 					}
-					if (GetProbability(current) <= 0.3)
+					if (GetProbability(current) <= LowProbability)
 					{
 						// Inside a run, a low token without '*' moves the run start forward
 						// without resetting runLength.
