@@ -9,17 +9,17 @@ namespace Scoring
 	internal class BayesClassifier
 	{
 		// lower bound of a word probability
-		private double m_probSpamWordNotGivenMessage;
+		private double m_minWordProbability;
 
 		// upper bound of a word probability
-		private double m_probSpamWordGivenMessage;
+		private double m_maxWordProbability;
 
 		// weight of the ham frequency of a word
-		private double m_probSpamWordGivenNotMessage;
+		private double m_hamWeight;
 
 		// prior weight and prior probability
-		private double m_exceptionalHamProbability;
-		private double m_exceptionalSpamProbability;
+		private double m_priorWeight;
+		private double m_priorProbability;
 		
 		// maximum allowed words count for Bayes algorithm
 		private int m_maxWordCount;
@@ -28,13 +28,13 @@ namespace Scoring
 		private BayesAlgorithm m_algorithm;
 		
 		// whether to skip neutral words or not
-		private bool m_analyzeExtremeProbabilities;
+		private bool m_removeNeutral;
 
 		// parent dictionaries
 		private WordDictionaries m_dictionaries;
 
 		// link to parent filter
-		private BayesFilter m_bold;
+		private BayesFilter m_filter;
 
 
 		#region Public API
@@ -43,7 +43,7 @@ namespace Scoring
 		{
 			set
 			{
-				m_exceptionalHamProbability = value;
+				m_priorWeight = value;
 			}
 		}
 		
@@ -51,7 +51,7 @@ namespace Scoring
 		{
 			set
 			{
-				m_exceptionalSpamProbability = value;
+				m_priorProbability = value;
 			}
 		}
 		
@@ -75,26 +75,26 @@ namespace Scoring
 		{
 			set
 			{
-				m_analyzeExtremeProbabilities = value;
+				m_removeNeutral = value;
 			}
 		}
 		#endregion //Public API
 
 
-		public BayesClassifier(BayesFilter bold, WordDictionaries dictionaries)
+		public BayesClassifier(BayesFilter filter, WordDictionaries dictionaries)
 		{
 			// store two links
-			m_bold = bold;
+			m_filter = filter;
 			m_dictionaries = dictionaries;
 
-			m_probSpamWordGivenNotMessage = 1.0;
+			m_hamWeight = 1.0;
 			// Defaults: prior weight 0.0178, prior probability 0.52, 20 words at most, chi-square
 			// scoring, neutral words removed.
-			m_exceptionalHamProbability = 0.0178;
-			m_exceptionalSpamProbability = 0.52;
+			m_priorWeight = 0.0178;
+			m_priorProbability = 0.52;
 			m_maxWordCount = 20;
 			m_algorithm = BayesAlgorithm.ChiSquareAlgorithm;
-			m_analyzeExtremeProbabilities = true;
+			m_removeNeutral = true;
 
 			int nHamTickets = m_dictionaries.GetHamTicketCount();
 			int nSpamTickets = m_dictionaries.GetSpamTicketCount();
@@ -102,29 +102,29 @@ namespace Scoring
 			// Probability bounds tighten as training grows, e.g. 500 ham messages give a floor of
 			// 0.001 and 500 spam messages a ceiling of 0.999.
 			if (nHamTickets < 100)
-				m_probSpamWordNotGivenMessage = 0.01;
+				m_minWordProbability = 0.01;
 			else if (nHamTickets < 1000)
-				m_probSpamWordNotGivenMessage = 0.001;
+				m_minWordProbability = 0.001;
 			else if (nHamTickets < 10000)
-				m_probSpamWordNotGivenMessage = 0.0001;
+				m_minWordProbability = 0.0001;
 			else
-				m_probSpamWordNotGivenMessage = 0.00001;
+				m_minWordProbability = 0.00001;
 
 			if (nSpamTickets < 100)
-				m_probSpamWordGivenMessage = 0.99;
+				m_maxWordProbability = 0.99;
 			else if (nSpamTickets < 1000)
-				m_probSpamWordGivenMessage = 0.999;
+				m_maxWordProbability = 0.999;
 			else if (nSpamTickets < 10000)
-				m_probSpamWordGivenMessage = 0.9999;
+				m_maxWordProbability = 0.9999;
 			else
-				m_probSpamWordGivenMessage = 0.99999;
+				m_maxWordProbability = 0.99999;
 		}
 
-		private double WordProb(int spamFreq, int WMfreq)
+		private double WordProb(int spamFreq, int hamFreq)
 		{
 			double prob = 0.5;
 
-			double bl = WMfreq * m_probSpamWordGivenNotMessage;
+			double bl = hamFreq * m_hamWeight;
 			double bs = spamFreq;
 
 
@@ -139,13 +139,13 @@ namespace Scoring
 				prob = Math.Min(1, pl / (ps + pl));
 
 				// prevent extreme values
-				prob = Math.Max(m_probSpamWordNotGivenMessage, Math.Min(m_probSpamWordGivenMessage,prob));
+				prob = Math.Max(m_minWordProbability, Math.Min(m_maxWordProbability,prob));
 			}
 			if (m_algorithm == BayesAlgorithm.ChiSquareAlgorithm)
 			{
 				// Chi-square smoothing pulls towards the prior; with 10 occurrences, 0.8 becomes
 				// (10*0.8 + 0.0178*0.52)/(0.0178+10), about 0.7995.
-				prob = ((bl + bs) * prob + m_exceptionalHamProbability * m_exceptionalSpamProbability) / (m_exceptionalHamProbability + (bl + bs));
+				prob = ((bl + bs) * prob + m_priorWeight * m_priorProbability) / (m_priorWeight + (bl + bs));
 			}
 
 			return prob;
@@ -155,15 +155,15 @@ namespace Scoring
 		{
 			for (int i = 0; i < data.Count; i++)
 			{
-				int nWMfreq;
+				int nHamFreq;
 				int nSpamFreq;
 				WordTokenInfo info = (WordTokenInfo)data[i];
 
-				if (m_dictionaries.GetWordFreq(info.Word, out nWMfreq, out nSpamFreq))
+				if (m_dictionaries.GetWordFreq(info.Word, out nHamFreq, out nSpamFreq))
 				{
 
 					// count word probability!!!
-					info.Likeness = WordProb(nSpamFreq, nWMfreq);
+					info.Likeness = WordProb(nSpamFreq, nHamFreq);
 				}
 				else
 				{
@@ -256,7 +256,7 @@ namespace Scoring
 			int i = 0;
 			while (i < data.Count)
 			{
-				if (IsExtremeProbability(((WordTokenInfo)data[i]).ProbabilityKoefficient))
+				if (IsNeutral(((WordTokenInfo)data[i]).ProbabilityKoefficient))
 				{
 					data.RemoveAt(i);
 				}
@@ -271,7 +271,7 @@ namespace Scoring
 		/// Here ProbabilityKoefficient is |0.5 - likeness|, so removal drops words with likeness
 		/// within 1e-7 of 0.5.
 		/// </summary>
-		private static bool IsExtremeProbability(double probability)
+		private static bool IsNeutral(double probability)
 		{
 			if (probability > 0)
 			{
@@ -323,16 +323,16 @@ namespace Scoring
 			// count likeness for each token
 			for (int i = 0; i < arTokens.Count; i++)
 			{
-				int nWMCount;
+				int nHamCount;
 				int nSpamCount;
 				WordTokenInfo info = (WordTokenInfo)arTokens[i];
 
-				if (m_dictionaries.GetWordFreq(info.Word, out nWMCount, out nSpamCount))
+				if (m_dictionaries.GetWordFreq(info.Word, out nHamCount, out nSpamCount))
 				{
 					// count word probability!!!
 					if (calculateProbabilities)
 					{
-						info.Likeness = WordProb(nSpamCount, nWMCount);
+						info.Likeness = WordProb(nSpamCount, nHamCount);
 					}
 				}
 				else
@@ -351,7 +351,7 @@ namespace Scoring
 				}
 				else
 				{
-					info.ProbabilityMeasure = (double)nWMCount / (double)m_dictionaries.GetHamTicketCount();;
+					info.ProbabilityMeasure = (double)nHamCount / (double)m_dictionaries.GetHamTicketCount();
 				}
 
 				arTokens[i] = info;
@@ -359,7 +359,7 @@ namespace Scoring
 
 
 
-			if (m_analyzeExtremeProbabilities) 
+			if (m_removeNeutral) 
 			{
 				CleanMessageProbabilities(ref arTokens);
 			}
