@@ -13,7 +13,7 @@ namespace Scoring
 		/// <summary>
 		/// Data that has been sent.
 		/// </summary>
-		public void B(byte[] data)
+		public void RaiseDataSent(byte[] data)
 		{
 			((IRelayHandler)eventTarget).OnDataSent(new MailBee.DataTransferEventArgs(data, this));
 		}
@@ -21,7 +21,7 @@ namespace Scoring
 		/// <summary>
 		/// Data that has been received.
 		/// </summary>
-		public void b(byte[] data)
+		public void RaiseDataReceived(byte[] data)
 		{
 			((IRelayHandler)eventTarget).OnDataReceived(new MailBee.DataTransferEventArgs(data, this));
 		}
@@ -29,7 +29,7 @@ namespace Scoring
 		/// <summary>
 		/// Data about to be sent.
 		/// </summary>
-		public void A(byte[] data)
+		public void RaiseDataSending(byte[] data)
 		{
 			((IRelayHandler)eventTarget).OnDataSending(new MailBee.DataTransferEventArgs(data, this));
 		}
@@ -37,7 +37,7 @@ namespace Scoring
 		/// <summary>
 		/// Data just read from the connection, before the session processes it.
 		/// </summary>
-		public void a(byte[] data)
+		public void RaiseDataReceiving(byte[] data)
 		{
 			((IRelayHandler)eventTarget).OnDataReceiving(new MailBee.DataTransferEventArgs(data, this));
 		}

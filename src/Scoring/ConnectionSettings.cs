@@ -11,17 +11,17 @@ namespace Scoring
 		/// <summary>
 		/// The component's current connection.
 		/// </summary>
-		internal TransportConnection bav;
+		internal TransportConnection transport;
 
 		/// <summary>
 		/// Whether the component raises events at all.
 		/// </summary>
-		internal bool bao = true;
+		internal bool eventsEnabled = true;
 
 		/// <summary>
 		/// Set while raising events is suppressed.
 		/// </summary>
-		internal bool ban;
+		internal bool raisingSuppressed;
 
 		public abstract bool HasErrorHandler();
 
@@ -32,19 +32,19 @@ namespace Scoring
 		public abstract void OnLogNewEntry(MailBee.LogNewEntryEventArgs e);
 
 		/// <summary>
-		/// Whether the owner raises events at all (bao).
+		/// Whether the owner raises events at all (eventsEnabled).
 		/// </summary>
 		public bool IsEventsEnabled()
 		{
-			return bao;
+			return eventsEnabled;
 		}
 
 		/// <summary>
-		/// Whether raising events is held back for now (ban).
+		/// Whether raising events is held back for now (raisingSuppressed).
 		/// </summary>
 		public bool IsRaisingSuppressed()
 		{
-			return ban;
+			return raisingSuppressed;
 		}
 	}
 }

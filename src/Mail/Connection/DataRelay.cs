@@ -8,8 +8,8 @@ using Scoring;
 namespace Mail.Connection
 {
 	/// <summary>
-	/// Relays byte chunks between two sides; a chunk goes on only while bao is set, ban is clear
-	/// and the chosen side reports open or ready.
+	/// Relays byte chunks between two sides; a chunk goes on only while eventsEnabled is set,
+	/// raisingSuppressed is clear and the chosen side reports open or ready.
 	/// </summary>
 	internal abstract class DataRelay : ConnectionSettings, IRelayHandler, IDataSink
 	{
@@ -31,50 +31,51 @@ namespace Mail.Connection
 
 		public virtual Socket GetSocket()
 		{
-			return this.bav.m();
+			return this.transport.m();
 		}
 
 		public virtual Stream GetStream()
 		{
-			return this.bav.N();
+			return this.transport.N();
 		}
 
 		public virtual int GetAvailableBytes()
 		{
-			return this.bav.n();
+			return this.transport.n();
 		}
 
 		public virtual void RelayUpstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
 			// Relay checks the side's open state, while ForwardUpstream checks its ready state;
-			// both need bao set and ban clear, otherwise the chunk is dropped silently.
-			if (this.bao && ((IRelayHandler)this).HasDataSentHandler() && !this.ban)
+			// both need eventsEnabled set and raisingSuppressed clear, otherwise the chunk is dropped
+			// silently.
+			if (this.eventsEnabled && ((IRelayHandler)this).HasDataSentHandler() && !this.raisingSuppressed)
 			{
 				// The chunk is copied so the caller may reuse buffer after return; count 0 passes
 				// an empty array on.
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).B(array);
+				((ClientContext)(object)data_transfer_info).RaiseDataSent(array);
 			}
 		}
 
 		public virtual void RelayDownstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
-			if (this.bao && ((IRelayHandler)this).HasDataReceivedHandler() && !this.ban)
+			if (this.eventsEnabled && ((IRelayHandler)this).HasDataReceivedHandler() && !this.raisingSuppressed)
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).b(array);
+				((ClientContext)(object)data_transfer_info).RaiseDataReceived(array);
 			}
 		}
 
 		public virtual Task RelayUpstreamAsync(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
-			if (this.bao && ((IRelayHandler)this).HasDataSentHandler() && !this.ban)
+			if (this.eventsEnabled && ((IRelayHandler)this).HasDataSentHandler() && !this.raisingSuppressed)
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).B(array);
+				((ClientContext)(object)data_transfer_info).RaiseDataSent(array);
 			}
 			// All work is done synchronously before this returns; the task is already complete and
 			// carries no byte count the caller can rely on.
@@ -83,11 +84,11 @@ namespace Mail.Connection
 
 		public virtual Task RelayDownstreamAsync(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
-			if (this.bao && ((IRelayHandler)this).HasDataReceivedHandler() && !this.ban)
+			if (this.eventsEnabled && ((IRelayHandler)this).HasDataReceivedHandler() && !this.raisingSuppressed)
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).b(array);
+				((ClientContext)(object)data_transfer_info).RaiseDataReceived(array);
 			}
 			return Task.FromResult<int>(0);
 		}
@@ -95,22 +96,22 @@ namespace Mail.Connection
 		public void ForwardUpstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
 			// Same gate as RelayUpstream except readiness replaces the open check, and the copy
-			// goes to A rather than B.
-			if (this.bao && ((IRelayHandler)this).HasDataSendingHandler() && !this.ban)
+			// goes to RaiseDataSending rather than RaiseDataSent.
+			if (this.eventsEnabled && ((IRelayHandler)this).HasDataSendingHandler() && !this.raisingSuppressed)
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).A(array);
+				((ClientContext)(object)data_transfer_info).RaiseDataSending(array);
 			}
 		}
 
 		public void ForwardDownstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
-			if (this.bao && ((IRelayHandler)this).HasDataReceivingHandler() && !this.ban)
+			if (this.eventsEnabled && ((IRelayHandler)this).HasDataReceivingHandler() && !this.raisingSuppressed)
 			{
 				byte[] array = new byte[count];
 				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)(object)data_transfer_info).a(array);
+				((ClientContext)(object)data_transfer_info).RaiseDataReceiving(array);
 			}
 		}
 

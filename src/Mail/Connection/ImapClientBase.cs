@@ -226,7 +226,7 @@ namespace Mail.Connection
 			}
 			if (eventTarget != null)
 			{
-				eventTarget.bav = transport;
+				eventTarget.transport = transport;
 			}
 			ImapChannel channel = new ImapChannel(this, transport);
 			connection = new ImapSession(channel, new ImapProtocol(this, channel, commandQueue, CreateSessionHandler()));
