@@ -8,7 +8,7 @@ namespace Scoring
 	/// </summary>
 	internal class ClientContext : ResponseContext
 	{
-		protected ConnectionSettings eventTarget;
+		protected ConnectionOwner eventTarget;
 
 		/// <summary>
 		/// Data that has been sent.

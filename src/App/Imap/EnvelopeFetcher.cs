@@ -85,7 +85,7 @@ namespace App.Imap
 		/// <summary>
 		/// Initializes a new instance of the class. 
 		/// </summary>
-		internal EnvelopeFetcher(ConnectionSettings owner, ResponseContext parent, Logger log, int additionalWaitTime) : base(owner, parent, log, additionalWaitTime)
+		internal EnvelopeFetcher(ConnectionOwner owner, ResponseContext parent, Logger log, int additionalWaitTime) : base(owner, parent, log, additionalWaitTime)
 		{
 			keywords = e.ImapKeywords.Create();
 			this.commandSequence = 0;

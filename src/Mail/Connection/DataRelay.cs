@@ -11,7 +11,7 @@ namespace Mail.Connection
 	/// Relays byte chunks between two sides; a chunk goes on only while eventsEnabled is set,
 	/// raisingSuppressed is clear and the chosen side reports open or ready.
 	/// </summary>
-	internal abstract class DataRelay : ConnectionSettings, IRelayHandler, IDataSink
+	internal abstract class DataRelay : ConnectionOwner, IRelayHandler, IDataSink
 	{
 		public abstract bool HasDataSendingHandler();
 

@@ -30,7 +30,7 @@ namespace Mail.Connection
 		private int additionalWaitTime;
 		private TransportConnection transport;
 
-		protected ImapClientBase(ConnectionSettings owner, ResponseContext parent, Logger log, int additionalWaitTime)
+		protected ImapClientBase(ConnectionOwner owner, ResponseContext parent, Logger log, int additionalWaitTime)
 		{
 			eventTarget = owner;
 			logger = log;

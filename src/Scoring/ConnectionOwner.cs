@@ -6,7 +6,7 @@ namespace Scoring
 	/// The component that owns a connection and raises its events (the error and log events
 	/// here; DataRelay adds the data events).
 	/// </summary>
-	internal abstract class ConnectionSettings
+	internal abstract class ConnectionOwner
 	{
 		/// <summary>
 		/// The component's current connection.
