@@ -15,9 +15,9 @@ namespace MailBee.BounceMail
 	/// </summary>
 	internal class Result
 	{
-		private BouncePatternDatabase m_databaseType;
+		private BouncePatternDatabase m_database;
 		private MailMessage m_message;
-		private MailMessage m_originalessage;
+		private MailMessage m_originalMessage;
 		private string m_textMessage;
 		private int m_databaseRecordIndex = -1;
 		private RecipientStatusCollection m_recipientStatusCollection;
@@ -32,7 +32,7 @@ namespace MailBee.BounceMail
 		{
 			get
 			{
-				return m_originalessage;
+				return m_originalMessage;
 			}
 		}
 
@@ -80,15 +80,15 @@ namespace MailBee.BounceMail
 			if (m_databaseRecordIndex == -1)
 				return string.Empty;
 
-			return m_databaseType.PatternNames[m_databaseRecordIndex];
+			return m_database.PatternNames[m_databaseRecordIndex];
 		}
 
-		internal Result(MailMessage mailMessage, BouncePatternDatabase databaseType, bool patternAnalysisTimeoutIsSet, int patternAnalysisTimeout)
+		internal Result(MailMessage mailMessage, BouncePatternDatabase database, bool patternAnalysisTimeoutIsSet, int patternAnalysisTimeout)
 		{
 			// All analysis runs in the constructor, so every public property is final once
 			// construction returns.
 			m_message = mailMessage;
-            m_databaseType = databaseType;
+            m_database = database;
             m_patternAnalysisTimeoutIsSet = patternAnalysisTimeoutIsSet;
             m_patternAnalysisTimeout = patternAnalysisTimeout;
 			
@@ -103,11 +103,11 @@ namespace MailBee.BounceMail
 					switch (attachment.ContentType.ToLower())
 					{
 						case "message/rfc822":
-							m_originalessage = attachment.GetEncapsulatedMessage();
+							m_originalMessage = attachment.GetEncapsulatedMessage();
 							break;
 						case "text/rfc822-headers":
-							m_originalessage = new MailMessage();
-							m_originalessage.LoadMessage(attachment.GetData());
+							m_originalMessage = new MailMessage();
+							m_originalMessage.LoadMessage(attachment.GetData());
 							break;
 						case
 							"message/delivery-status"
@@ -130,8 +130,8 @@ namespace MailBee.BounceMail
 					switch (part.AsMimePart.ContentType.ToLower())
 					{
 						case "text/rfc822-headers":
-							m_originalessage = new MailMessage();
-							m_originalessage.LoadMessage(part.AsMimePart.GetData());
+							m_originalMessage = new MailMessage();
+							m_originalMessage.LoadMessage(part.AsMimePart.GetData());
 							break;
 					}
 				}
@@ -169,7 +169,7 @@ namespace MailBee.BounceMail
 				{
 					foreach (StringDictionary dict in config)
 					{
-						RecipientStatus status = new RecipientStatus(m_databaseType);
+						RecipientStatus status = new RecipientStatus(m_database);
 
 						status.DsnReportLines = dict;
 						
@@ -189,11 +189,11 @@ namespace MailBee.BounceMail
 				}
 
 				//try to find original message if bounce contains none
-				if (m_originalessage == null && m_recipientStatusCollection.Count > 0)
+				if (m_originalMessage == null && m_recipientStatusCollection.Count > 0)
 				{
 					// This reads the first status's report lines, so it runs only when the capture
 					// above gave at least one status.
-					m_originalessage = GetReturnedMessage();
+					m_originalMessage = GetReturnedMessage();
 				}
 
 				// Linking runs after the pattern statuses are built so that delivery-report
@@ -207,7 +207,7 @@ namespace MailBee.BounceMail
 				{
 					if (!recipient.IsLinked)
 					{
-						RecipientStatus recipientStatus = new RecipientStatus(m_databaseType);
+						RecipientStatus recipientStatus = new RecipientStatus(m_database);
 
 						recipientStatus.DsnInfo = recipient;
 						InspectInternetMessage(recipientStatus, recipientStatus.DsnInfo.Action);
@@ -220,11 +220,11 @@ namespace MailBee.BounceMail
 			// A single status without an address is filled from the original message's recipients:
 			// the first recipient's address goes into the existing status and its separate copy is
 			// dropped, so the other recipients keep their own new entries.
-			if (m_recipientStatusCollection.Count == 1 && m_recipientStatusCollection[0].EmailAddress == string.Empty && m_originalessage != null)
+			if (m_recipientStatusCollection.Count == 1 && m_recipientStatusCollection[0].EmailAddress == string.Empty && m_originalMessage != null)
 			{
-				foreach (EmailAddress recipient in m_originalessage.GetAllRecipients())
+				foreach (EmailAddress recipient in m_originalMessage.GetAllRecipients())
 				{
-					RecipientStatus newStatus = new RecipientStatus(m_databaseType);
+					RecipientStatus newStatus = new RecipientStatus(m_database);
 					newStatus.EmailAddress = recipient.AsString;
 					m_recipientStatusCollection.Add(newStatus);
 				}
@@ -261,7 +261,7 @@ namespace MailBee.BounceMail
 			// An empty result is never returned; an unknown status is added so callers can always
 			// read Recipients[0].
 			if (m_recipientStatusCollection.Count == 0)
-				m_recipientStatusCollection.Add(new RecipientStatus(m_databaseType));
+				m_recipientStatusCollection.Add(new RecipientStatus(m_database));
 		}
 
 		#region Pattern Analysis
@@ -339,7 +339,7 @@ namespace MailBee.BounceMail
 						what.Location,
 						what.SearchString.Replace(
 							Strings.Descriptions.MainDescriptions.Instance.SearchStringWildcardChar,
-							m_databaseType.Descriptions[Strings.Descriptions.MainDescriptions.Instance.SearchStringWildcardKey]));
+							m_database.Descriptions[Strings.Descriptions.MainDescriptions.Instance.SearchStringWildcardKey]));
 				if (System.Text.RegularExpressions.Regex.Match(where.ToLower(), regExp.ToLower()).Success == true)
 					return true;
 			}
@@ -357,8 +357,8 @@ namespace MailBee.BounceMail
 			bool modifyForms = true;
 			int failedRecipientForms = 1;
 			bool reasonForms = true;
-			bool senderForms = SearchInString(m_message.Subject, m_databaseType.SenderSubjects);
-			bool permanentForms = SearchInString(m_message.Subject, m_databaseType.PermanentSubjects);
+			bool senderForms = SearchInString(m_message.Subject, m_database.SenderSubjects);
+			bool permanentForms = SearchInString(m_message.Subject, m_database.PermanentSubjects);
 			return senderForms && forRecipient && modifyForms && reasonForms && failedRecipientForms > 0 && !permanentForms;
 		}
 
@@ -372,7 +372,7 @@ namespace MailBee.BounceMail
 
 			result = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(result, Strings.Descriptions.MainDescriptions.Instance.Code4, Strings.Descriptions.MainDescriptions.Instance.Code7), Strings.Descriptions.MainDescriptions.Instance.Code6, Strings.Descriptions.MainDescriptions.Instance.Code7).Trim();
 
-			return SearchInString(result, m_databaseType.SearchPatterns);
+			return SearchInString(result, m_database.SearchPatterns);
 		}
 
 		/// <summary>
@@ -381,9 +381,9 @@ namespace MailBee.BounceMail
 		/// <returns></returns>
 		private int GetSignatureRecord()
 		{
-			for (int i = 0; i < m_databaseType.Signatures.Length; i++)
+			for (int i = 0; i < m_database.Signatures.Length; i++)
 			{
-				string signature = m_databaseType.Signatures[i].Replace(Strings.Descriptions.MainDescriptions.Instance.Code1, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code11, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code12, Strings.Descriptions.MainDescriptions.Instance.Code13).Replace(Strings.Descriptions.MainDescriptions.Instance.Code14, Strings.Descriptions.MainDescriptions.Instance.Code13);
+				string signature = m_database.Signatures[i].Replace(Strings.Descriptions.MainDescriptions.Instance.Code1, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code11, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code12, Strings.Descriptions.MainDescriptions.Instance.Code13).Replace(Strings.Descriptions.MainDescriptions.Instance.Code14, Strings.Descriptions.MainDescriptions.Instance.Code13);
 				if (m_patternAnalysisTimeoutIsSet)
 				{
 					// Both branches give RegexOptions.None; only the timeout differs, and a match
@@ -409,7 +409,7 @@ namespace MailBee.BounceMail
 		/// </summary>
 		private int GetTicketCount()
 		{
-			if (m_databaseType.Signatures[m_databaseRecordIndex].IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code11) == -1)
+			if (m_database.Signatures[m_databaseRecordIndex].IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code11) == -1)
 				return 1;
 
 			int index = 1;
@@ -420,7 +420,7 @@ namespace MailBee.BounceMail
 				System.Text.RegularExpressions.Match matchExp =
 					System.Text.RegularExpressions.Regex.Match(
 						m_textMessage,
-						m_databaseType.Signatures[m_databaseRecordIndex].Replace(Strings.Descriptions.MainDescriptions.Instance.Code1, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code11, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code12, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21).Replace(Strings.Descriptions.MainDescriptions.Instance.Code14, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21), System.Text.RegularExpressions.RegexOptions.None, GetMatchTimeout());
+						m_database.Signatures[m_databaseRecordIndex].Replace(Strings.Descriptions.MainDescriptions.Instance.Code1, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code11, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code12, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21).Replace(Strings.Descriptions.MainDescriptions.Instance.Code14, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21), System.Text.RegularExpressions.RegexOptions.None, GetMatchTimeout());
 
 				if (matchExp.Success)
 					maxCount = index;
@@ -447,7 +447,7 @@ namespace MailBee.BounceMail
 			int recipientCount = GetTicketCount();
 
 			StringDictionary searchDictionary = new StringDictionary();
-			string signature = m_databaseType.Signatures[m_databaseRecordIndex];
+			string signature = m_database.Signatures[m_databaseRecordIndex];
 			int begin = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code11);
 
 			if (begin != -1) //for multiple recipents
@@ -456,11 +456,11 @@ namespace MailBee.BounceMail
 
 				if (end > begin) //if it tag then process this one
 				{
-					foreach (DictionaryEntry entry in m_databaseType.Descriptions)
+					foreach (DictionaryEntry entry in m_database.Descriptions)
 					{
-						int global = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code28 + entry.Key + Strings.Descriptions.MainDescriptions.Instance.Code29, begin, end - begin);
+						int groupIndex = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code28 + entry.Key + Strings.Descriptions.MainDescriptions.Instance.Code29, begin, end - begin);
 
-						if (global > -1)
+						if (groupIndex > -1)
 							searchDictionary.Add((string)entry.Key, null);
 					}
 
@@ -506,7 +506,7 @@ namespace MailBee.BounceMail
 						sharedDictionary[i].Add((string)entry.Key, matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.Code18 + entry.Key + (i + 1) + Strings.Descriptions.MainDescriptions.Instance.Code21));
 					}
 
-					foreach (DictionaryEntry entry in m_databaseType.Descriptions)
+					foreach (DictionaryEntry entry in m_database.Descriptions)
 					{
 						// Result returns the substitution text unchanged when the group is absent,
 						// so inequality means the signature defines that group.
@@ -557,15 +557,15 @@ namespace MailBee.BounceMail
 
 		private void InspectInternetMessage(RecipientStatus recipientStatus, string notice)
 		{
-			for (int i = 0; i < m_databaseType.SearchPatterns.Length; i++)
+			for (int i = 0; i < m_database.SearchPatterns.Length; i++)
 			{
-				string regExp = MakeSearchString(m_databaseType.SearchPatterns[i].Location, m_databaseType.SearchPatterns[i].SearchString);
+				string regExp = MakeSearchString(m_database.SearchPatterns[i].Location, m_database.SearchPatterns[i].SearchString);
 
 				// The notice is normalised and lowercased, as the patterns are, so the match ignores case.
 				if (System.Text.RegularExpressions.Regex.Match(notice.ToLower().Replace(Strings.Descriptions.MainDescriptions.Instance.Code9, Strings.Descriptions.MainDescriptions.Instance.Code7), regExp.ToLower()).Success)
 				{
-					recipientStatus.Message = m_databaseType.SearchPatterns[i].SearchString;
-					recipientStatus.StatusCode = m_databaseType.SearchPatterns[i].StatusCode;
+					recipientStatus.Message = m_database.SearchPatterns[i].SearchString;
+					recipientStatus.StatusCode = m_database.SearchPatterns[i].StatusCode;
 					break;
 				}
 			}
