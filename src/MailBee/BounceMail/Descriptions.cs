@@ -11,40 +11,40 @@ namespace MailBee.BounceMail.Strings.Descriptions
 		// The content type of an attachment that carries the bounce's text when it has no body.
 		public string BounceTextContentType = "text/plain";
 
-		// Line ends: a regular expression for CRLF (Code4), one for a lone CR (Code6), CRLF as
-		// text (Code9), what they become (Code7), and what joins the returned message's lines (Code2).
-		public string Code4 = @"\r\n";
-		public string Code6 = @"\r";
-		public string Code9 = "\r\n";
-		public string Code7 = "\n";
-		public string Code2 = "\n";
+		// Line ends: a regular expression for CRLF, one for a lone CR, CRLF as text, what they
+		// become, and what joins the returned message's lines.
+		public string CrLfPattern = @"\r\n";
+		public string CrPattern = @"\r";
+		public string CrLf = "\r\n";
+		public string LineFeed = "\n";
+		public string ReturnedLineSeparator = "\n";
 
 		// The indent of a returned message quoted in the bounce's text.
-		public string Code3 = " ";
+		public string QuoteIndent = " ";
 
-		// Signature markers: a repeated group (Code1 ... Code12) and the per-recipient block
-		// (Code11 ... Code14, 8 and 9 characters long), which become "(" ... ")+", or "(" ... "){n}"
-		// when counting recipients; each copy of the block is wrapped in "(" ... ")" (Code10,
-		// Code31), with a line end (Code30) cut from its ends.
-		public string Code1 = "<group>";
-		public string Code12 = "</group>";
-		public string Code11 = "<repeat>";
-		public string Code14 = "</repeat>";
-		public string Code10 = "(";
-		public string Code13 = ")+";
-		public string Code20 = "){";
-		public string Code21 = "}";
-		public string Code31 = ")";
-		public string Code30 = "\r\n";
+		// Signature markers: a repeated group (GroupStart ... GroupEnd) and the per-recipient block
+		// (RepeatStart ... RepeatEnd, 8 and 9 characters long), which become "(" ... ")+", or
+		// "(" ... "){n}" when counting recipients; each copy of the block is wrapped in "(" ... ")"
+		// (GroupOpen, GroupClose), with a line end (BlockLineEnd) cut from its ends.
+		public string GroupStart = "<group>";
+		public string GroupEnd = "</group>";
+		public string RepeatStart = "<repeat>";
+		public string RepeatEnd = "</repeat>";
+		public string GroupOpen = "(";
+		public string GroupCloseRepeated = ")+";
+		public string GroupCloseCount = "){";
+		public string CloseBrace = "}";
+		public string GroupClose = ")";
+		public string BlockLineEnd = "\r\n";
 
 		// A named group "(?<name>" and a substitution "${name}".
-		public string Code28 = "(?<";
-		public string Code29 = ">";
-		public string Code18 = "${";
+		public string NamedGroupOpen = "(?<";
+		public string NamedGroupNameEnd = ">";
+		public string SubstitutionOpen = "${";
 
 		// Anchors for SearchLocation.Start and End.
-		public string Code15 = "^";
-		public string Code16 = "$";
+		public string StartAnchor = "^";
+		public string EndAnchor = "$";
 
 		// A search string's wildcard, and the key of its expression in the database's descriptions.
 		public string SearchStringWildcardChar = "*";

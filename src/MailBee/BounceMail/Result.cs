@@ -153,7 +153,7 @@ namespace MailBee.BounceMail
 			m_textMessage = GetTextMessage();
 
 			// since it is hard to parse uppercase HTML, we will force the body to lowercase
-			m_textMessage = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(m_textMessage, Strings.Descriptions.MainDescriptions.Instance.Code4, Strings.Descriptions.MainDescriptions.Instance.Code7), Strings.Descriptions.MainDescriptions.Instance.Code6, Strings.Descriptions.MainDescriptions.Instance.Code7).Trim().ToLower();
+			m_textMessage = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(m_textMessage, Strings.Descriptions.MainDescriptions.Instance.CrLfPattern, Strings.Descriptions.MainDescriptions.Instance.LineFeed), Strings.Descriptions.MainDescriptions.Instance.CrPattern, Strings.Descriptions.MainDescriptions.Instance.LineFeed).Trim().ToLower();
 
 			// The index is kept so that GetMatchedPattern can report the pattern name; -1 means no
 			// signature matched.
@@ -314,13 +314,13 @@ namespace MailBee.BounceMail
 			switch (way)
 			{
 				case SearchLocation.Start:
-					search = Strings.Descriptions.MainDescriptions.Instance.Code15 + search;
+					search = Strings.Descriptions.MainDescriptions.Instance.StartAnchor + search;
 					break;
 				case SearchLocation.End:
-					search = search + Strings.Descriptions.MainDescriptions.Instance.Code16;
+					search = search + Strings.Descriptions.MainDescriptions.Instance.EndAnchor;
 					break;
 				case SearchLocation.Both:
-					search = Strings.Descriptions.MainDescriptions.Instance.Code15 + search + Strings.Descriptions.MainDescriptions.Instance.Code16;
+					search = Strings.Descriptions.MainDescriptions.Instance.StartAnchor + search + Strings.Descriptions.MainDescriptions.Instance.EndAnchor;
 					break;
 			}
 			return search;
@@ -368,9 +368,9 @@ namespace MailBee.BounceMail
 		/// <returns></returns>
 		private bool IsVmn()
 		{
-			string result = (m_message.BodyPlainText != string.Empty ? m_message.BodyPlainText : m_message.BodyHtmlText).Replace(Strings.Descriptions.MainDescriptions.Instance.Code9, Strings.Descriptions.MainDescriptions.Instance.Code7);
+			string result = (m_message.BodyPlainText != string.Empty ? m_message.BodyPlainText : m_message.BodyHtmlText).Replace(Strings.Descriptions.MainDescriptions.Instance.CrLf, Strings.Descriptions.MainDescriptions.Instance.LineFeed);
 
-			result = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(result, Strings.Descriptions.MainDescriptions.Instance.Code4, Strings.Descriptions.MainDescriptions.Instance.Code7), Strings.Descriptions.MainDescriptions.Instance.Code6, Strings.Descriptions.MainDescriptions.Instance.Code7).Trim();
+			result = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(result, Strings.Descriptions.MainDescriptions.Instance.CrLfPattern, Strings.Descriptions.MainDescriptions.Instance.LineFeed), Strings.Descriptions.MainDescriptions.Instance.CrPattern, Strings.Descriptions.MainDescriptions.Instance.LineFeed).Trim();
 
 			return SearchInString(result, m_database.SearchPatterns);
 		}
@@ -383,7 +383,7 @@ namespace MailBee.BounceMail
 		{
 			for (int i = 0; i < m_database.Signatures.Length; i++)
 			{
-				string signature = m_database.Signatures[i].Replace(Strings.Descriptions.MainDescriptions.Instance.Code1, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code11, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code12, Strings.Descriptions.MainDescriptions.Instance.Code13).Replace(Strings.Descriptions.MainDescriptions.Instance.Code14, Strings.Descriptions.MainDescriptions.Instance.Code13);
+				string signature = m_database.Signatures[i].Replace(Strings.Descriptions.MainDescriptions.Instance.GroupStart, Strings.Descriptions.MainDescriptions.Instance.GroupOpen).Replace(Strings.Descriptions.MainDescriptions.Instance.RepeatStart, Strings.Descriptions.MainDescriptions.Instance.GroupOpen).Replace(Strings.Descriptions.MainDescriptions.Instance.GroupEnd, Strings.Descriptions.MainDescriptions.Instance.GroupCloseRepeated).Replace(Strings.Descriptions.MainDescriptions.Instance.RepeatEnd, Strings.Descriptions.MainDescriptions.Instance.GroupCloseRepeated);
 				if (m_patternAnalysisTimeoutIsSet)
 				{
 					// Both branches give RegexOptions.None; only the timeout differs, and a match
@@ -409,7 +409,7 @@ namespace MailBee.BounceMail
 		/// </summary>
 		private int GetTicketCount()
 		{
-			if (m_database.Signatures[m_databaseRecordIndex].IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code11) == -1)
+			if (m_database.Signatures[m_databaseRecordIndex].IndexOf(Strings.Descriptions.MainDescriptions.Instance.RepeatStart) == -1)
 				return 1;
 
 			int index = 1;
@@ -420,7 +420,7 @@ namespace MailBee.BounceMail
 				System.Text.RegularExpressions.Match matchExp =
 					System.Text.RegularExpressions.Regex.Match(
 						m_textMessage,
-						m_database.Signatures[m_databaseRecordIndex].Replace(Strings.Descriptions.MainDescriptions.Instance.Code1, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code11, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code12, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21).Replace(Strings.Descriptions.MainDescriptions.Instance.Code14, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21), System.Text.RegularExpressions.RegexOptions.None, GetMatchTimeout());
+						m_database.Signatures[m_databaseRecordIndex].Replace(Strings.Descriptions.MainDescriptions.Instance.GroupStart, Strings.Descriptions.MainDescriptions.Instance.GroupOpen).Replace(Strings.Descriptions.MainDescriptions.Instance.RepeatStart, Strings.Descriptions.MainDescriptions.Instance.GroupOpen).Replace(Strings.Descriptions.MainDescriptions.Instance.GroupEnd, Strings.Descriptions.MainDescriptions.Instance.GroupCloseCount + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.CloseBrace).Replace(Strings.Descriptions.MainDescriptions.Instance.RepeatEnd, Strings.Descriptions.MainDescriptions.Instance.GroupCloseCount + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.CloseBrace), System.Text.RegularExpressions.RegexOptions.None, GetMatchTimeout());
 
 				if (matchExp.Success)
 					maxCount = index;
@@ -448,17 +448,17 @@ namespace MailBee.BounceMail
 
 			StringDictionary searchDictionary = new StringDictionary();
 			string signature = m_database.Signatures[m_databaseRecordIndex];
-			int begin = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code11);
+			int begin = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.RepeatStart);
 
 			if (begin != -1) //for multiple recipents
 			{
-				int end = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code14);
+				int end = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.RepeatEnd);
 
 				if (end > begin) //if it tag then process this one
 				{
 					foreach (DictionaryEntry entry in m_database.Descriptions)
 					{
-						int groupIndex = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code28 + entry.Key + Strings.Descriptions.MainDescriptions.Instance.Code29, begin, end - begin);
+						int groupIndex = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.NamedGroupOpen + entry.Key + Strings.Descriptions.MainDescriptions.Instance.NamedGroupNameEnd, begin, end - begin);
 
 						if (groupIndex > -1)
 							searchDictionary.Add((string)entry.Key, null);
@@ -468,20 +468,20 @@ namespace MailBee.BounceMail
 					// equal those markers' lengths.
 					string recipientSignature = signature.Substring(begin + 8, end - begin - 8);
 
-					if (recipientSignature.StartsWith(Strings.Descriptions.MainDescriptions.Instance.Code30)) recipientSignature = recipientSignature.Substring(2);
-					if (recipientSignature.EndsWith(Strings.Descriptions.MainDescriptions.Instance.Code30)) recipientSignature = recipientSignature.Substring(0, recipientSignature.Length - 2);
+					if (recipientSignature.StartsWith(Strings.Descriptions.MainDescriptions.Instance.BlockLineEnd)) recipientSignature = recipientSignature.Substring(2);
+					if (recipientSignature.EndsWith(Strings.Descriptions.MainDescriptions.Instance.BlockLineEnd)) recipientSignature = recipientSignature.Substring(0, recipientSignature.Length - 2);
 
 					StringBuilder allSignature = new StringBuilder();
 					for (int i = 0; i < recipientCount; i++)
 					{
-						string temp = Strings.Descriptions.MainDescriptions.Instance.Code10 + recipientSignature + Strings.Descriptions.MainDescriptions.Instance.Code31;
+						string temp = Strings.Descriptions.MainDescriptions.Instance.GroupOpen + recipientSignature + Strings.Descriptions.MainDescriptions.Instance.GroupClose;
 
 						foreach (DictionaryEntry entry in searchDictionary)
 						{
 							// Group names inside the block get the repetition number appended,
 							// e.g. a group used for the third recipient becomes its name followed
 							// by 3, so repeated captures stay distinct.
-							temp = temp.Replace(Strings.Descriptions.MainDescriptions.Instance.Code28 + entry.Key + Strings.Descriptions.MainDescriptions.Instance.Code29, Strings.Descriptions.MainDescriptions.Instance.Code28 + entry.Key + (i + 1) + Strings.Descriptions.MainDescriptions.Instance.Code29);
+							temp = temp.Replace(Strings.Descriptions.MainDescriptions.Instance.NamedGroupOpen + entry.Key + Strings.Descriptions.MainDescriptions.Instance.NamedGroupNameEnd, Strings.Descriptions.MainDescriptions.Instance.NamedGroupOpen + entry.Key + (i + 1) + Strings.Descriptions.MainDescriptions.Instance.NamedGroupNameEnd);
 						}
 
 						allSignature.Append(temp);
@@ -503,15 +503,15 @@ namespace MailBee.BounceMail
 
 					foreach (DictionaryEntry entry in searchDictionary)
 					{
-						sharedDictionary[i].Add((string)entry.Key, matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.Code18 + entry.Key + (i + 1) + Strings.Descriptions.MainDescriptions.Instance.Code21));
+						sharedDictionary[i].Add((string)entry.Key, matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.SubstitutionOpen + entry.Key + (i + 1) + Strings.Descriptions.MainDescriptions.Instance.CloseBrace));
 					}
 
 					foreach (DictionaryEntry entry in m_database.Descriptions)
 					{
 						// Result returns the substitution text unchanged when the group is absent,
 						// so inequality means the signature defines that group.
-						if (!sharedDictionary[i].ContainsKey((string)entry.Key) && matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.Code18 + entry.Key + Strings.Descriptions.MainDescriptions.Instance.Code21) != Strings.Descriptions.MainDescriptions.Instance.Code18 + entry.Key + Strings.Descriptions.MainDescriptions.Instance.Code21)
-							sharedDictionary[i].Add((string)entry.Key, matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.Code18 + entry.Key + Strings.Descriptions.MainDescriptions.Instance.Code21));
+						if (!sharedDictionary[i].ContainsKey((string)entry.Key) && matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.SubstitutionOpen + entry.Key + Strings.Descriptions.MainDescriptions.Instance.CloseBrace) != Strings.Descriptions.MainDescriptions.Instance.SubstitutionOpen + entry.Key + Strings.Descriptions.MainDescriptions.Instance.CloseBrace)
+							sharedDictionary[i].Add((string)entry.Key, matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.SubstitutionOpen + entry.Key + Strings.Descriptions.MainDescriptions.Instance.CloseBrace));
 					}
 				}
 
@@ -544,13 +544,13 @@ namespace MailBee.BounceMail
 			{
 				// Leading spaces are trimmed only when the second line starts with the expected
 				// prefix; otherwise the lines are joined as they are.
-				if (i == 1 && !bounceLines[i].StartsWith(Strings.Descriptions.MainDescriptions.Instance.Code3))
+				if (i == 1 && !bounceLines[i].StartsWith(Strings.Descriptions.MainDescriptions.Instance.QuoteIndent))
 					break;
 
 				bounceLines[i] = bounceLines[i].TrimStart(' ');
 			}
 
-			message.LoadMessage(Encoding.Default.GetBytes(string.Join(Strings.Descriptions.MainDescriptions.Instance.Code2, bounceLines)));
+			message.LoadMessage(Encoding.Default.GetBytes(string.Join(Strings.Descriptions.MainDescriptions.Instance.ReturnedLineSeparator, bounceLines)));
 
 			return message;
 		}
@@ -562,7 +562,7 @@ namespace MailBee.BounceMail
 				string regExp = MakeSearchString(m_database.SearchPatterns[i].Location, m_database.SearchPatterns[i].SearchString);
 
 				// The notice is normalised and lowercased, as the patterns are, so the match ignores case.
-				if (System.Text.RegularExpressions.Regex.Match(notice.ToLower().Replace(Strings.Descriptions.MainDescriptions.Instance.Code9, Strings.Descriptions.MainDescriptions.Instance.Code7), regExp.ToLower()).Success)
+				if (System.Text.RegularExpressions.Regex.Match(notice.ToLower().Replace(Strings.Descriptions.MainDescriptions.Instance.CrLf, Strings.Descriptions.MainDescriptions.Instance.LineFeed), regExp.ToLower()).Success)
 				{
 					recipientStatus.Message = m_database.SearchPatterns[i].SearchString;
 					recipientStatus.StatusCode = m_database.SearchPatterns[i].StatusCode;
