@@ -29,7 +29,7 @@ namespace Mail.Connection
 		private int additionalWaitTime;
 		private TransportConnection transport;
 
-		protected ImapClientBase(ConnectionSettings owner, ResponseContext parent, Logger log, int additionalWaitTime)
+		protected ImapClientBase(ConnectionOwner owner, ResponseContext parent, Logger log, int additionalWaitTime)
 		{
 			eventTarget = owner;
 			logger = log;
@@ -225,7 +225,7 @@ namespace Mail.Connection
 			}
 			if (eventTarget != null)
 			{
-				eventTarget.bav = transport;
+				eventTarget.transport = transport;
 			}
 			ImapChannel channel = new ImapChannel(this, transport);
 			connection = new ImapSession(channel, new ImapProtocol(this, channel, commandQueue, CreateSessionHandler()));

@@ -15,9 +15,9 @@ namespace MailBee.BounceMail
 	/// </summary>
 	internal class Result
 	{
-		private BouncePatternDatabase m_databaseType;
+		private BouncePatternDatabase m_database;
 		private MailMessage m_message;
-		private MailMessage m_originalessage;
+		private MailMessage m_originalMessage;
 		private string m_textMessage;
 		private int m_databaseRecordIndex = -1;
 		private RecipientStatusCollection m_recipientStatusCollection;
@@ -32,7 +32,7 @@ namespace MailBee.BounceMail
 		{
 			get
 			{
-				return m_originalessage;
+				return m_originalMessage;
 			}
 		}
 
@@ -80,15 +80,15 @@ namespace MailBee.BounceMail
 			if (m_databaseRecordIndex == -1)
 				return string.Empty;
 
-			return m_databaseType.PatternNames[m_databaseRecordIndex];
+			return m_database.PatternNames[m_databaseRecordIndex];
 		}
 
-		internal Result(MailMessage mailMessage, BouncePatternDatabase databaseType, bool patternAnalysisTimeoutIsSet, int patternAnalysisTimeout)
+		internal Result(MailMessage mailMessage, BouncePatternDatabase database, bool patternAnalysisTimeoutIsSet, int patternAnalysisTimeout)
 		{
 			// All analysis runs in the constructor, so every public property is final once
 			// construction returns.
 			m_message = mailMessage;
-            m_databaseType = databaseType;
+            m_database = database;
             m_patternAnalysisTimeoutIsSet = patternAnalysisTimeoutIsSet;
             m_patternAnalysisTimeout = patternAnalysisTimeout;
 			
@@ -103,11 +103,11 @@ namespace MailBee.BounceMail
 					switch (attachment.ContentType.ToLower())
 					{
 						case "message/rfc822":
-							m_originalessage = attachment.GetEncapsulatedMessage();
+							m_originalMessage = attachment.GetEncapsulatedMessage();
 							break;
 						case "text/rfc822-headers":
-							m_originalessage = new MailMessage();
-							m_originalessage.LoadMessage(attachment.GetData());
+							m_originalMessage = new MailMessage();
+							m_originalMessage.LoadMessage(attachment.GetData());
 							break;
 						case
 							"message/delivery-status"
@@ -130,8 +130,8 @@ namespace MailBee.BounceMail
 					switch (part.AsMimePart.ContentType.ToLower())
 					{
 						case "text/rfc822-headers":
-							m_originalessage = new MailMessage();
-							m_originalessage.LoadMessage(part.AsMimePart.GetData());
+							m_originalMessage = new MailMessage();
+							m_originalMessage.LoadMessage(part.AsMimePart.GetData());
 							break;
 					}
 				}
@@ -153,7 +153,7 @@ namespace MailBee.BounceMail
 			m_textMessage = GetTextMessage();
 
 			// since it is hard to parse uppercase HTML, we will force the body to lowercase
-			m_textMessage = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(m_textMessage, Strings.Descriptions.MainDescriptions.Instance.Code4, Strings.Descriptions.MainDescriptions.Instance.Code7), Strings.Descriptions.MainDescriptions.Instance.Code6, Strings.Descriptions.MainDescriptions.Instance.Code7).Trim().ToLower();
+			m_textMessage = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(m_textMessage, Strings.Descriptions.MainDescriptions.Instance.CrLfPattern, Strings.Descriptions.MainDescriptions.Instance.LineFeed), Strings.Descriptions.MainDescriptions.Instance.CrPattern, Strings.Descriptions.MainDescriptions.Instance.LineFeed).Trim().ToLower();
 
 			// The index is kept so that GetMatchedPattern can report the pattern name; -1 means no
 			// signature matched.
@@ -169,7 +169,7 @@ namespace MailBee.BounceMail
 				{
 					foreach (StringDictionary dict in config)
 					{
-						RecipientStatus status = new RecipientStatus(m_databaseType);
+						RecipientStatus status = new RecipientStatus(m_database);
 
 						status.DsnReportLines = dict;
 						
@@ -189,11 +189,11 @@ namespace MailBee.BounceMail
 				}
 
 				//try to find original message if bounce contains none
-				if (m_originalessage == null && m_recipientStatusCollection.Count > 0)
+				if (m_originalMessage == null && m_recipientStatusCollection.Count > 0)
 				{
 					// This reads the first status's report lines, so it runs only when the capture
 					// above gave at least one status.
-					m_originalessage = GetReturnedMessage();
+					m_originalMessage = GetReturnedMessage();
 				}
 
 				// Linking runs after the pattern statuses are built so that delivery-report
@@ -207,7 +207,7 @@ namespace MailBee.BounceMail
 				{
 					if (!recipient.IsLinked)
 					{
-						RecipientStatus recipientStatus = new RecipientStatus(m_databaseType);
+						RecipientStatus recipientStatus = new RecipientStatus(m_database);
 
 						recipientStatus.DsnInfo = recipient;
 						InspectInternetMessage(recipientStatus, recipientStatus.DsnInfo.Action);
@@ -220,11 +220,11 @@ namespace MailBee.BounceMail
 			// A single status without an address is filled from the original message's recipients:
 			// the first recipient's address goes into the existing status and its separate copy is
 			// dropped, so the other recipients keep their own new entries.
-			if (m_recipientStatusCollection.Count == 1 && m_recipientStatusCollection[0].EmailAddress == string.Empty && m_originalessage != null)
+			if (m_recipientStatusCollection.Count == 1 && m_recipientStatusCollection[0].EmailAddress == string.Empty && m_originalMessage != null)
 			{
-				foreach (EmailAddress recipient in m_originalessage.GetAllRecipients())
+				foreach (EmailAddress recipient in m_originalMessage.GetAllRecipients())
 				{
-					RecipientStatus newStatus = new RecipientStatus(m_databaseType);
+					RecipientStatus newStatus = new RecipientStatus(m_database);
 					newStatus.EmailAddress = recipient.AsString;
 					m_recipientStatusCollection.Add(newStatus);
 				}
@@ -261,7 +261,7 @@ namespace MailBee.BounceMail
 			// An empty result is never returned; an unknown status is added so callers can always
 			// read Recipients[0].
 			if (m_recipientStatusCollection.Count == 0)
-				m_recipientStatusCollection.Add(new RecipientStatus(m_databaseType));
+				m_recipientStatusCollection.Add(new RecipientStatus(m_database));
 		}
 
 		#region Pattern Analysis
@@ -314,13 +314,13 @@ namespace MailBee.BounceMail
 			switch (way)
 			{
 				case SearchLocation.Start:
-					search = Strings.Descriptions.MainDescriptions.Instance.Code15 + search;
+					search = Strings.Descriptions.MainDescriptions.Instance.StartAnchor + search;
 					break;
 				case SearchLocation.End:
-					search = search + Strings.Descriptions.MainDescriptions.Instance.Code16;
+					search = search + Strings.Descriptions.MainDescriptions.Instance.EndAnchor;
 					break;
 				case SearchLocation.Both:
-					search = Strings.Descriptions.MainDescriptions.Instance.Code15 + search + Strings.Descriptions.MainDescriptions.Instance.Code16;
+					search = Strings.Descriptions.MainDescriptions.Instance.StartAnchor + search + Strings.Descriptions.MainDescriptions.Instance.EndAnchor;
 					break;
 			}
 			return search;
@@ -339,7 +339,7 @@ namespace MailBee.BounceMail
 						what.Location,
 						what.SearchString.Replace(
 							Strings.Descriptions.MainDescriptions.Instance.SearchStringWildcardChar,
-							m_databaseType.Descriptions[Strings.Descriptions.MainDescriptions.Instance.SearchStringWildcardKey]));
+							m_database.Descriptions[Strings.Descriptions.MainDescriptions.Instance.SearchStringWildcardKey]));
 				if (System.Text.RegularExpressions.Regex.Match(where.ToLower(), regExp.ToLower()).Success == true)
 					return true;
 			}
@@ -357,8 +357,8 @@ namespace MailBee.BounceMail
 			bool modifyForms = true;
 			int failedRecipientForms = 1;
 			bool reasonForms = true;
-			bool senderForms = SearchInString(m_message.Subject, m_databaseType.SenderSubjects);
-			bool permanentForms = SearchInString(m_message.Subject, m_databaseType.PermanentSubjects);
+			bool senderForms = SearchInString(m_message.Subject, m_database.SenderSubjects);
+			bool permanentForms = SearchInString(m_message.Subject, m_database.PermanentSubjects);
 			return senderForms && forRecipient && modifyForms && reasonForms && failedRecipientForms > 0 && !permanentForms;
 		}
 
@@ -368,11 +368,11 @@ namespace MailBee.BounceMail
 		/// <returns></returns>
 		private bool IsVmn()
 		{
-			string result = (m_message.BodyPlainText != string.Empty ? m_message.BodyPlainText : m_message.BodyHtmlText).Replace(Strings.Descriptions.MainDescriptions.Instance.Code9, Strings.Descriptions.MainDescriptions.Instance.Code7);
+			string result = (m_message.BodyPlainText != string.Empty ? m_message.BodyPlainText : m_message.BodyHtmlText).Replace(Strings.Descriptions.MainDescriptions.Instance.CrLf, Strings.Descriptions.MainDescriptions.Instance.LineFeed);
 
-			result = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(result, Strings.Descriptions.MainDescriptions.Instance.Code4, Strings.Descriptions.MainDescriptions.Instance.Code7), Strings.Descriptions.MainDescriptions.Instance.Code6, Strings.Descriptions.MainDescriptions.Instance.Code7).Trim();
+			result = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(result, Strings.Descriptions.MainDescriptions.Instance.CrLfPattern, Strings.Descriptions.MainDescriptions.Instance.LineFeed), Strings.Descriptions.MainDescriptions.Instance.CrPattern, Strings.Descriptions.MainDescriptions.Instance.LineFeed).Trim();
 
-			return SearchInString(result, m_databaseType.SearchPatterns);
+			return SearchInString(result, m_database.SearchPatterns);
 		}
 
 		/// <summary>
@@ -381,9 +381,9 @@ namespace MailBee.BounceMail
 		/// <returns></returns>
 		private int GetSignatureRecord()
 		{
-			for (int i = 0; i < m_databaseType.Signatures.Length; i++)
+			for (int i = 0; i < m_database.Signatures.Length; i++)
 			{
-				string signature = m_databaseType.Signatures[i].Replace(Strings.Descriptions.MainDescriptions.Instance.Code1, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code11, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code12, Strings.Descriptions.MainDescriptions.Instance.Code13).Replace(Strings.Descriptions.MainDescriptions.Instance.Code14, Strings.Descriptions.MainDescriptions.Instance.Code13);
+				string signature = m_database.Signatures[i].Replace(Strings.Descriptions.MainDescriptions.Instance.GroupStart, Strings.Descriptions.MainDescriptions.Instance.GroupOpen).Replace(Strings.Descriptions.MainDescriptions.Instance.RepeatStart, Strings.Descriptions.MainDescriptions.Instance.GroupOpen).Replace(Strings.Descriptions.MainDescriptions.Instance.GroupEnd, Strings.Descriptions.MainDescriptions.Instance.GroupCloseRepeated).Replace(Strings.Descriptions.MainDescriptions.Instance.RepeatEnd, Strings.Descriptions.MainDescriptions.Instance.GroupCloseRepeated);
 				if (m_patternAnalysisTimeoutIsSet)
 				{
 					// Both branches give RegexOptions.None; only the timeout differs, and a match
@@ -409,7 +409,7 @@ namespace MailBee.BounceMail
 		/// </summary>
 		private int GetTicketCount()
 		{
-			if (m_databaseType.Signatures[m_databaseRecordIndex].IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code11) == -1)
+			if (m_database.Signatures[m_databaseRecordIndex].IndexOf(Strings.Descriptions.MainDescriptions.Instance.RepeatStart) == -1)
 				return 1;
 
 			int index = 1;
@@ -420,7 +420,7 @@ namespace MailBee.BounceMail
 				System.Text.RegularExpressions.Match matchExp =
 					System.Text.RegularExpressions.Regex.Match(
 						m_textMessage,
-						m_databaseType.Signatures[m_databaseRecordIndex].Replace(Strings.Descriptions.MainDescriptions.Instance.Code1, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code11, Strings.Descriptions.MainDescriptions.Instance.Code10).Replace(Strings.Descriptions.MainDescriptions.Instance.Code12, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21).Replace(Strings.Descriptions.MainDescriptions.Instance.Code14, Strings.Descriptions.MainDescriptions.Instance.Code20 + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.Code21), System.Text.RegularExpressions.RegexOptions.None, GetMatchTimeout());
+						m_database.Signatures[m_databaseRecordIndex].Replace(Strings.Descriptions.MainDescriptions.Instance.GroupStart, Strings.Descriptions.MainDescriptions.Instance.GroupOpen).Replace(Strings.Descriptions.MainDescriptions.Instance.RepeatStart, Strings.Descriptions.MainDescriptions.Instance.GroupOpen).Replace(Strings.Descriptions.MainDescriptions.Instance.GroupEnd, Strings.Descriptions.MainDescriptions.Instance.GroupCloseCount + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.CloseBrace).Replace(Strings.Descriptions.MainDescriptions.Instance.RepeatEnd, Strings.Descriptions.MainDescriptions.Instance.GroupCloseCount + index.ToString() + Strings.Descriptions.MainDescriptions.Instance.CloseBrace), System.Text.RegularExpressions.RegexOptions.None, GetMatchTimeout());
 
 				if (matchExp.Success)
 					maxCount = index;
@@ -447,20 +447,20 @@ namespace MailBee.BounceMail
 			int recipientCount = GetTicketCount();
 
 			StringDictionary searchDictionary = new StringDictionary();
-			string signature = m_databaseType.Signatures[m_databaseRecordIndex];
-			int begin = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code11);
+			string signature = m_database.Signatures[m_databaseRecordIndex];
+			int begin = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.RepeatStart);
 
 			if (begin != -1) //for multiple recipents
 			{
-				int end = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code14);
+				int end = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.RepeatEnd);
 
 				if (end > begin) //if it tag then process this one
 				{
-					foreach (DictionaryEntry entry in m_databaseType.Descriptions)
+					foreach (DictionaryEntry entry in m_database.Descriptions)
 					{
-						int global = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.Code28 + entry.Key + Strings.Descriptions.MainDescriptions.Instance.Code29, begin, end - begin);
+						int groupIndex = signature.IndexOf(Strings.Descriptions.MainDescriptions.Instance.NamedGroupOpen + entry.Key + Strings.Descriptions.MainDescriptions.Instance.NamedGroupNameEnd, begin, end - begin);
 
-						if (global > -1)
+						if (groupIndex > -1)
 							searchDictionary.Add((string)entry.Key, null);
 					}
 
@@ -468,20 +468,20 @@ namespace MailBee.BounceMail
 					// equal those markers' lengths.
 					string recipientSignature = signature.Substring(begin + 8, end - begin - 8);
 
-					if (recipientSignature.StartsWith(Strings.Descriptions.MainDescriptions.Instance.Code30)) recipientSignature = recipientSignature.Substring(2);
-					if (recipientSignature.EndsWith(Strings.Descriptions.MainDescriptions.Instance.Code30)) recipientSignature = recipientSignature.Substring(0, recipientSignature.Length - 2);
+					if (recipientSignature.StartsWith(Strings.Descriptions.MainDescriptions.Instance.BlockLineEnd)) recipientSignature = recipientSignature.Substring(2);
+					if (recipientSignature.EndsWith(Strings.Descriptions.MainDescriptions.Instance.BlockLineEnd)) recipientSignature = recipientSignature.Substring(0, recipientSignature.Length - 2);
 
 					StringBuilder allSignature = new StringBuilder();
 					for (int i = 0; i < recipientCount; i++)
 					{
-						string temp = Strings.Descriptions.MainDescriptions.Instance.Code10 + recipientSignature + Strings.Descriptions.MainDescriptions.Instance.Code31;
+						string temp = Strings.Descriptions.MainDescriptions.Instance.GroupOpen + recipientSignature + Strings.Descriptions.MainDescriptions.Instance.GroupClose;
 
 						foreach (DictionaryEntry entry in searchDictionary)
 						{
 							// Group names inside the block get the repetition number appended,
 							// e.g. a group used for the third recipient becomes its name followed
 							// by 3, so repeated captures stay distinct.
-							temp = temp.Replace(Strings.Descriptions.MainDescriptions.Instance.Code28 + entry.Key + Strings.Descriptions.MainDescriptions.Instance.Code29, Strings.Descriptions.MainDescriptions.Instance.Code28 + entry.Key + (i + 1) + Strings.Descriptions.MainDescriptions.Instance.Code29);
+							temp = temp.Replace(Strings.Descriptions.MainDescriptions.Instance.NamedGroupOpen + entry.Key + Strings.Descriptions.MainDescriptions.Instance.NamedGroupNameEnd, Strings.Descriptions.MainDescriptions.Instance.NamedGroupOpen + entry.Key + (i + 1) + Strings.Descriptions.MainDescriptions.Instance.NamedGroupNameEnd);
 						}
 
 						allSignature.Append(temp);
@@ -503,15 +503,15 @@ namespace MailBee.BounceMail
 
 					foreach (DictionaryEntry entry in searchDictionary)
 					{
-						sharedDictionary[i].Add((string)entry.Key, matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.Code18 + entry.Key + (i + 1) + Strings.Descriptions.MainDescriptions.Instance.Code21));
+						sharedDictionary[i].Add((string)entry.Key, matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.SubstitutionOpen + entry.Key + (i + 1) + Strings.Descriptions.MainDescriptions.Instance.CloseBrace));
 					}
 
-					foreach (DictionaryEntry entry in m_databaseType.Descriptions)
+					foreach (DictionaryEntry entry in m_database.Descriptions)
 					{
 						// Result returns the substitution text unchanged when the group is absent,
 						// so inequality means the signature defines that group.
-						if (!sharedDictionary[i].ContainsKey((string)entry.Key) && matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.Code18 + entry.Key + Strings.Descriptions.MainDescriptions.Instance.Code21) != Strings.Descriptions.MainDescriptions.Instance.Code18 + entry.Key + Strings.Descriptions.MainDescriptions.Instance.Code21)
-							sharedDictionary[i].Add((string)entry.Key, matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.Code18 + entry.Key + Strings.Descriptions.MainDescriptions.Instance.Code21));
+						if (!sharedDictionary[i].ContainsKey((string)entry.Key) && matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.SubstitutionOpen + entry.Key + Strings.Descriptions.MainDescriptions.Instance.CloseBrace) != Strings.Descriptions.MainDescriptions.Instance.SubstitutionOpen + entry.Key + Strings.Descriptions.MainDescriptions.Instance.CloseBrace)
+							sharedDictionary[i].Add((string)entry.Key, matchExp.Result(Strings.Descriptions.MainDescriptions.Instance.SubstitutionOpen + entry.Key + Strings.Descriptions.MainDescriptions.Instance.CloseBrace));
 					}
 				}
 
@@ -544,28 +544,28 @@ namespace MailBee.BounceMail
 			{
 				// Leading spaces are trimmed only when the second line starts with the expected
 				// prefix; otherwise the lines are joined as they are.
-				if (i == 1 && !bounceLines[i].StartsWith(Strings.Descriptions.MainDescriptions.Instance.Code3))
+				if (i == 1 && !bounceLines[i].StartsWith(Strings.Descriptions.MainDescriptions.Instance.QuoteIndent))
 					break;
 
 				bounceLines[i] = bounceLines[i].TrimStart(' ');
 			}
 
-			message.LoadMessage(Encoding.Default.GetBytes(string.Join(Strings.Descriptions.MainDescriptions.Instance.Code2, bounceLines)));
+			message.LoadMessage(Encoding.Default.GetBytes(string.Join(Strings.Descriptions.MainDescriptions.Instance.ReturnedLineSeparator, bounceLines)));
 
 			return message;
 		}
 
 		private void InspectInternetMessage(RecipientStatus recipientStatus, string notice)
 		{
-			for (int i = 0; i < m_databaseType.SearchPatterns.Length; i++)
+			for (int i = 0; i < m_database.SearchPatterns.Length; i++)
 			{
-				string regExp = MakeSearchString(m_databaseType.SearchPatterns[i].Location, m_databaseType.SearchPatterns[i].SearchString);
+				string regExp = MakeSearchString(m_database.SearchPatterns[i].Location, m_database.SearchPatterns[i].SearchString);
 
 				// The notice is normalised and lowercased, as the patterns are, so the match ignores case.
-				if (System.Text.RegularExpressions.Regex.Match(notice.ToLower().Replace(Strings.Descriptions.MainDescriptions.Instance.Code9, Strings.Descriptions.MainDescriptions.Instance.Code7), regExp.ToLower()).Success)
+				if (System.Text.RegularExpressions.Regex.Match(notice.ToLower().Replace(Strings.Descriptions.MainDescriptions.Instance.CrLf, Strings.Descriptions.MainDescriptions.Instance.LineFeed), regExp.ToLower()).Success)
 				{
-					recipientStatus.Message = m_databaseType.SearchPatterns[i].SearchString;
-					recipientStatus.StatusCode = m_databaseType.SearchPatterns[i].StatusCode;
+					recipientStatus.Message = m_database.SearchPatterns[i].SearchString;
+					recipientStatus.StatusCode = m_database.SearchPatterns[i].StatusCode;
 					break;
 				}
 			}
