@@ -283,7 +283,7 @@ namespace Scoring
 					}
 					case 1:
 					{
-						string decoded = global::a.TextDecoder.a(@string);
+						string decoded = global::Binary.TextDecoder.Unescape(@string);
 						innerRegex = new Regex(StringTable.aaZ(), RegexOptions.IgnoreCase);
 						MatchCollection matchCollection3 = innerRegex.Matches(decoded);
 						for (int k = 0; k < matchCollection3.Count; k++)

@@ -47,14 +47,14 @@ namespace App.Mail
         {
         }
 
-        public SmtpConnectionOptions(string serverName, string accountName, string password, AuthenticationMethods authMethods) : this(serverName, 0x19, 0, MailBee.Global.DefaultTimeout, MailBee.Global.Pipelining, authMethods, accountName, password, true, null, global::a.SmtpOptionsFactory.A())
+        public SmtpConnectionOptions(string serverName, string accountName, string password, AuthenticationMethods authMethods) : this(serverName, 0x19, 0, MailBee.Global.DefaultTimeout, MailBee.Global.Pipelining, authMethods, accountName, password, true, null, SmtpOptionsFactory.GetDefaultOptions())
         {
         }
 
         /// <summary>
         /// No credentials: empty account and password with AuthenticationMethods.None.
         /// </summary>
-        public SmtpConnectionOptions(string serverName, int port, int localPort) : this(serverName, port, localPort, MailBee.Global.DefaultTimeout, MailBee.Global.Pipelining, AuthenticationMethods.None, string.Empty, string.Empty, true, null, global::a.SmtpOptionsFactory.A())
+        public SmtpConnectionOptions(string serverName, int port, int localPort) : this(serverName, port, localPort, MailBee.Global.DefaultTimeout, MailBee.Global.Pipelining, AuthenticationMethods.None, string.Empty, string.Empty, true, null, SmtpOptionsFactory.GetDefaultOptions())
         {
         }
 

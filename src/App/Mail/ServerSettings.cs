@@ -93,14 +93,14 @@ namespace MailBee.Security
 	}
 }
 
-namespace a
+namespace App.Mail
 {
 	internal static class SmtpOptionsFactory
 	{
 		/// <summary>
 		/// The extended options of new SMTP settings: in safe mode CHUNKING is not used.
 		/// </summary>
-		public static ExtendedSmtpOptions A()
+		public static ExtendedSmtpOptions GetDefaultOptions()
 		{
 			return Global.SafeMode ? ExtendedSmtpOptions.NoChunking : ExtendedSmtpOptions.Default;
 		}

@@ -1,13 +1,13 @@
 using System;
 
-namespace a
+namespace Binary
 {
 	/// <summary>
 	/// Decodes the %XX escapes of a link (RFC 3986), so its parts can be read as text.
 	/// </summary>
 	internal static class TextDecoder
 	{
-		public static string a(string text)
+		public static string Unescape(string text)
 		{
 			return Uri.UnescapeDataString(text);
 		}
