@@ -15,25 +15,21 @@ namespace App.Mail
         public const int AttachByResolve = 3;
         public const int AttachByWebReference = 6;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachNumber()
         {
             return this.GetIntValue(3617);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public override DateTime CreationTime()
         {
             return this.GetDateValue(12295);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual DateTime ModificationTime()
         {
             return this.GetDateValue(12296);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual EmbeddedObject GetEmbeddedMessage()
         {
             PstStream stream = null;
@@ -71,7 +67,6 @@ namespace App.Mail
             return null;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual Stream OpenContentStream()
         {
             if (this.ContentSize() == 0)
@@ -87,7 +82,6 @@ namespace App.Mail
             return new PstStream(OwnerFile, item.Data, !item.IsRawData());
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int ContentSize()
         {
             PropertyItem item = ItemLookup.GetItem(14081);
@@ -103,61 +97,51 @@ namespace App.Mail
             return item.Data.Length;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual string DisplayName()
         {
             return this.GetStringValue(12289);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachMethod()
         {
             return this.GetIntValue(14085);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachOrdinal()
         {
             return this.GetIntValue(3616);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int RenderingPosition()
         {
             return this.GetIntValue(14091);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual string Filename()
         {
             return this.GetStringValue(14084);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual string LongFilename()
         {
             return this.GetStringValue(14087);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachFlags()
         {
             return this.GetIntValue(14100);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual string MimeType()
         {
             return this.GetStringValue(14094);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual string ContentId()
         {
             return this.GetStringValue(14098);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachSize()
         {
             return this.GetIntValue(3616);
@@ -167,31 +151,26 @@ namespace App.Mail
         {
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public string Comment()
         {
             return this.GetStringValue(12292);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public bool IsHidden()
         {
             return (this.GetIntValue(14100) & 1) > 0;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public bool IsRendered()
         {
             return (this.GetIntValue(14100) & 2) > 0;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public bool IsProtected()
         {
             return (this.GetIntValue(14100) & 4) > 0;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public string Tag()
         {
             return this.GetStringValue(14102);
@@ -252,7 +231,6 @@ namespace App.Text
             return base.Dictionary.Contains(key);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public ICollection Keys()
         {
             return base.Dictionary.Keys;
@@ -274,7 +252,6 @@ namespace App.Text
         internal int[] IndexCache;
         private PstFile file;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual byte[] GetContent()
         {
             if (this.ContentCache != null)
@@ -288,7 +265,6 @@ namespace App.Text
             return this.ContentCache;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int[] GetIndexes()
         {
             if (this.IndexCache != null)
@@ -304,7 +280,6 @@ namespace App.Text
             return indexes;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int GetSize()
         {
             return this.file.GetStreamLength((long) this.ContentOffset);

@@ -14,77 +14,62 @@ namespace App.Mail
 		protected internal string PathValue;
 		protected internal byte[] DataValue;
 		protected internal bool VerifiedFlag;
-		[System.Runtime.CompilerServices.SpecialName]
 		public string GetToken()
 		{
 			return this.TokenValue;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetToken(string i)
 		{
 			this.TokenValue = i;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public string GetTitle()
 		{
 			return this.TitleValue;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetTitle(string i)
 		{
 			this.TitleValue = i;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public string GetAlias()
 		{
 			return this.AliasValue;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetAlias(string i)
 		{
 			this.AliasValue = i;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public string GetKey()
 		{
 			return this.KeyValue;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetKey(string i)
 		{
 			this.KeyValue = i;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public string GetPath()
 		{
 			return this.PathValue;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetPath(string i)
 		{
 			this.PathValue = i;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public byte[] GetData()
 		{
 			return this.DataValue;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetData(byte[] i)
 		{
 			this.DataValue = i;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public long GetSize()
 		{
 			return this.SizeValue;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public void SetSize(long i)
 		{
 			this.SizeValue = i;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
 		public bool IsVerified()
 		{
 			return this.VerifiedFlag;
