@@ -33,7 +33,7 @@ namespace App.Mail
         public virtual EmbeddedObject GetEmbeddedMessage()
         {
             PstStream stream = null;
-            if (this.GetIntValue(14085) == 5)
+            if (this.GetIntValue(14085) == AttachEmbeddedMessage)
             {
                 PropertyItem item = ItemLookup.GetItem(14081);
                 if (item.PropertyType == 258)
@@ -48,7 +48,7 @@ namespace App.Mail
                     int n = (int) PstObject.ReadUInt(item.Data, 0, 4);
                     AttachmentDescriptor descriptor = DescriptorTable[n];
                     stream = new PstStream(OwnerFile, descriptor);
-                    DescriptorTable.MergeFrom(OwnerFile.LoadDescriptors((long) descriptor.DescriptorId));
+                    DescriptorTable.MergeFrom(OwnerFile.LoadDescriptors(descriptor.DescriptorId));
                 }
                 if (stream == null)
                 {
@@ -147,7 +147,7 @@ namespace App.Mail
             return this.GetIntValue(3616);
         }
 
-        internal Attachment(PstFile file, PropertyTable properties, AttachmentDictionary descriptors) : base(file, (ParentNode) null, properties, descriptors)
+        internal Attachment(PstFile file, PropertyTable properties, AttachmentDictionary descriptors) : base(file, null, properties, descriptors)
         {
         }
 
@@ -258,7 +258,7 @@ namespace App.Text
             {
                 return this.ContentCache;
             }
-            PstStream stream = this.file.OpenStream((long) this.ContentOffset);
+            PstStream stream = this.file.OpenStream(this.ContentOffset);
             byte[] buffer = new byte[(int) stream.Length];
             stream.ReadExact(buffer);
             this.ContentCache = buffer;
@@ -271,7 +271,7 @@ namespace App.Text
             {
                 return this.IndexCache;
             }
-            long[] offsets = this.file.OpenStream((long) this.ContentOffset).GetBlockOffsets();
+            long[] offsets = this.file.OpenStream(this.ContentOffset).GetBlockOffsets();
             int[] indexes = new int[offsets.Length];
             for (int i = 0; i < offsets.Length; i++)
             {
@@ -282,7 +282,7 @@ namespace App.Text
 
         public virtual int GetSize()
         {
-            return this.file.GetStreamLength((long) this.ContentOffset);
+            return this.file.GetStreamLength(this.ContentOffset);
         }
 
         internal AttachmentDescriptor(byte[] data, int offset, PstFile file)
@@ -435,7 +435,7 @@ namespace Properties
                         index += 3;
                         _ = item.Data[index];
                         index++;
-                        values[i] = PstObject.LoadObject(OwnerFile, (long) objectId);
+                        values[i] = PstObject.LoadObject(OwnerFile, objectId);
                     }
                     else if (BytesEqual(guid, this.oneOffEntryGuid))
                     {
