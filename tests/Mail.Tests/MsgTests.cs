@@ -102,7 +102,7 @@ namespace Mail.Tests
 			Assert.StartsWith("Embedded message: ", wrapper.ToString());
 		}
 
-		private class Entry : I
+		private class Entry : IStreamEntry
 		{
 			private readonly int size;
 
@@ -111,7 +111,7 @@ namespace Mail.Tests
 				this.size = size;
 			}
 
-			public int I()
+			public int GetSize()
 			{
 				return size;
 			}
@@ -152,7 +152,7 @@ namespace Mail.Tests
 			Assert.Equal("part1@host", item.GetPath());
 			Assert.Same(data, item.GetData());
 			Assert.Equal(5L, item.GetSize());
-			Assert.False(item.IsVerified());
+			Assert.False(item.IsEmbeddedMessage());
 		}
 
 		[Fact]
@@ -181,14 +181,14 @@ namespace Mail.Tests
 			RecordItem item = new RecordItem();
 			int counter = 0;
 			item.Apply("properties", Properties(3, 5), new Entry(24), ref counter);
-			Assert.True(item.IsVerified());
+			Assert.True(item.IsEmbeddedMessage());
 			// A record of another type is skipped; of two matching records the last decides.
 			item.Apply("properties", Properties(3, 5, 2, 1), new Entry(40), ref counter);
-			Assert.True(item.IsVerified());
+			Assert.True(item.IsEmbeddedMessage());
 			item.Apply("properties", Properties(3, 5, 3, 1), new Entry(40), ref counter);
-			Assert.False(item.IsVerified());
+			Assert.False(item.IsEmbeddedMessage());
 			item.Apply("properties", new byte[4], new Entry(4), ref counter);
-			Assert.False(item.IsVerified());
+			Assert.False(item.IsEmbeddedMessage());
 		}
 	}
 }

@@ -1,19 +1,19 @@
 namespace App.Mail
 {
 	/// <summary>
-	/// The MSG stream a value was read from; I() is its size in bytes.
+	/// The MSG stream a value was read from; GetSize() is its size in bytes.
 	/// </summary>
-	internal interface I
+	internal interface IStreamEntry
 	{
-		int I();
+		int GetSize();
 	}
 
 	/// <summary>
 	/// The string hash that RecordItem.Apply switches on: 32-bit FNV-1a over the UTF-16 code units.
 	/// </summary>
-	internal static class g
+	internal static class StringHash
 	{
-		public static uint A(string s)
+		public static uint Compute(string s)
 		{
 			uint hash = 2166136261u;
 			if (s != null)
@@ -29,9 +29,9 @@ namespace App.Mail
 	/// Normalises a string read from an MSG stream: the terminating NULs and surrounding white
 	/// space go.
 	/// </summary>
-	internal static class O
+	internal static class MsgText
 	{
-		public static string A(string s)
+		public static string Normalize(string s)
 		{
 			return s.TrimEnd('\0').Trim();
 		}

@@ -13,85 +13,85 @@ namespace App.Mail
 		protected internal string TokenValue;
 		protected internal string PathValue;
 		protected internal byte[] DataValue;
-		protected internal bool VerifiedFlag;
+		protected internal bool EmbeddedMessageFlag;
 		public string GetToken()
 		{
 			return this.TokenValue;
 		}
-		public void SetToken(string i)
+		public void SetToken(string value)
 		{
-			this.TokenValue = i;
+			this.TokenValue = value;
 		}
 		public string GetTitle()
 		{
 			return this.TitleValue;
 		}
-		public void SetTitle(string i)
+		public void SetTitle(string value)
 		{
-			this.TitleValue = i;
+			this.TitleValue = value;
 		}
 		public string GetAlias()
 		{
 			return this.AliasValue;
 		}
-		public void SetAlias(string i)
+		public void SetAlias(string value)
 		{
-			this.AliasValue = i;
+			this.AliasValue = value;
 		}
 		public string GetKey()
 		{
 			return this.KeyValue;
 		}
-		public void SetKey(string i)
+		public void SetKey(string value)
 		{
-			this.KeyValue = i;
+			this.KeyValue = value;
 		}
 		public string GetPath()
 		{
 			return this.PathValue;
 		}
-		public void SetPath(string i)
+		public void SetPath(string value)
 		{
-			this.PathValue = i;
+			this.PathValue = value;
 		}
 		public byte[] GetData()
 		{
 			return this.DataValue;
 		}
-		public void SetData(byte[] i)
+		public void SetData(byte[] value)
 		{
-			this.DataValue = i;
+			this.DataValue = value;
 		}
 		public long GetSize()
 		{
 			return this.SizeValue;
 		}
-		public void SetSize(long i)
+		public void SetSize(long value)
 		{
-			this.SizeValue = i;
+			this.SizeValue = value;
 		}
-		public bool IsVerified()
+		public bool IsEmbeddedMessage()
 		{
-			return this.VerifiedFlag;
+			return this.EmbeddedMessageFlag;
 		}
-		public void Apply(string i, object k, I j, ref int m)
+		public void Apply(string name, object value, IStreamEntry entry, ref int counter)
 		{
-			if (i == null || k == null)
+			if (name == null || value == null)
 			{
 				return;
 			}
 			// Interning the name makes repeated property names share one string instance.
-			i = string.Intern(i);
-			switch (g.A(i))
+			name = string.Intern(name);
+			switch (StringHash.Compute(name))
 			{
 			case 299789532u:
-				if (i == StringTable.ln())
+				if (name == StringTable.ln())
 				{
-					this.ReadVerifiedFlag(k);
+					this.ReadEmbeddedMessageFlag(value);
 				}
 				break;
 			case 534276025u:
-				if (i == StringTable.li())
+				if (name == StringTable.li())
 				{
 					// A title already set by any property is kept and this property is ignored.
 					// The other title property always overwrites it.
@@ -99,64 +99,64 @@ namespace App.Mail
 					{
 						return;
 					}
-					this.SetTitle(O.A((string)k));
+					this.SetTitle(MsgText.Normalize((string)value));
 				}
 				break;
 			case 1943621528u:
-				if (i == StringTable.oI())
+				if (name == StringTable.oI())
 				{
-					this.SetPath(O.A((string)k));
+					this.SetPath(MsgText.Normalize((string)value));
 				}
 				break;
 			case 2370703267u:
-				if (i == StringTable.mD())
+				if (name == StringTable.mD())
 				{
-					this.SetSize((long)j.I());
-					this.SetData((byte[])k);
+					this.SetSize(entry.GetSize());
+					this.SetData((byte[])value);
 					this.SetToken(StringTable.abU());
 					// The path is built from the running counter and the token, and the counter
 					// then goes up by one, so each part handled this way in a message gets a
 					// distinct path.
-					this.SetPath(string.Concat(StringTable.abu(), m, this.GetToken()));
-					m++;
+					this.SetPath(string.Concat(StringTable.abu(), counter, this.GetToken()));
+					counter++;
 				}
 				break;
 			case 2799427192u:
-				if (i == StringTable.abt())
+				if (name == StringTable.abt())
 				{
-					this.SetKey(O.A((string)k));
+					this.SetKey(MsgText.Normalize((string)value));
 				}
 				break;
 			case 4158414331u:
-				if (i == StringTable.oC())
+				if (name == StringTable.oC())
 				{
-					this.SetTitle(O.A((string)k));
+					this.SetTitle(MsgText.Normalize((string)value));
 				}
 				break;
 			case 4175191950u:
-				if (i == StringTable.abj())
+				if (name == StringTable.abj())
 				{
-					this.SetAlias(O.A((string)k));
+					this.SetAlias(MsgText.Normalize((string)value));
 				}
 				break;
 			case 4208747188u:
-				if (i == StringTable.OZ())
+				if (name == StringTable.OZ())
 				{
-					this.SetSize((long)j.I());
-					this.SetData((byte[])k);
+					this.SetSize(entry.GetSize());
+					this.SetData((byte[])value);
 				}
 				break;
 			case 4242302426u:
-				if (i == StringTable.oB())
+				if (name == StringTable.oB())
 				{
-					this.SetToken(O.A((string)k));
+					this.SetToken(MsgText.Normalize((string)value));
 				}
 				break;
 			}
 		}
-		private void ReadVerifiedFlag(object k)
+		private void ReadEmbeddedMessageFlag(object content)
 		{
-			byte[] data = k as byte[];
+			byte[] data = content as byte[];
 			if (data == null)
 			{
 				return;
@@ -181,7 +181,7 @@ namespace App.Mail
 				if (type == 3 && id == 14085)
 				{
 					int value = BitConverter.ToInt32(records[index], 8);
-					this.VerifiedFlag = value == 5;
+					this.EmbeddedMessageFlag = value == Attachment.AttachEmbeddedMessage;
 				}
 			}
 		}
