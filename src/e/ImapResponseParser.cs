@@ -22,23 +22,23 @@ namespace e
 		{
 			name = Global.DefaultServerName;
 			port = GetDefaultPort();
-			bok = AuthenticationMethods.Auto;
-			bor = SslStartupMode.Manual;
+			authMethods = AuthenticationMethods.Auto;
+			sslMode = SslStartupMode.Manual;
 		}
 
 		public string Name { get { return name; } set { name = value; } }
 
 		public int Port { get { return port; } set { port = value; } }
 
-		public SslStartupMode SslMode { get { return bor; } set { bor = value; } }
+		public SslStartupMode SslMode { get { return sslMode; } set { sslMode = value; } }
 
-		public string AccountName { get { return bon; } set { bon = value; } }
+		public string AccountName { get { return accountName; } set { accountName = value; } }
 
-		public string Password { get { return bop; } set { bop = value; } }
+		public string Password { get { return password; } set { password = value; } }
 
-		public AuthenticationMethods AuthMethods { get { return bok; } set { bok = value; } }
+		public AuthenticationMethods AuthMethods { get { return authMethods; } set { authMethods = value; } }
 
-		public MailBee.Proxy.ProxyServer Proxy { get { return bou; } set { bou = value; } }
+		public MailBee.Proxy.ProxyServer Proxy { get { return proxy; } set { proxy = value; } }
 
 		public override int GetDefaultPort()
 		{
@@ -49,17 +49,17 @@ namespace e
 
 		public SaslMethod GetSaslMethod() { return SaslMethod; }
 
-		public SslStartupMode GetSslMode() { return bor; }
+		public SslStartupMode GetSslMode() { return sslMode; }
 
 		public string GetHost() { return name; }
 
 		public int GetPort() { return port; }
 
-		public string GetAccountName() { return bon; }
+		public string GetAccountName() { return accountName; }
 
-		public string GetPassword() { return bop; }
+		public string GetPassword() { return password; }
 
-		public AuthenticationMethods GetAuthMethods() { return bok; }
+		public AuthenticationMethods GetAuthMethods() { return authMethods; }
 
 		public RemoteCertificateValidationCallback GetCertificateValidation() { return CertificateValidation; }
 	}

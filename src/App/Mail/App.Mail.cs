@@ -68,31 +68,31 @@ namespace App.Mail
         /// </summary>
         public SmtpConnectionOptions(string serverName, int port, int localPort, int timeout, bool pipelining, AuthenticationMethods authMethods, string accountName, string password, bool autoEhlo, string localHostName, ExtendedSmtpOptions extendedOptions, int maxConnections, int responseTimeout, int throttleMilliseconds, EndPoint localEndPoint)
         {
-            base.A(serverName);
-            base.A(port);
+            base.SetName(serverName);
+            base.SetPort(port);
             // The same timeout value is passed to both base setters.
-            base.a(timeout);
-            base.B(timeout);
-            this.boj = pipelining;
-            this.bok = authMethods;
+            base.SetTimeout(timeout);
+            base.SetConnectTimeout(timeout);
+            this.pipelining = pipelining;
+            this.authMethods = authMethods;
             // In safe mode simpler authentication methods are preferred; otherwise no preference
             // is applied.
             if (MailBee.Global.SafeMode)
             {
-                this.bol = AuthenticationOptions.PreferSimpleMethods;
+                this.authOptions = AuthenticationOptions.PreferSimpleMethods;
             }
             else
             {
-                this.bol = AuthenticationOptions.None;
+                this.authOptions = AuthenticationOptions.None;
             }
             this.bom = null;
-            this.bon = accountName;
+            this.accountName = accountName;
             this.boo = null;
-            this.bop = password;
-            this.bor = MailBee.Security.SslStartupMode.Manual;
-            this.bos = MailBee.Security.SecurityProtocol.Auto;
-            this.bot = new ClientServerCertificates();
-            this.bou = new ProxyServer();
+            this.password = password;
+            this.sslMode = MailBee.Security.SslStartupMode.Manual;
+            this.securityProtocol = MailBee.Security.SecurityProtocol.Auto;
+            this.certificates = new ClientServerCertificates();
+            this.proxy = new ProxyServer();
             this.localPort = localPort;
             this.localHostName = localHostName;
             this.extendedOptions = extendedOptions;
@@ -104,7 +104,7 @@ namespace App.Mail
             this.responseTimeout = responseTimeout;
             this.throttleMilliseconds = throttleMilliseconds;
             this.lastThrottleTime = DateTime.MinValue;
-            this.bov = localEndPoint;
+            this.localEndPoint = localEndPoint;
         }
 
         public int GetLocalPort()

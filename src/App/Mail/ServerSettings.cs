@@ -16,30 +16,30 @@ namespace App.Mail
 		internal int port;
 		internal int timeout;
 		internal int connectTimeout;
-		internal bool boj;
-		internal AuthenticationMethods bok;
-		internal AuthenticationOptions bol;
+		internal bool pipelining;
+		internal AuthenticationMethods authMethods;
+		internal AuthenticationOptions authOptions;
 		internal object bom;
-		internal string bon;
+		internal string accountName;
 		internal object boo;
-		internal string bop;
-		internal SslStartupMode bor;
-		internal SecurityProtocol bos;
-		internal ClientServerCertificates bot;
-		internal ProxyServer bou;
-		internal EndPoint bov;
+		internal string password;
+		internal SslStartupMode sslMode;
+		internal SecurityProtocol securityProtocol;
+		internal ClientServerCertificates certificates;
+		internal ProxyServer proxy;
+		internal EndPoint localEndPoint;
 
 		public virtual int GetDefaultPort()
 		{
 			return 0;
 		}
 
-		public void A(string name)
+		public void SetName(string name)
 		{
 			this.name = name;
 		}
 
-		public void A(int port)
+		public void SetPort(int port)
 		{
 			this.port = port;
 		}
@@ -47,7 +47,7 @@ namespace App.Mail
 		/// <summary>
 		/// Milliseconds to wait for each send and receive.
 		/// </summary>
-		public void a(int timeout)
+		public void SetTimeout(int timeout)
 		{
 			this.timeout = timeout;
 		}
@@ -55,7 +55,7 @@ namespace App.Mail
 		/// <summary>
 		/// Milliseconds to wait for the connection to open.
 		/// </summary>
-		public void B(int timeout)
+		public void SetConnectTimeout(int timeout)
 		{
 			this.connectTimeout = timeout;
 		}
