@@ -28,14 +28,14 @@ namespace App.Mail
 
         public override int GetDefaultPort()
         {
-            return 0x19;
+            return DefaultPort;
         }
 
         public SmtpConnectionOptions() : this(MailBee.Global.DefaultServerName)
         {
         }
 
-        public SmtpConnectionOptions(string serverName) : this(serverName, 0x19, 0)
+        public SmtpConnectionOptions(string serverName) : this(serverName, DefaultPort, 0)
         {
         }
 
@@ -47,7 +47,7 @@ namespace App.Mail
         {
         }
 
-        public SmtpConnectionOptions(string serverName, string accountName, string password, AuthenticationMethods authMethods) : this(serverName, 0x19, 0, MailBee.Global.DefaultTimeout, MailBee.Global.Pipelining, authMethods, accountName, password, true, null, SmtpOptionsFactory.GetDefaultOptions())
+        public SmtpConnectionOptions(string serverName, string accountName, string password, AuthenticationMethods authMethods) : this(serverName, DefaultPort, 0, MailBee.Global.DefaultTimeout, MailBee.Global.Pipelining, authMethods, accountName, password, true, null, SmtpOptionsFactory.GetDefaultOptions())
         {
         }
 
@@ -194,7 +194,7 @@ namespace App.Mail
             // With a throttle of 1000 ms and the last mark at 12:00:00.000, this holds until
             // 12:00:01.000. DateTime.MinValue as the initial mark makes the first check pass
             // immediately.
-            if ((this.throttleMilliseconds > 0) && (this.lastThrottleTime.AddMilliseconds((double) this.throttleMilliseconds) > DateTime.Now))
+            if ((this.throttleMilliseconds > 0) && (this.lastThrottleTime.AddMilliseconds(this.throttleMilliseconds) > DateTime.Now))
             {
                 return true;
             }
@@ -208,7 +208,7 @@ namespace App.Mail
         /// </summary>
         public bool TryAcquireConnection()
         {
-            if ((this.throttleMilliseconds > 0) && (this.lastThrottleTime.AddMilliseconds((double) this.throttleMilliseconds) > DateTime.Now))
+            if ((this.throttleMilliseconds > 0) && (this.lastThrottleTime.AddMilliseconds(this.throttleMilliseconds) > DateTime.Now))
             {
                 return false;
             }
