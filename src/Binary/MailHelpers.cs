@@ -526,7 +526,7 @@ namespace Binary
 			string retVal = string.Empty;
 			// Preference order is fileName, then name, then the subject plus an extension from
 			// contentType, then 20 random hex characters plus that extension. Every result goes
-			// through TextEncoder.bqo.
+			// through TextEncoder.ToSafeFileName.
 			if (fileName != null && fileName.Length != 0)
 				retVal = fileName;
 			else if (name != null && name.Length != 0)
@@ -544,7 +544,7 @@ namespace Binary
 					GetFileExtension(contentType));
 			}
 
-			retVal = App.Delivery.TextEncoder.bqo(retVal);
+			retVal = App.Delivery.TextEncoder.ToSafeFileName(retVal);
 			return retVal;
 		}
 

@@ -14,7 +14,7 @@ namespace App.Delivery
 		/// <summary>
 		/// Makes the text safe as a file name: characters that no file system takes become '_'.
 		/// </summary>
-		public static string bqo(string name)
+		public static string ToSafeFileName(string name)
 		{
 			StringBuilder sb = new StringBuilder(name);
 			for (int i = 0; i < sb.Length; i++)
