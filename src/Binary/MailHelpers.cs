@@ -98,7 +98,7 @@ namespace Binary
 
 			// Lowercasing here lets ParseMonth and the zone names in ApplyTimeZone compare against
 			// lowercase literals.
-			Match matchDateElems = q.c.Match(dateString.ToLower());
+			Match matchDateElems = HeaderPatterns.Date.Match(dateString.ToLower());
 			if (matchDateElems.Success)
 			{
 				try
@@ -570,21 +570,22 @@ namespace Binary
 		/// <summary>
 		/// Splits a string into a name and a value at the specified delimiter.
 		/// </summary>
-		public static N ParseNameValue(string text,char delimiter)
+		public static NameValuePair ParseNameValue(string text,char delimiter)
 		{
-			N retVal = new N();
+			NameValuePair retVal = new NameValuePair();
 			if(null == text)
 				return retVal;
 
 			// Splits at the first delimiter only, and both sides lose surrounding spaces, tabs and
 			// double quotes. Example: charset = "utf-8" split at '=' gives "charset" and "utf-8",
-			// the latter passed through k.a. Without a delimiter, an empty N is returned.
+			// the latter passed through HeaderDecoder.DecodeWords. Without a delimiter, an empty
+			// NameValuePair is returned.
 			int iPos = text.IndexOf(delimiter);
 			if(-1 != iPos)
 			{
 				char[] trimChars = {' ', '\t', '"'};
-				retVal.A(text.Substring(0,iPos).Trim(trimChars));
-				retVal.a(k.a(text.Substring(iPos+1,text.Length-(iPos+1)).Trim(trimChars)));
+				retVal.SetName(text.Substring(0,iPos).Trim(trimChars));
+				retVal.SetValue(HeaderDecoder.DecodeWords(text.Substring(iPos+1,text.Length-(iPos+1)).Trim(trimChars)));
 			}
 			return retVal;
 		}
@@ -1027,14 +1028,14 @@ namespace Binary
 		/// </summary>
 		public static MailBee.Mime.HeaderCollection ExtractNonMatchingHeaders(MailBee.Mime.HeaderCollection hrd)
 		{
-			// Headers whose names do not match q.D are moved out of hrd into the result, so hrd is
-			// modified. Null input gives an empty collection.
+			// Headers whose names do not match HeaderPatterns.EntityHeaderName are moved out of hrd
+			// into the result, so hrd is modified. Null input gives an empty collection.
 			if (null == hrd)
 				return new MailBee.Mime.HeaderCollection();
 
 			MailBee.Mime.HeaderCollection retVal = new MailBee.Mime.HeaderCollection();
 			int i = 0;
-			Regex rex = q.D;
+			Regex rex = HeaderPatterns.EntityHeaderName;
 			while (i < hrd.Count)
 			{
 				if (!rex.IsMatch(hrd[i].Name))
@@ -1056,7 +1057,7 @@ namespace Binary
 		{
 			// Modifies hrd in place and returns the same instance. Null input throws at hrd.Count.
 			int i = 0;
-			Regex rex = q.D;
+			Regex rex = HeaderPatterns.EntityHeaderName;
 			while (i < hrd.Count)
 			{
 				if (rex.IsMatch(hrd[i].Name))

@@ -8,32 +8,32 @@ namespace Binary
 	/// <summary>
 	/// Patterns of the header texts: an RFC 5322 date and the names of MIME-entity headers.
 	/// </summary>
-	internal class q
+	internal class HeaderPatterns
 	{
 		/// <summary>
 		/// Date-time of RFC 5322 section 3.3 with the obsolete forms of section 4.3, on lowercased
 		/// text: "mon, 15 jan 2024 10:00:00 -0700", "15 jan 97 23:30 est".
 		/// </summary>
-		public static readonly Regex c = new Regex(
+		public static readonly Regex Date = new Regex(
 			@"^(?:[a-z]+,?\s*)?(?<day>\d{1,2})\s*[- ]?\s*(?<month>[a-z]{3})[a-z]*\s*[- ]?\s*(?<year>\d{2,4})\s+(?<hour>\d{1,2}):(?<minute>\d{1,2})(?::(?<seconds>\d{1,2}))?\s*(?<tz>[+-]\d{4})?\s*(?<tzname>\(?[a-z]+\)?)?",
 			RegexOptions.CultureInvariant);
 
 		/// <summary>
 		/// Headers that describe a MIME entity rather than the message (RFC 2045 section 9).
 		/// </summary>
-		public static readonly Regex D = new Regex(@"^(content-|mime-version$)",
+		public static readonly Regex EntityHeaderName = new Regex(@"^(content-|mime-version$)",
 			RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
 	}
 
 	/// <summary>
 	/// Decoding of header texts: RFC 2047 encoded words and charset names.
 	/// </summary>
-	internal class k
+	internal class HeaderDecoder
 	{
 		private static readonly Regex encodedWord = new Regex(@"=\?([^?\s]+)\?([bBqQ])\?([^?\s]*)\?=",
 			RegexOptions.CultureInvariant);
 
-		static k()
+		static HeaderDecoder()
 		{
 			// Charsets such as windows-1251 or koi8-r are not in .NET's base set.
 			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
@@ -69,7 +69,7 @@ namespace Binary
 		/// together, so a character split between them stays whole. A word that cannot be
 		/// decoded is left as it is.
 		/// </summary>
-		public static string a(string text)
+		public static string DecodeWords(string text)
 		{
 			if (text == null || text.IndexOf("=?", StringComparison.Ordinal) < 0)
 				return text;
@@ -169,7 +169,7 @@ namespace Binary
 	/// <summary>
 	/// A name and its value, such as a header parameter.
 	/// </summary>
-	internal class N
+	internal class NameValuePair
 	{
 		private string name;
 		private string value;
@@ -187,7 +187,7 @@ namespace Binary
 		/// <summary>
 		/// Sets the name.
 		/// </summary>
-		public void A(string text)
+		public void SetName(string text)
 		{
 			name = text;
 		}
@@ -195,7 +195,7 @@ namespace Binary
 		/// <summary>
 		/// Sets the value.
 		/// </summary>
-		public void a(string text)
+		public void SetValue(string text)
 		{
 			value = text;
 		}

@@ -140,7 +140,7 @@ namespace Mail.Tests
 			Assert.Empty(MailHelpers.RemoveMatchingHeaders(copy));
 
 			Assert.Null(MailHelpers.ParseNameValue("novalue", '=').Name);
-			N pair = MailHelpers.ParseNameValue(" name = \"=?utf-8?Q?=C3=A4?=.txt\"", '=');
+			NameValuePair pair = MailHelpers.ParseNameValue(" name = \"=?utf-8?Q?=C3=A4?=.txt\"", '=');
 			Assert.Equal("name", pair.Name);
 			Assert.Equal("\u00e4.txt", pair.Value);
 		}

@@ -119,7 +119,7 @@ namespace e
 				{
 					ArrayList fields = (ArrayList)attributes["ENVELOPE"];
 					envelope.Date = Text(fields[0], encoding);
-					envelope.Subject = Binary.k.a(Text(fields[1], encoding));
+					envelope.Subject = Binary.HeaderDecoder.DecodeWords(Text(fields[1], encoding));
 					envelope.From = Addresses(fields[2] as ArrayList, encoding);
 					envelope.To = Addresses(fields[5] as ArrayList, encoding);
 					envelope.MessageID = Text(fields[9], encoding);
@@ -162,7 +162,7 @@ namespace e
 			StringBuilder text = new StringBuilder();
 			foreach (ArrayList address in list)
 			{
-				string name = Binary.k.a(Text(address[0], encoding));
+				string name = Binary.HeaderDecoder.DecodeWords(Text(address[0], encoding));
 				string mailbox = Text(address[2], encoding) + "@" + Text(address[3], encoding);
 				text.Append(text.Length > 0 ? ", " : "").Append(name == null ? mailbox : name + " <" + mailbox + ">");
 			}

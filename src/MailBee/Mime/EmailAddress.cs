@@ -130,7 +130,7 @@ namespace MailBee.Mime
 				address.email = name.Replace(" ", string.Empty);
 				name = comment.ToString().Trim();
 			}
-			string decoded = k.a(name);
+			string decoded = HeaderDecoder.DecodeWords(name);
 			if (decoded != name)
 			{
 				int start = name.IndexOf("=?", StringComparison.Ordinal) + 2;

@@ -40,7 +40,7 @@ namespace MailBee.Mime
 
 			root = MimePart.Parse(raw, 0, raw.Length, "text/plain");
 			headers = root.Headers;
-			subject = k.a(headers.GetValue("Subject")) ?? string.Empty;
+			subject = HeaderDecoder.DecodeWords(headers.GetValue("Subject")) ?? string.Empty;
 			from = EmailAddress.A(headers.GetValue("From"), null);
 			to = EmailAddressCollection.A(headers.GetValue("To"), null);
 			cc = EmailAddressCollection.A(headers.GetValue("Cc"), null);

@@ -197,7 +197,7 @@ namespace MailBee.Mime
 			SortedList extended = new SortedList(StringComparer.Ordinal);
 			for (int i = 1; i < items.Count; i++)
 			{
-				N pair = MailHelpers.ParseNameValue((string)items[i], '=');
+				NameValuePair pair = MailHelpers.ParseNameValue((string)items[i], '=');
 				if (pair.Name == null || pair.Name.Length == 0)
 					continue;
 				string name = pair.Name.ToLowerInvariant();
@@ -225,7 +225,7 @@ namespace MailBee.Mime
 						charsets[name] = pieces[0];
 						value = pieces[2];
 					}
-					value = (k.GetEncoding((string)charsets[name]) ?? Global.DefaultEncoding).GetString(k.Unescape(value, '%'));
+					value = (HeaderDecoder.GetEncoding((string)charsets[name]) ?? Global.DefaultEncoding).GetString(HeaderDecoder.Unescape(value, '%'));
 				}
 				joined[name] = (string)joined[name] + value;
 			}
@@ -257,7 +257,7 @@ namespace MailBee.Mime
 		/// </summary>
 		public string GetText()
 		{
-			Encoding encoding = k.GetEncoding(GetTypeParameter("charset")) ?? Global.DefaultEncoding;
+			Encoding encoding = HeaderDecoder.GetEncoding(GetTypeParameter("charset")) ?? Global.DefaultEncoding;
 			return encoding.GetString(GetData());
 		}
 
