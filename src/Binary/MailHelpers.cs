@@ -511,8 +511,8 @@ namespace Binary
 			}
 
 			return ChooseFileName(
-				attachment.A(),
-				attachment.B(),
+				attachment.GetFileName(),
+				attachment.GetName(),
 				attachment.ContentType,
 				subject);
 		}
@@ -889,19 +889,19 @@ namespace Binary
 			if ((_targets & MailMergeTargets.From) == MailMergeTargets.From)
 			{
 				// Addresses are replaced in their string form and then rebuilt from that string.
-				_message.From = EmailAddress.A(ReplaceAll((_message.From.ToString()),_oldValue,_newValue,out iReplaceCount), _message.From.A());
+				_message.From = EmailAddress.Parse(ReplaceAll((_message.From.ToString()),_oldValue,_newValue,out iReplaceCount), _message.From.GetCharset());
 				iRetVal += iReplaceCount;
 			}
 			if ((_targets & MailMergeTargets.Recipients) == MailMergeTargets.Recipients)
 			{
 				// The Recipients target covers To, Bcc and Cc together.
-				_message.To = EmailAddressCollection.A(ReplaceAll((_message.To.ToString()),_oldValue,_newValue,out iReplaceCount), _message.To.A()); iRetVal += iReplaceCount;
-				_message.Bcc = EmailAddressCollection.A(ReplaceAll((_message.Bcc.ToString()),_oldValue,_newValue,out iReplaceCount), _message.Bcc.A()); iRetVal += iReplaceCount;
-				_message.Cc = EmailAddressCollection.A(ReplaceAll((_message.Cc.ToString()),_oldValue,_newValue, out iReplaceCount), _message.Cc.A()); iRetVal += iReplaceCount;
+				_message.To = EmailAddressCollection.Parse(ReplaceAll((_message.To.ToString()),_oldValue,_newValue,out iReplaceCount), _message.To.GetCharset()); iRetVal += iReplaceCount;
+				_message.Bcc = EmailAddressCollection.Parse(ReplaceAll((_message.Bcc.ToString()),_oldValue,_newValue,out iReplaceCount), _message.Bcc.GetCharset()); iRetVal += iReplaceCount;
+				_message.Cc = EmailAddressCollection.Parse(ReplaceAll((_message.Cc.ToString()),_oldValue,_newValue, out iReplaceCount), _message.Cc.GetCharset()); iRetVal += iReplaceCount;
 			}
 			if ((_targets & MailMergeTargets.ReplyTo) == MailMergeTargets.ReplyTo)
 			{
-				_message.ReplyTo = EmailAddressCollection.A(ReplaceAll((_message.ReplyTo.ToString()),_oldValue,_newValue,out iReplaceCount), _message.ReplyTo.A());
+				_message.ReplyTo = EmailAddressCollection.Parse(ReplaceAll((_message.ReplyTo.ToString()),_oldValue,_newValue,out iReplaceCount), _message.ReplyTo.GetCharset());
 				iRetVal += iReplaceCount;
 			}
 
@@ -1040,7 +1040,7 @@ namespace Binary
 			{
 				if (!rex.IsMatch(hrd[i].Name))
 				{
-					retVal.A(hrd[i]);
+					retVal.Add(hrd[i]);
 					// i stays put after RemoveAt because the next header shifts into slot i.
 					hrd.RemoveAt(i);
 				}
@@ -1075,11 +1075,11 @@ namespace Binary
 		/// </summary>
 		public static MailBee.Mime.HeaderCollection CopyHeaders(MailBee.Mime.HeaderCollection source, MailBee.Mime.HeaderCollection newcoll)
 		{
-			// Each source header is passed to newcoll.A with its source index, and newcoll is
+			// Each source header is passed to newcoll.Insert with its source index, and newcoll is
 			// returned.
 			for (int i = 0; i < source.Count; i++)
 			{
-				newcoll.A(i, source[i]);
+				newcoll.Insert(i, source[i]);
 			}
 			return newcoll;
 		}

@@ -47,8 +47,8 @@ namespace Mail.Tests
 
 			Attachment invoice = m.Attachments[0];
 			Assert.Equal("text/plain", invoice.ContentType);
-			Assert.Equal("Rechnung M\u00e4rz.txt", invoice.A());
-			Assert.Equal("invoice.txt", invoice.B());
+			Assert.Equal("Rechnung M\u00e4rz.txt", invoice.GetFileName());
+			Assert.Equal("invoice.txt", invoice.GetName());
 			Assert.Equal("Invoice 42\r\nTotal: 30 EUR\r\n", Encoding.ASCII.GetString(invoice.GetData()));
 			Assert.False(invoice.IsMessageInside);
 			Assert.Null(invoice.GetEncapsulatedMessage());
@@ -66,11 +66,11 @@ namespace Mail.Tests
 			MailMessage m = Load("encoded.eml");
 			Assert.Equal("Gr\u00fc\u00dfe aus M\u00fcnchen and plain =?bogus?Q?x?=", m.Subject);
 			Assert.Equal("J\u00f6rg M\u00fcller", m.From.DisplayName);
-			Assert.Equal("UTF-8", m.From.A());
+			Assert.Equal("UTF-8", m.From.GetCharset());
 			Assert.Equal("\"Ren\u00e9e\" <renee@example.fr>, \"\u0418\u0432\u0430\u043d\" <ivan@example.ru>", m.To.ToString());
 			Assert.Equal("\u041f\u0440\u0438\u0432\u0435\u0442, \u0418\u0432\u0430\u043d!\r\n", m.BodyPlainText);
 			// The list reads back from its own text.
-			Assert.Equal(m.To.ToString(), EmailAddressCollection.A(m.To.ToString(), null).ToString());
+			Assert.Equal(m.To.ToString(), EmailAddressCollection.Parse(m.To.ToString(), null).ToString());
 		}
 
 		[Fact]

@@ -35,7 +35,7 @@ namespace MailBee.BounceMail
 				else
 				{
 					foreach (Header field in fields)
-						m_fields.A(field);
+						m_fields.Add(field);
 				}
 			}
 		}

@@ -36,7 +36,7 @@ namespace MailBee.Mime
 		/// <summary>
 		/// The charset the display name was encoded in, or null if it was plain text.
 		/// </summary>
-		public string A()
+		public string GetCharset()
 		{
 			return charset;
 		}
@@ -45,9 +45,9 @@ namespace MailBee.Mime
 		/// Parses one mailbox, such as "Name" &lt;a@b&gt;, a@b (Name) or a@b. The charset is kept
 		/// for the display name when its text does not name one.
 		/// </summary>
-		public static EmailAddress A(string text, string charset)
+		public static EmailAddress Parse(string text, string charset)
 		{
-			EmailAddressCollection list = EmailAddressCollection.A(text, charset);
+			EmailAddressCollection list = EmailAddressCollection.Parse(text, charset);
 			if (list.Count > 0)
 				return list[0];
 			EmailAddress empty = new EmailAddress();
@@ -70,7 +70,7 @@ namespace MailBee.Mime
 		/// Builds a mailbox from one item of an address list. Comments are dropped, or give the
 		/// display name when there is no other (the old "a@b (Name)" form).
 		/// </summary>
-		internal static EmailAddress Parse(string item, string charset)
+		internal static EmailAddress ParseItem(string item, string charset)
 		{
 			StringBuilder phrase = new StringBuilder();
 			StringBuilder comment = new StringBuilder();
@@ -161,7 +161,7 @@ namespace MailBee.Mime
 		/// <summary>
 		/// The charset the list was given when it was parsed.
 		/// </summary>
-		public string A()
+		public string GetCharset()
 		{
 			return charset;
 		}
@@ -170,7 +170,7 @@ namespace MailBee.Mime
 		/// Parses an address list. Commas inside quotes, comments and angle brackets do not
 		/// split it, and a group ("team: a@b, c@d;") gives its members.
 		/// </summary>
-		public static EmailAddressCollection A(string text, string charset)
+		public static EmailAddressCollection Parse(string text, string charset)
 		{
 			EmailAddressCollection list = new EmailAddressCollection();
 			list.charset = charset;
@@ -204,7 +204,7 @@ namespace MailBee.Mime
 				{
 					if (text.Substring(start, Math.Min(i, text.Length) - start).Trim().Length > 0)
 					{
-						EmailAddress address = EmailAddress.Parse(text.Substring(start, Math.Min(i, text.Length) - start), charset);
+						EmailAddress address = EmailAddress.ParseItem(text.Substring(start, Math.Min(i, text.Length) - start), charset);
 						if (address.Email.Length > 0 || address.DisplayName.Length > 0)
 							list.Add(address);
 					}
@@ -215,7 +215,7 @@ namespace MailBee.Mime
 		}
 
 		/// <summary>
-		/// The addresses joined with ", ", in the form that A(string, string) reads back.
+		/// The addresses joined with ", ", in the form that Parse(string, string) reads back.
 		/// </summary>
 		public override string ToString()
 		{

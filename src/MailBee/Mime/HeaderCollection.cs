@@ -45,7 +45,7 @@ namespace MailBee.Mime
 		/// <summary>
 		/// Appends the header.
 		/// </summary>
-		public void A(Header header)
+		public void Add(Header header)
 		{
 			List.Add(header);
 		}
@@ -53,7 +53,7 @@ namespace MailBee.Mime
 		/// <summary>
 		/// Inserts the header at the index.
 		/// </summary>
-		public void A(int index, Header header)
+		public void Insert(int index, Header header)
 		{
 			List.Insert(index, header);
 		}
@@ -71,7 +71,7 @@ namespace MailBee.Mime
 				{
 					if (found == null)
 						found = new HeaderCollection();
-					found.A(header);
+					found.Add(header);
 				}
 			}
 			return found;

@@ -41,11 +41,11 @@ namespace MailBee.Mime
 			root = MimePart.Parse(raw, 0, raw.Length, "text/plain");
 			headers = root.Headers;
 			subject = HeaderDecoder.DecodeWords(headers.GetValue("Subject")) ?? string.Empty;
-			from = EmailAddress.A(headers.GetValue("From"), null);
-			to = EmailAddressCollection.A(headers.GetValue("To"), null);
-			cc = EmailAddressCollection.A(headers.GetValue("Cc"), null);
-			bcc = EmailAddressCollection.A(headers.GetValue("Bcc"), null);
-			replyTo = EmailAddressCollection.A(headers.GetValue("Reply-To"), null);
+			from = EmailAddress.Parse(headers.GetValue("From"), null);
+			to = EmailAddressCollection.Parse(headers.GetValue("To"), null);
+			cc = EmailAddressCollection.Parse(headers.GetValue("Cc"), null);
+			bcc = EmailAddressCollection.Parse(headers.GetValue("Bcc"), null);
+			replyTo = EmailAddressCollection.Parse(headers.GetValue("Reply-To"), null);
 			bodyPlainText = string.Empty;
 			bodyHtmlText = string.Empty;
 			attachments = new List<Attachment>();

@@ -155,7 +155,7 @@ namespace MailBee.Mime
 					continue;
 				}
 				if (name != null)
-					headers.A(new Header(name, value.ToString().Trim()));
+					headers.Add(new Header(name, value.ToString().Trim()));
 				name = null;
 				int colon = line.IndexOf(':');
 				if (colon > 0)
@@ -166,7 +166,7 @@ namespace MailBee.Mime
 				}
 			}
 			if (name != null)
-				headers.A(new Header(name, value.ToString().Trim()));
+				headers.Add(new Header(name, value.ToString().Trim()));
 		}
 
 		/// <summary>
@@ -374,7 +374,7 @@ namespace MailBee.Mime
 		/// <summary>
 		/// The Content-Disposition filename, or null.
 		/// </summary>
-		public string A()
+		public string GetFileName()
 		{
 			return part.GetDispositionParameter("filename");
 		}
@@ -382,7 +382,7 @@ namespace MailBee.Mime
 		/// <summary>
 		/// The Content-Type name, or null.
 		/// </summary>
-		public string B()
+		public string GetName()
 		{
 			return part.GetTypeParameter("name");
 		}
