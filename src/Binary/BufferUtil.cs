@@ -10,17 +10,17 @@ namespace Binary
 	/// </summary>
 	internal static class BufferUtil
 	{
-		public static long C(byte[] data, int offset)
+		public static long ReadInt64(byte[] data, int offset)
 		{
 			return BinaryPrimitives.ReadInt64LittleEndian(data.AsSpan(offset));
 		}
 
-		public static long b(Stream input)
+		public static long ReadInt64(Stream input)
 		{
 			return new LittleEndianReader(input).ReadInt64();
 		}
 
-		public static void A(byte[] data, int offset, long value)
+		public static void WriteInt64(byte[] data, int offset, long value)
 		{
 			BinaryPrimitives.WriteInt64LittleEndian(data.AsSpan(offset), value);
 		}

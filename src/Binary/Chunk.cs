@@ -64,12 +64,12 @@ namespace Binary
 
         public void ComputeChecksum(byte[] data)
         {
-            checksumValue = BufferUtil.C(data, offset);
+            checksumValue = BufferUtil.ReadInt64(data, offset);
         }
 
         public void ComputeChecksumFrom(Stream input)
         {
-            checksumValue = BufferUtil.b(input);
+            checksumValue = BufferUtil.ReadInt64(input);
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace Binary
         /// </summary>
         public void EmbedChecksum(byte[] data)
         {
-            BufferUtil.A(data, offset, checksumValue);
+            BufferUtil.WriteInt64(data, offset, checksumValue);
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace Binary
         /// </summary>
         public static void WriteChecksum(int offset, long checksum, byte[] data)
         {
-            BufferUtil.A(data, offset, checksum);
+            BufferUtil.WriteInt64(data, offset, checksum);
         }
 
         public override string ToString()
