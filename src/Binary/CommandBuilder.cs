@@ -131,7 +131,7 @@ namespace Binary
 	/// Decodes the attribute list of a FETCH response into a table by upper-case name; FLAGS becomes
 	/// a MessageFlagSet, the others stay as parsed.
 	/// </summary>
-	internal static class QuotaDecoder
+	internal static class FetchAttributesDecoder
 	{
 		public static System.Collections.Hashtable Decode(System.Collections.ArrayList fetchData, Encoding encoding)
 		{

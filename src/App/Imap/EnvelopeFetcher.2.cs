@@ -78,7 +78,7 @@ namespace App.Imap
                 // Data is decoded lazily, only on the first use of the item.
                 if (item.GetAttributes() == null)
                 {
-                    item.SetAttributes(Binary.QuotaDecoder.Decode(item.GetData(), this.GetEncoding()));
+                    item.SetAttributes(Binary.FetchAttributesDecoder.Decode(item.GetData(), this.GetEncoding()));
                 }
                 EnvelopeFetchContext context = EnvelopeFetchContext.Find(this.activeRequest, this.pendingRequests, item, this.requestedUids, this.requestedByUid);
                 if (context != null && (context != null && this.IsEnvelopeMatch(item, context)))

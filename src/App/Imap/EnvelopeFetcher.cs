@@ -538,11 +538,11 @@ namespace App.Imap
 								{
 									continue;
 								}
-								item.SetAttributes(QuotaDecoder.Decode(item.GetData(), GetEncoding()));
+								item.SetAttributes(FetchAttributesDecoder.Decode(item.GetData(), GetEncoding()));
 							}
 							else if (item.GetAttributes() == null && !item.IsIncomplete())
 							{
-								item.SetAttributes(QuotaDecoder.Decode(item.GetData(), GetEncoding()));
+								item.SetAttributes(FetchAttributesDecoder.Decode(item.GetData(), GetEncoding()));
 							}
 
 							// Partial FETCH data is not reported yet. It is handled on a later
