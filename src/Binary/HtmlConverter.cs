@@ -18,10 +18,10 @@ namespace Binary
 		/// </summary>
 		private static StringDictionary tagTable = new StringDictionary();
 		/// <summary>
-		/// Slot4 is the start, Slot0 is inside a tag, Slot5 is inside a quoted attribute, Slot2 is
-		/// inside text, and Slot1/Slot3 mark a finished tag/text part.
+		/// Start is the start, InTag is inside a tag, InQuote is inside a quoted attribute, InText is
+		/// inside text, and TagEnd/TextEnd mark a finished tag/text part.
 		/// </summary>
-		private enum CodeSlot { Slot0, Slot1, Slot2, Slot3, Slot4, Slot5 }
+		private enum ParseState { InTag, TagEnd, InText, TextEnd, Start, InQuote }
 		
 		/// <summary>Initializes a new instance of the HtmlConverter class.</summary>
 		public HtmlConverter()
@@ -81,32 +81,32 @@ namespace Binary
 			StringCollection parts = new StringCollection();
 			int start = 0;
 			int length = 0;
-			int state = (int)CodeSlot.Slot4;
+			int state = (int)ParseState.Start;
 			char quoteChar = ' ';
 			for (int i = 0; i < source.Length; i++)
 			{
 				// Cleaning up.
-				if (state == (int)CodeSlot.Slot1 || state == (int)CodeSlot.Slot3)
+				if (state == (int)ParseState.TagEnd || state == (int)ParseState.TextEnd)
 				{
-					state = (int)CodeSlot.Slot4;
+					state = (int)ParseState.Start;
 				}
 				
 				// Initial state.
-				if (state == (int)CodeSlot.Slot4)
+				if (state == (int)ParseState.Start)
 				{
 					if (source[i] == '<')
 					{
-						state = (int)CodeSlot.Slot0;
+						state = (int)ParseState.InTag;
 					}
 					else
 					{
-						state = (int)CodeSlot.Slot2;
+						state = (int)ParseState.InText;
 					}
 					
 					start = i;
 				}
 				
-				if (state == (int)CodeSlot.Slot0)
+				if (state == (int)ParseState.InTag)
 				{
 					// A part that opens with the four characters of Jy ends only once the last
 					// three characters read equal JZ, or at end of input. Quotes and '>' inside it
@@ -115,51 +115,51 @@ namespace Binary
 					{
 						if (source.Substring(i - 2, 3) == StringTable.JZ() || i == source.Length - 1)
 						{
-							state = (int)CodeSlot.Slot1;
+							state = (int)ParseState.TagEnd;
 						}
 					}
 					// <sometag someattr="avalue" otherattr='othervalue' (maybe /)>
 					else if (source[i] == '\'' || source[i] == '"')
 					{
-						state = (int)CodeSlot.Slot5;
+						state = (int)ParseState.InQuote;
 						quoteChar = source[i];
 					}
 					else if (source[i] == '>' || i == source.Length - 1)
 					{
-						state = (int)CodeSlot.Slot1;
+						state = (int)ParseState.TagEnd;
 					}
 				}
 				else
 				{
 					// A '>' also closes an open quote, so an unbalanced quote cannot take in the
 					// rest of the input.
-					if (state == (int)CodeSlot.Slot5 && (source[i] == '>' || i == source.Length - 1))
+					if (state == (int)ParseState.InQuote && (source[i] == '>' || i == source.Length - 1))
 					{
-						state = (int)CodeSlot.Slot0;
+						state = (int)ParseState.InTag;
 						quoteChar = ' ';
 					}
-					else if (state == (int)CodeSlot.Slot5 && quoteChar == source[i])
+					else if (state == (int)ParseState.InQuote && quoteChar == source[i])
 					{
-						state = (int)CodeSlot.Slot0;
+						state = (int)ParseState.InTag;
 						quoteChar = ' ';
 					}
-					else if (state == (int)CodeSlot.Slot2)
+					else if (state == (int)ParseState.InText)
 					{
 						// && binds tighter than ||. Text ends before a '<' only when the character
 						// after it is not a space, so "a < b" stays one text part. In "ab<p>c"
 						// this yields "ab", "<p>" and "c".
 						if (i < source.Length - 2 && source[i + 1] == '<' && source[i + 2] != ' ' || i == source.Length - 1)
 						{
-							state = (int)CodeSlot.Slot3;
+							state = (int)ParseState.TextEnd;
 						}
 					}
 				}
 				
 				// Creating a string part from the matched character set.
-				if (state == (int)CodeSlot.Slot1 || state == (int)CodeSlot.Slot3 || i == source.Length - 1)
+				if (state == (int)ParseState.TagEnd || state == (int)ParseState.TextEnd || i == source.Length - 1)
 				{
 					length = i - start + 1;
-					if (state == (int)CodeSlot.Slot3)
+					if (state == (int)ParseState.TextEnd)
 					{
 						// Only text parts get this replacement; tags are kept as they are.
 						parts.Add(source.Substring(start, length).Replace(StringTable.uj(), StringTable.MZ()));
@@ -279,75 +279,75 @@ namespace Binary
 			StringCollection parts = new StringCollection();
 			int start = 0;
 			int length = 0;
-			int state = (int)CodeSlot.Slot4;
+			int state = (int)ParseState.Start;
 			char quoteChar = ' ';
 			for (int i = 0; i < source.Length; i++)
 			{
 				// Cleaning up
-				if (state == (int)CodeSlot.Slot1 || state == (int)CodeSlot.Slot3)
+				if (state == (int)ParseState.TagEnd || state == (int)ParseState.TextEnd)
 				{
-					state = (int)CodeSlot.Slot4;
+					state = (int)ParseState.Start;
 				}
 				// Initial state.
-				if (state == (int)CodeSlot.Slot4)
+				if (state == (int)ParseState.Start)
 				{
 					if (source[i] == '<')
 					{
-						state = (int)CodeSlot.Slot0;
+						state = (int)ParseState.InTag;
 					}
 					else
 					{
-						state = (int)CodeSlot.Slot2;
+						state = (int)ParseState.InText;
 					}
 					
 					start = i;
 				}
 				
-				if (state == (int)CodeSlot.Slot0)
+				if (state == (int)ParseState.InTag)
 				{
 					if (i > 2 && source.Length >= start + 4 && source.Substring(start, 4) == StringTable.Jy())
 					{
 						if (source.Substring(i - 2, 3) == StringTable.JZ() || i == source.Length - 1)
 						{
-							state = (int)CodeSlot.Slot1;
+							state = (int)ParseState.TagEnd;
 						}
 					}
 					// <sometag someattr="avalue" otherattr='othervalue' (maybe /)>
 					else if (source[i] == '\'' || source[i] == '"')
 					{
-						state = (int)CodeSlot.Slot5;
+						state = (int)ParseState.InQuote;
 						quoteChar = source[i];
 					}
 					else if (source[i] == '>' || i == source.Length - 1)
 					{
-						state = (int)CodeSlot.Slot1;
+						state = (int)ParseState.TagEnd;
 					}
 				}
 				else
 				{
-					if (state == (int)CodeSlot.Slot5 && (source[i] == '>' || i == source.Length - 1))
+					if (state == (int)ParseState.InQuote && (source[i] == '>' || i == source.Length - 1))
 					{
-						state = (int)CodeSlot.Slot0;
+						state = (int)ParseState.InTag;
 						quoteChar = ' ';
 					}
-					else if (state == (int)CodeSlot.Slot5 && quoteChar == source[i])
+					else if (state == (int)ParseState.InQuote && quoteChar == source[i])
 					{
-						state = (int)CodeSlot.Slot0;
+						state = (int)ParseState.InTag;
 						quoteChar = ' ';
 					}
-					else if (state == (int)CodeSlot.Slot2)
+					else if (state == (int)ParseState.InText)
 					{
 						// Unlike ConvertHtml, any '<' ends a text part, even one followed by a
 						// space.
 						if (i < source.Length - 1 && source[i + 1] == '<' || i == source.Length - 1)
 						{
-							state = (int)CodeSlot.Slot3;
+							state = (int)ParseState.TextEnd;
 						}
 					}
 				}
 				
 				// Creating a string part from the matched character set.
-				if (state == (int)CodeSlot.Slot1 || state == (int)CodeSlot.Slot3 || i == source.Length - 1)
+				if (state == (int)ParseState.TagEnd || state == (int)ParseState.TextEnd || i == source.Length - 1)
 				{
 					length = i - start + 1;
 					parts.Add(source.Substring(start, length));
