@@ -1330,20 +1330,20 @@ namespace Binary
 		/// <summary>
 		/// Returns true if this boundary marks the end of a message.
 		/// </summary>
-		public static bool IsFinalBoundary(byte[] buffer, byte[] b)
+		public static bool IsFinalBoundary(byte[] buffer, byte[] boundary)
 		{
 			// Returns true if boundary found at least once
 			// and found boundary ends with "--"
-			int foundFirst = IndexOfBytes(buffer, b, 0, -1);
+			int foundFirst = IndexOfBytes(buffer, boundary, 0, -1);
 			// Found first boundary, check so theres atleast room for
 			// two chars past the boundary, and that the boundary ends
 			// with "--"
 			if((-1 != foundFirst) &&
-				(buffer.Length > foundFirst+b.Length+1))
+				(buffer.Length > foundFirst+boundary.Length+1))
 			{
 				// Only the first occurrence in the whole buffer is checked, and 45 is '-'.
-				// Example: "--b--" with b "--b" has '-' at 3 and 4, so the result is true.
-				if((45 == buffer[foundFirst+b.Length]) && (45 == buffer[foundFirst+b.Length+1]))
+				// Example: "--b--" with boundary "--b" has '-' at 3 and 4, so the result is true.
+				if((45 == buffer[foundFirst+boundary.Length]) && (45 == buffer[foundFirst+boundary.Length+1]))
 					return true;
 			}
 			return false;
