@@ -370,19 +370,19 @@ namespace Properties
             PstObject.ReadUInt(data, position, position + 2);
             position += 2;
             int nameEnd = this.FindTerminator(data, position);
-            byte[] buffer = new byte[nameEnd - position];
-            Buffer.BlockCopy(data, position, buffer, 0, buffer.Length);
-            string name = Encoding.Unicode.GetString(buffer);
+            byte[] nameBytes = new byte[nameEnd - position];
+            Buffer.BlockCopy(data, position, nameBytes, 0, nameBytes.Length);
+            string name = Encoding.Unicode.GetString(nameBytes);
             position = nameEnd + 2;
             int setEnd = this.FindTerminator(data, position);
-            byte[] buffer2 = new byte[setEnd - position];
-            Buffer.BlockCopy(data, position, buffer2, 0, buffer2.Length);
-            string set = Encoding.Unicode.GetString(buffer2);
+            byte[] setBytes = new byte[setEnd - position];
+            Buffer.BlockCopy(data, position, setBytes, 0, setBytes.Length);
+            string set = Encoding.Unicode.GetString(setBytes);
             position = setEnd + 2;
             int valueEnd = this.FindTerminator(data, position);
-            byte[] buffer3 = new byte[valueEnd - position];
-            Buffer.BlockCopy(data, position, buffer3, 0, buffer3.Length);
-            string value = Encoding.Unicode.GetString(buffer3);
+            byte[] valueBytes = new byte[valueEnd - position];
+            Buffer.BlockCopy(data, position, valueBytes, 0, valueBytes.Length);
+            string value = Encoding.Unicode.GetString(valueBytes);
             position = valueEnd + 2;
             return new NamedProperty { 
                 PropertyName = name,

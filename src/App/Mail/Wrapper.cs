@@ -10,9 +10,9 @@ namespace App.Mail
 		{
 			return inner;
 		}
-		public void SetInner(App.Text.WrappedItem i)
+		public void SetInner(App.Text.WrappedItem value)
 		{
-			inner = i;
+			inner = value;
 		}
 		public override string ToString()
 		{
