@@ -979,7 +979,7 @@ namespace Binary
 		/// </summary>
 		/// <returns>Returns null if the array is null or starts with the UTF-8 preamble,
 		/// otherwise returns the UTF-8 preamble.</returns>
-		public static byte[] GetUtf8BomIfPresent(byte[] array)
+		public static byte[] GetUtf8BomIfMissing(byte[] array)
 		{
 			// Example: EF BB BF 41 yields null. The single byte 41 is shorter than the preamble
 			// and yields the 3-byte preamble.

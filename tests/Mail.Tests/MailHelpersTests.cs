@@ -123,8 +123,8 @@ namespace Mail.Tests
 			Assert.Equal("ab", MailHelpers.SkipByteOrderMark(new ByteSegment(new byte[] { 0xFF, 0xFE, 97, 98 })).GetString(Encoding.ASCII));
 			Assert.Equal("ab", MailHelpers.SkipByteOrderMark(new ByteSegment(Encoding.ASCII.GetBytes("ab"))).GetString(Encoding.ASCII));
 			// The preamble comes back only when the data lacks it.
-			Assert.Null(MailHelpers.GetUtf8BomIfPresent(new byte[] { 0xEF, 0xBB, 0xBF, 65 }));
-			Assert.Equal(Encoding.UTF8.GetPreamble(), MailHelpers.GetUtf8BomIfPresent(new byte[] { 65 }));
+			Assert.Null(MailHelpers.GetUtf8BomIfMissing(new byte[] { 0xEF, 0xBB, 0xBF, 65 }));
+			Assert.Equal(Encoding.UTF8.GetPreamble(), MailHelpers.GetUtf8BomIfMissing(new byte[] { 65 }));
 		}
 
 		[Fact]
