@@ -98,7 +98,7 @@ namespace Binary
 
 			// Lowercasing here lets ParseMonth and the zone names in ApplyTimeZone compare against
 			// lowercase literals.
-			Match matchDateElems = q.c.Match(dateString.ToLower());
+			Match matchDateElems = HeaderPatterns.Date.Match(dateString.ToLower());
 			if (matchDateElems.Success)
 			{
 				try
@@ -511,8 +511,8 @@ namespace Binary
 			}
 
 			return ChooseFileName(
-				attachment.A(),
-				attachment.B(),
+				attachment.GetFileName(),
+				attachment.GetName(),
 				attachment.ContentType,
 				subject);
 		}
@@ -526,7 +526,7 @@ namespace Binary
 			string retVal = string.Empty;
 			// Preference order is fileName, then name, then the subject plus an extension from
 			// contentType, then 20 random hex characters plus that extension. Every result goes
-			// through TextEncoder.bqo.
+			// through TextEncoder.ToSafeFileName.
 			if (fileName != null && fileName.Length != 0)
 				retVal = fileName;
 			else if (name != null && name.Length != 0)
@@ -544,7 +544,7 @@ namespace Binary
 					GetFileExtension(contentType));
 			}
 
-			retVal = App.Delivery.TextEncoder.bqo(retVal);
+			retVal = App.Delivery.TextEncoder.ToSafeFileName(retVal);
 			return retVal;
 		}
 
@@ -570,21 +570,22 @@ namespace Binary
 		/// <summary>
 		/// Splits a string into a name and a value at the specified delimiter.
 		/// </summary>
-		public static N ParseNameValue(string text,char delimiter)
+		public static NameValuePair ParseNameValue(string text,char delimiter)
 		{
-			N retVal = new N();
+			NameValuePair retVal = new NameValuePair();
 			if(null == text)
 				return retVal;
 
 			// Splits at the first delimiter only, and both sides lose surrounding spaces, tabs and
 			// double quotes. Example: charset = "utf-8" split at '=' gives "charset" and "utf-8",
-			// the latter passed through k.a. Without a delimiter, an empty N is returned.
+			// the latter passed through HeaderDecoder.DecodeWords. Without a delimiter, an empty
+			// NameValuePair is returned.
 			int iPos = text.IndexOf(delimiter);
 			if(-1 != iPos)
 			{
 				char[] trimChars = {' ', '\t', '"'};
-				retVal.A(text.Substring(0,iPos).Trim(trimChars));
-				retVal.a(k.a(text.Substring(iPos+1,text.Length-(iPos+1)).Trim(trimChars)));
+				retVal.SetName(text.Substring(0,iPos).Trim(trimChars));
+				retVal.SetValue(HeaderDecoder.DecodeWords(text.Substring(iPos+1,text.Length-(iPos+1)).Trim(trimChars)));
 			}
 			return retVal;
 		}
@@ -888,19 +889,19 @@ namespace Binary
 			if ((_targets & MailMergeTargets.From) == MailMergeTargets.From)
 			{
 				// Addresses are replaced in their string form and then rebuilt from that string.
-				_message.From = EmailAddress.A(ReplaceAll((_message.From.ToString()),_oldValue,_newValue,out iReplaceCount), _message.From.A());
+				_message.From = EmailAddress.Parse(ReplaceAll((_message.From.ToString()),_oldValue,_newValue,out iReplaceCount), _message.From.GetCharset());
 				iRetVal += iReplaceCount;
 			}
 			if ((_targets & MailMergeTargets.Recipients) == MailMergeTargets.Recipients)
 			{
 				// The Recipients target covers To, Bcc and Cc together.
-				_message.To = EmailAddressCollection.A(ReplaceAll((_message.To.ToString()),_oldValue,_newValue,out iReplaceCount), _message.To.A()); iRetVal += iReplaceCount;
-				_message.Bcc = EmailAddressCollection.A(ReplaceAll((_message.Bcc.ToString()),_oldValue,_newValue,out iReplaceCount), _message.Bcc.A()); iRetVal += iReplaceCount;
-				_message.Cc = EmailAddressCollection.A(ReplaceAll((_message.Cc.ToString()),_oldValue,_newValue, out iReplaceCount), _message.Cc.A()); iRetVal += iReplaceCount;
+				_message.To = EmailAddressCollection.Parse(ReplaceAll((_message.To.ToString()),_oldValue,_newValue,out iReplaceCount), _message.To.GetCharset()); iRetVal += iReplaceCount;
+				_message.Bcc = EmailAddressCollection.Parse(ReplaceAll((_message.Bcc.ToString()),_oldValue,_newValue,out iReplaceCount), _message.Bcc.GetCharset()); iRetVal += iReplaceCount;
+				_message.Cc = EmailAddressCollection.Parse(ReplaceAll((_message.Cc.ToString()),_oldValue,_newValue, out iReplaceCount), _message.Cc.GetCharset()); iRetVal += iReplaceCount;
 			}
 			if ((_targets & MailMergeTargets.ReplyTo) == MailMergeTargets.ReplyTo)
 			{
-				_message.ReplyTo = EmailAddressCollection.A(ReplaceAll((_message.ReplyTo.ToString()),_oldValue,_newValue,out iReplaceCount), _message.ReplyTo.A());
+				_message.ReplyTo = EmailAddressCollection.Parse(ReplaceAll((_message.ReplyTo.ToString()),_oldValue,_newValue,out iReplaceCount), _message.ReplyTo.GetCharset());
 				iRetVal += iReplaceCount;
 			}
 
@@ -978,7 +979,7 @@ namespace Binary
 		/// </summary>
 		/// <returns>Returns null if the array is null or starts with the UTF-8 preamble,
 		/// otherwise returns the UTF-8 preamble.</returns>
-		public static byte[] GetUtf8BomIfPresent(byte[] array)
+		public static byte[] GetUtf8BomIfMissing(byte[] array)
 		{
 			// Example: EF BB BF 41 yields null. The single byte 41 is shorter than the preamble
 			// and yields the 3-byte preamble.
@@ -1027,19 +1028,19 @@ namespace Binary
 		/// </summary>
 		public static MailBee.Mime.HeaderCollection ExtractNonMatchingHeaders(MailBee.Mime.HeaderCollection hrd)
 		{
-			// Headers whose names do not match q.D are moved out of hrd into the result, so hrd is
-			// modified. Null input gives an empty collection.
+			// Headers whose names do not match HeaderPatterns.EntityHeaderName are moved out of hrd
+			// into the result, so hrd is modified. Null input gives an empty collection.
 			if (null == hrd)
 				return new MailBee.Mime.HeaderCollection();
 
 			MailBee.Mime.HeaderCollection retVal = new MailBee.Mime.HeaderCollection();
 			int i = 0;
-			Regex rex = q.D;
+			Regex rex = HeaderPatterns.EntityHeaderName;
 			while (i < hrd.Count)
 			{
 				if (!rex.IsMatch(hrd[i].Name))
 				{
-					retVal.A(hrd[i]);
+					retVal.Add(hrd[i]);
 					// i stays put after RemoveAt because the next header shifts into slot i.
 					hrd.RemoveAt(i);
 				}
@@ -1056,7 +1057,7 @@ namespace Binary
 		{
 			// Modifies hrd in place and returns the same instance. Null input throws at hrd.Count.
 			int i = 0;
-			Regex rex = q.D;
+			Regex rex = HeaderPatterns.EntityHeaderName;
 			while (i < hrd.Count)
 			{
 				if (rex.IsMatch(hrd[i].Name))
@@ -1074,11 +1075,11 @@ namespace Binary
 		/// </summary>
 		public static MailBee.Mime.HeaderCollection CopyHeaders(MailBee.Mime.HeaderCollection source, MailBee.Mime.HeaderCollection newcoll)
 		{
-			// Each source header is passed to newcoll.A with its source index, and newcoll is
+			// Each source header is passed to newcoll.Insert with its source index, and newcoll is
 			// returned.
 			for (int i = 0; i < source.Count; i++)
 			{
-				newcoll.A(i, source[i]);
+				newcoll.Insert(i, source[i]);
 			}
 			return newcoll;
 		}
@@ -1329,20 +1330,20 @@ namespace Binary
 		/// <summary>
 		/// Returns true if this boundary marks the end of a message.
 		/// </summary>
-		public static bool IsFinalBoundary(byte[] buffer, byte[] b)
+		public static bool IsFinalBoundary(byte[] buffer, byte[] boundary)
 		{
 			// Returns true if boundary found at least once
 			// and found boundary ends with "--"
-			int foundFirst = IndexOfBytes(buffer, b, 0, -1);
+			int foundFirst = IndexOfBytes(buffer, boundary, 0, -1);
 			// Found first boundary, check so theres atleast room for
 			// two chars past the boundary, and that the boundary ends
 			// with "--"
 			if((-1 != foundFirst) &&
-				(buffer.Length > foundFirst+b.Length+1))
+				(buffer.Length > foundFirst+boundary.Length+1))
 			{
 				// Only the first occurrence in the whole buffer is checked, and 45 is '-'.
-				// Example: "--b--" with b "--b" has '-' at 3 and 4, so the result is true.
-				if((45 == buffer[foundFirst+b.Length]) && (45 == buffer[foundFirst+b.Length+1]))
+				// Example: "--b--" with boundary "--b" has '-' at 3 and 4, so the result is true.
+				if((45 == buffer[foundFirst+boundary.Length]) && (45 == buffer[foundFirst+boundary.Length+1]))
 					return true;
 			}
 			return false;

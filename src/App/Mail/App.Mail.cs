@@ -28,14 +28,14 @@ namespace App.Mail
 
         public override int GetDefaultPort()
         {
-            return 0x19;
+            return DefaultPort;
         }
 
         public SmtpConnectionOptions() : this(MailBee.Global.DefaultServerName)
         {
         }
 
-        public SmtpConnectionOptions(string serverName) : this(serverName, 0x19, 0)
+        public SmtpConnectionOptions(string serverName) : this(serverName, DefaultPort, 0)
         {
         }
 
@@ -47,14 +47,14 @@ namespace App.Mail
         {
         }
 
-        public SmtpConnectionOptions(string serverName, string accountName, string password, AuthenticationMethods authMethods) : this(serverName, 0x19, 0, MailBee.Global.DefaultTimeout, MailBee.Global.Pipelining, authMethods, accountName, password, true, null, global::a.SmtpOptionsFactory.A())
+        public SmtpConnectionOptions(string serverName, string accountName, string password, AuthenticationMethods authMethods) : this(serverName, DefaultPort, 0, MailBee.Global.DefaultTimeout, MailBee.Global.Pipelining, authMethods, accountName, password, true, null, SmtpOptionsFactory.GetDefaultOptions())
         {
         }
 
         /// <summary>
         /// No credentials: empty account and password with AuthenticationMethods.None.
         /// </summary>
-        public SmtpConnectionOptions(string serverName, int port, int localPort) : this(serverName, port, localPort, MailBee.Global.DefaultTimeout, MailBee.Global.Pipelining, AuthenticationMethods.None, string.Empty, string.Empty, true, null, global::a.SmtpOptionsFactory.A())
+        public SmtpConnectionOptions(string serverName, int port, int localPort) : this(serverName, port, localPort, MailBee.Global.DefaultTimeout, MailBee.Global.Pipelining, AuthenticationMethods.None, string.Empty, string.Empty, true, null, SmtpOptionsFactory.GetDefaultOptions())
         {
         }
 
@@ -68,31 +68,31 @@ namespace App.Mail
         /// </summary>
         public SmtpConnectionOptions(string serverName, int port, int localPort, int timeout, bool pipelining, AuthenticationMethods authMethods, string accountName, string password, bool autoEhlo, string localHostName, ExtendedSmtpOptions extendedOptions, int maxConnections, int responseTimeout, int throttleMilliseconds, EndPoint localEndPoint)
         {
-            base.A(serverName);
-            base.A(port);
+            base.SetName(serverName);
+            base.SetPort(port);
             // The same timeout value is passed to both base setters.
-            base.a(timeout);
-            base.B(timeout);
-            this.boj = pipelining;
-            this.bok = authMethods;
+            base.SetTimeout(timeout);
+            base.SetConnectTimeout(timeout);
+            this.pipelining = pipelining;
+            this.authMethods = authMethods;
             // In safe mode simpler authentication methods are preferred; otherwise no preference
             // is applied.
             if (MailBee.Global.SafeMode)
             {
-                this.bol = AuthenticationOptions.PreferSimpleMethods;
+                this.authOptions = AuthenticationOptions.PreferSimpleMethods;
             }
             else
             {
-                this.bol = AuthenticationOptions.None;
+                this.authOptions = AuthenticationOptions.None;
             }
             this.bom = null;
-            this.bon = accountName;
+            this.accountName = accountName;
             this.boo = null;
-            this.bop = password;
-            this.bor = MailBee.Security.SslStartupMode.Manual;
-            this.bos = MailBee.Security.SecurityProtocol.Auto;
-            this.bot = new ClientServerCertificates();
-            this.bou = new ProxyServer();
+            this.password = password;
+            this.sslMode = MailBee.Security.SslStartupMode.Manual;
+            this.securityProtocol = MailBee.Security.SecurityProtocol.Auto;
+            this.certificates = new ClientServerCertificates();
+            this.proxy = new ProxyServer();
             this.localPort = localPort;
             this.localHostName = localHostName;
             this.extendedOptions = extendedOptions;
@@ -104,7 +104,7 @@ namespace App.Mail
             this.responseTimeout = responseTimeout;
             this.throttleMilliseconds = throttleMilliseconds;
             this.lastThrottleTime = DateTime.MinValue;
-            this.bov = localEndPoint;
+            this.localEndPoint = localEndPoint;
         }
 
         public int GetLocalPort()
@@ -194,7 +194,7 @@ namespace App.Mail
             // With a throttle of 1000 ms and the last mark at 12:00:00.000, this holds until
             // 12:00:01.000. DateTime.MinValue as the initial mark makes the first check pass
             // immediately.
-            if ((this.throttleMilliseconds > 0) && (this.lastThrottleTime.AddMilliseconds((double) this.throttleMilliseconds) > DateTime.Now))
+            if ((this.throttleMilliseconds > 0) && (this.lastThrottleTime.AddMilliseconds(this.throttleMilliseconds) > DateTime.Now))
             {
                 return true;
             }
@@ -208,7 +208,7 @@ namespace App.Mail
         /// </summary>
         public bool TryAcquireConnection()
         {
-            if ((this.throttleMilliseconds > 0) && (this.lastThrottleTime.AddMilliseconds((double) this.throttleMilliseconds) > DateTime.Now))
+            if ((this.throttleMilliseconds > 0) && (this.lastThrottleTime.AddMilliseconds(this.throttleMilliseconds) > DateTime.Now))
             {
                 return false;
             }

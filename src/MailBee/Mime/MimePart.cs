@@ -155,7 +155,7 @@ namespace MailBee.Mime
 					continue;
 				}
 				if (name != null)
-					headers.A(new Header(name, value.ToString().Trim()));
+					headers.Add(new Header(name, value.ToString().Trim()));
 				name = null;
 				int colon = line.IndexOf(':');
 				if (colon > 0)
@@ -166,7 +166,7 @@ namespace MailBee.Mime
 				}
 			}
 			if (name != null)
-				headers.A(new Header(name, value.ToString().Trim()));
+				headers.Add(new Header(name, value.ToString().Trim()));
 		}
 
 		/// <summary>
@@ -197,7 +197,7 @@ namespace MailBee.Mime
 			SortedList extended = new SortedList(StringComparer.Ordinal);
 			for (int i = 1; i < items.Count; i++)
 			{
-				N pair = MailHelpers.ParseNameValue((string)items[i], '=');
+				NameValuePair pair = MailHelpers.ParseNameValue((string)items[i], '=');
 				if (pair.Name == null || pair.Name.Length == 0)
 					continue;
 				string name = pair.Name.ToLowerInvariant();
@@ -225,7 +225,7 @@ namespace MailBee.Mime
 						charsets[name] = pieces[0];
 						value = pieces[2];
 					}
-					value = (k.GetEncoding((string)charsets[name]) ?? Global.DefaultEncoding).GetString(k.Unescape(value, '%'));
+					value = (HeaderDecoder.GetEncoding((string)charsets[name]) ?? Global.DefaultEncoding).GetString(HeaderDecoder.Unescape(value, '%'));
 				}
 				joined[name] = (string)joined[name] + value;
 			}
@@ -257,7 +257,7 @@ namespace MailBee.Mime
 		/// </summary>
 		public string GetText()
 		{
-			Encoding encoding = k.GetEncoding(GetTypeParameter("charset")) ?? Global.DefaultEncoding;
+			Encoding encoding = HeaderDecoder.GetEncoding(GetTypeParameter("charset")) ?? Global.DefaultEncoding;
 			return encoding.GetString(GetData());
 		}
 
@@ -374,7 +374,7 @@ namespace MailBee.Mime
 		/// <summary>
 		/// The Content-Disposition filename, or null.
 		/// </summary>
-		public string A()
+		public string GetFileName()
 		{
 			return part.GetDispositionParameter("filename");
 		}
@@ -382,7 +382,7 @@ namespace MailBee.Mime
 		/// <summary>
 		/// The Content-Type name, or null.
 		/// </summary>
-		public string B()
+		public string GetName()
 		{
 			return part.GetTypeParameter("name");
 		}

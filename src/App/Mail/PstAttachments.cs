@@ -15,29 +15,25 @@ namespace App.Mail
         public const int AttachByResolve = 3;
         public const int AttachByWebReference = 6;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachNumber()
         {
             return this.GetIntValue(3617);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public override DateTime CreationTime()
         {
             return this.GetDateValue(12295);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual DateTime ModificationTime()
         {
             return this.GetDateValue(12296);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual EmbeddedObject GetEmbeddedMessage()
         {
             PstStream stream = null;
-            if (this.GetIntValue(14085) == 5)
+            if (this.GetIntValue(14085) == AttachEmbeddedMessage)
             {
                 PropertyItem item = ItemLookup.GetItem(14081);
                 if (item.PropertyType == 258)
@@ -52,7 +48,7 @@ namespace App.Mail
                     int n = (int) PstObject.ReadUInt(item.Data, 0, 4);
                     AttachmentDescriptor descriptor = DescriptorTable[n];
                     stream = new PstStream(OwnerFile, descriptor);
-                    DescriptorTable.MergeFrom(OwnerFile.LoadDescriptors((long) descriptor.DescriptorId));
+                    DescriptorTable.MergeFrom(OwnerFile.LoadDescriptors(descriptor.DescriptorId));
                 }
                 if (stream == null)
                 {
@@ -71,7 +67,6 @@ namespace App.Mail
             return null;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual Stream OpenContentStream()
         {
             if (this.ContentSize() == 0)
@@ -87,7 +82,6 @@ namespace App.Mail
             return new PstStream(OwnerFile, item.Data, !item.IsRawData());
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int ContentSize()
         {
             PropertyItem item = ItemLookup.GetItem(14081);
@@ -103,95 +97,80 @@ namespace App.Mail
             return item.Data.Length;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual string DisplayName()
         {
             return this.GetStringValue(12289);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachMethod()
         {
             return this.GetIntValue(14085);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachOrdinal()
         {
             return this.GetIntValue(3616);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int RenderingPosition()
         {
             return this.GetIntValue(14091);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual string Filename()
         {
             return this.GetStringValue(14084);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual string LongFilename()
         {
             return this.GetStringValue(14087);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachFlags()
         {
             return this.GetIntValue(14100);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual string MimeType()
         {
             return this.GetStringValue(14094);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual string ContentId()
         {
             return this.GetStringValue(14098);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int AttachSize()
         {
             return this.GetIntValue(3616);
         }
 
-        internal Attachment(PstFile file, PropertyTable properties, AttachmentDictionary descriptors) : base(file, (ParentNode) null, properties, descriptors)
+        internal Attachment(PstFile file, PropertyTable properties, AttachmentDictionary descriptors) : base(file, null, properties, descriptors)
         {
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public string Comment()
         {
             return this.GetStringValue(12292);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public bool IsHidden()
         {
             return (this.GetIntValue(14100) & 1) > 0;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public bool IsRendered()
         {
             return (this.GetIntValue(14100) & 2) > 0;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public bool IsProtected()
         {
             return (this.GetIntValue(14100) & 4) > 0;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public string Tag()
         {
             return this.GetStringValue(14102);
@@ -252,7 +231,6 @@ namespace App.Text
             return base.Dictionary.Contains(key);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public ICollection Keys()
         {
             return base.Dictionary.Keys;
@@ -274,28 +252,26 @@ namespace App.Text
         internal int[] IndexCache;
         private PstFile file;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual byte[] GetContent()
         {
             if (this.ContentCache != null)
             {
                 return this.ContentCache;
             }
-            PstStream stream = this.file.OpenStream((long) this.ContentOffset);
+            PstStream stream = this.file.OpenStream(this.ContentOffset);
             byte[] buffer = new byte[(int) stream.Length];
             stream.ReadExact(buffer);
             this.ContentCache = buffer;
             return this.ContentCache;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int[] GetIndexes()
         {
             if (this.IndexCache != null)
             {
                 return this.IndexCache;
             }
-            long[] offsets = this.file.OpenStream((long) this.ContentOffset).GetBlockOffsets();
+            long[] offsets = this.file.OpenStream(this.ContentOffset).GetBlockOffsets();
             int[] indexes = new int[offsets.Length];
             for (int i = 0; i < offsets.Length; i++)
             {
@@ -304,10 +280,9 @@ namespace App.Text
             return indexes;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public virtual int GetSize()
         {
-            return this.file.GetStreamLength((long) this.ContentOffset);
+            return this.file.GetStreamLength(this.ContentOffset);
         }
 
         internal AttachmentDescriptor(byte[] data, int offset, PstFile file)
@@ -395,19 +370,19 @@ namespace Properties
             PstObject.ReadUInt(data, position, position + 2);
             position += 2;
             int nameEnd = this.FindTerminator(data, position);
-            byte[] buffer = new byte[nameEnd - position];
-            Buffer.BlockCopy(data, position, buffer, 0, buffer.Length);
-            string name = Encoding.Unicode.GetString(buffer);
+            byte[] nameBytes = new byte[nameEnd - position];
+            Buffer.BlockCopy(data, position, nameBytes, 0, nameBytes.Length);
+            string name = Encoding.Unicode.GetString(nameBytes);
             position = nameEnd + 2;
             int setEnd = this.FindTerminator(data, position);
-            byte[] buffer2 = new byte[setEnd - position];
-            Buffer.BlockCopy(data, position, buffer2, 0, buffer2.Length);
-            string set = Encoding.Unicode.GetString(buffer2);
+            byte[] setBytes = new byte[setEnd - position];
+            Buffer.BlockCopy(data, position, setBytes, 0, setBytes.Length);
+            string set = Encoding.Unicode.GetString(setBytes);
             position = setEnd + 2;
             int valueEnd = this.FindTerminator(data, position);
-            byte[] buffer3 = new byte[valueEnd - position];
-            Buffer.BlockCopy(data, position, buffer3, 0, buffer3.Length);
-            string value = Encoding.Unicode.GetString(buffer3);
+            byte[] valueBytes = new byte[valueEnd - position];
+            Buffer.BlockCopy(data, position, valueBytes, 0, valueBytes.Length);
+            string value = Encoding.Unicode.GetString(valueBytes);
             position = valueEnd + 2;
             return new NamedProperty { 
                 PropertyName = name,
@@ -460,7 +435,7 @@ namespace Properties
                         index += 3;
                         _ = item.Data[index];
                         index++;
-                        values[i] = PstObject.LoadObject(OwnerFile, (long) objectId);
+                        values[i] = PstObject.LoadObject(OwnerFile, objectId);
                     }
                     else if (BytesEqual(guid, this.oneOffEntryGuid))
                     {
