@@ -93,7 +93,6 @@ namespace App.Text
 		#endregion
 		#region Properties
 
-		[global::System.Runtime.CompilerServices.SpecialName]
 		public virtual int GetCursor()
 		{
 			return Cursor;
@@ -174,7 +173,6 @@ namespace App.Text
 			internal int End;
 			internal PstStream Reader;
 			#region Properties
-			[global::System.Runtime.CompilerServices.SpecialName]
 			internal virtual int GetLength()
 			{
 				return this.End - Start;

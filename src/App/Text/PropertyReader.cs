@@ -21,37 +21,31 @@ namespace App.Text
 
 		#region Properties
 
-		[global::System.Runtime.CompilerServices.SpecialName]
 		public virtual string ReadText()
 		{
 			return GetString(12289);
 		}
 
-		[global::System.Runtime.CompilerServices.SpecialName]
 		public virtual int ReadNumber()
 		{
 			return this.GetInt(3093);
 		}
 
-		[global::System.Runtime.CompilerServices.SpecialName]
 		public virtual string ReadBody()
 		{
 			return GetString(12290);
 		}
 
-		[global::System.Runtime.CompilerServices.SpecialName]
 		public virtual string ReadBodyAlt()
 		{
 			return GetString(12291);
 		}
 
-		[global::System.Runtime.CompilerServices.SpecialName]
 		public virtual int ReadCount()
 		{
 			return this.GetInt(24573);
 		}
 
-		[global::System.Runtime.CompilerServices.SpecialName]
 		public virtual int ReadFlags()
 		{
 			return this.GetInt(24543);
@@ -62,7 +56,6 @@ namespace App.Text
 		/// table string and ReadBodyAlt is not empty. The ToUpper call makes that match ignore
 		/// case.
 		/// </summary>
-		[global::System.Runtime.CompilerServices.SpecialName]
 		public virtual string ReadDisplayName()
 		{
 			string vendorId = this.ReadBody();

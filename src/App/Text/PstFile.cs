@@ -55,7 +55,6 @@ namespace App.Text
 			}
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public int GetVersion()
 		{
 			return this.version;

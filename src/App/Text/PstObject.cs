@@ -54,7 +54,6 @@ namespace App.Text
 			this.DescriptorTable = descriptors;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public virtual DateTime CreationTime()
 		{
 			return this.GetDateValue(0x3007);

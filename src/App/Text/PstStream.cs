@@ -58,7 +58,6 @@ namespace App.Text
 			return joined.ToArray();
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public long[] GetBlockOffsets()
 		{
 			return this.offsets;
