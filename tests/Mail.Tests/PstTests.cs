@@ -57,7 +57,7 @@ namespace Mail.Tests
 				value.Write(i < 40 ? BitConverter.GetBytes(164 + i * oneOff.Length) : oneOff);
 			}
 			// A block is stored through the inverse of the permutation the reader decrypts with.
-			byte[] decoded = PstObject.A(Enumerable.Range(0, 256).Select(i => (byte) i).ToArray());
+			byte[] decoded = PstObject.Decrypt(Enumerable.Range(0, 256).Select(i => (byte) i).ToArray());
 			Func<byte[], byte[]> store = bytes => file.CryptMethod == 1 ? bytes.Select(b => (byte) Array.IndexOf(decoded, b)).ToArray() : bytes;
 			// The list's record now names sub-node 0x803F, which its new SLBLOCK 0x2002 maps to data block 0x2000.
 			ParentNode node = file.FindNode(2097188);

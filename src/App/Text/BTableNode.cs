@@ -42,8 +42,8 @@ namespace App.Text
 			// and 0xBC are accepted.
 			if (header[2] != (byte)0xEC)
 			{
-				PstObject.A(header);
-				PstObject.A(header, true);
+				PstObject.Decrypt(header);
+				PstObject.DumpHex(header, true);
 				throw new MailBee.Outlook.MailBeePstParsingException(MailBee.Resources.Instance.ErrorDesc_OutlookPstUnableToParseTableBadType, 1210);
 			}
 			RowTypeCode = header[3];
@@ -73,7 +73,7 @@ namespace App.Text
 				span.Reader.A(span.Start);
 				byte[] dump = new byte[1024];
 				span.Reader.a(dump);
-				PstObject.A(dump, true);
+				PstObject.DumpHex(dump, true);
 				throw new MailBee.Outlook.MailBeePstParsingException(
 					string.Format(MailBee.Resources.Instance.ErrorDesc_OutlookPstUnableToParseTable0, signature), 1210);
 			}

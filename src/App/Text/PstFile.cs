@@ -195,7 +195,7 @@ namespace App.Text
 			{
 				if ((bid & 2) == 0 && this.CryptMethod == 1)
 				{
-					PstObject.A(block);
+					PstObject.Decrypt(block);
 				}
 				blocks.Add(block);
 			}

@@ -124,15 +124,10 @@ namespace App.Text
 			return value;
 		}
 
-		public static long A(byte[] data, int start, int end)
-		{
-			return ReadUInt(data, start, end);
-		}
-
 		/// <summary>
 		/// Decrypts permuted bytes in place and returns them.
 		/// </summary>
-		public static byte[] A(byte[] data)
+		public static byte[] Decrypt(byte[] data)
 		{
 			for (int i = 0; i < data.Length; i++)
 			{
@@ -144,7 +139,7 @@ namespace App.Text
 		/// <summary>
 		/// Writes the bytes in hex to the debug output.
 		/// </summary>
-		public static void A(byte[] data, bool pretty)
+		public static void DumpHex(byte[] data, bool pretty)
 		{
 			System.Diagnostics.Debug.WriteLine(BitConverter.ToString(data).Replace('-', pretty ? ' ' : '-'));
 		}

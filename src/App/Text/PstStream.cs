@@ -20,7 +20,7 @@ namespace App.Text
 		{
 		}
 
-		public PstStream(PstFile file, byte[] data, bool encrypted) : this(file, new List<byte[]> { encrypted ? PstObject.A((byte[]) data.Clone()) : data })
+		public PstStream(PstFile file, byte[] data, bool encrypted) : this(file, new List<byte[]> { encrypted ? PstObject.Decrypt((byte[]) data.Clone()) : data })
 		{
 		}
 

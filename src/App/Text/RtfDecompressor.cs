@@ -15,13 +15,13 @@ namespace App.Text
 			if (data.Length < 16)
 				return String.Empty;
 
-			PstObject.A(data, 0, 4); // compressed size
+			PstObject.ReadUInt(data, 0, 4); // compressed size
 
-			int rawSize = (int)PstObject.A(data, 4, 8); // uncompressed size
+			int rawSize = (int)PstObject.ReadUInt(data, 4, 8); // uncompressed size
 
-			int magic = (int)PstObject.A(data, 8, 12); // magic word, for uncompressed version is 0x414c454d, and for compressed version 0x75465a4c
+			int magic = (int)PstObject.ReadUInt(data, 8, 12); // magic word, for uncompressed version is 0x414c454d, and for compressed version 0x75465a4c
 
-			int crc = (int)PstObject.A(data, 12, 16); // CRC32 of the data (calced from offset 16 to the end of the rtf).
+			int crc = (int)PstObject.ReadUInt(data, 12, 16); // CRC32 of the data (calced from offset 16 to the end of the rtf).
 
 			// an uncompressed version with no prebuffer
 			if (magic == 1095517517)
@@ -131,19 +131,19 @@ namespace App.Text
 		{
 			if(size == 14)
 			{
-				Offset = PstObject.A(data, 0, 4);
-				Length = PstObject.A(data, 4, 8);
-				Kind = (int)PstObject.A(data, 8, 10);
-				Index = (int)PstObject.A(data, 10, 12);
+				Offset = PstObject.ReadUInt(data, 0, 4);
+				Length = PstObject.ReadUInt(data, 4, 8);
+				Kind = (int)PstObject.ReadUInt(data, 8, 10);
+				Index = (int)PstObject.ReadUInt(data, 10, 12);
 			}
 			else
 			{
 				// Any size other than 14 is read with 8-byte offset and length fields; Kind and
 				// Index then follow as two 2-byte fields.
-				Offset = PstObject.A(data, 0, 8);
-				Length = PstObject.A(data, 8, 16);
-				Kind = (int)PstObject.A(data, 16, 18);
-				Index = (int)PstObject.A(data, 18, 20);
+				Offset = PstObject.ReadUInt(data, 0, 8);
+				Length = PstObject.ReadUInt(data, 8, 16);
+				Kind = (int)PstObject.ReadUInt(data, 16, 18);
+				Index = (int)PstObject.ReadUInt(data, 18, 20);
 			}
 		}
 	}
