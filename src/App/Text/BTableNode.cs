@@ -35,9 +35,9 @@ namespace App.Text
 			this.attachments = attachments;
 			this.stream = stream;
 			byte[] header = new byte[4];
-			BlockOffsets = stream.a();
-			stream.A(0);
-			stream.a(header);
+			BlockOffsets = stream.GetBlockOffsets();
+			stream.SetPosition(0);
+			stream.ReadExact(header);
 			// Byte 2 of the 4-byte header must be 0xEC. Byte 3 selects the row type, and only 0x7C
 			// and 0xBC are accepted.
 			if (header[2] != (byte)0xEC)
@@ -60,19 +60,19 @@ namespace App.Text
 						string.Format(MailBee.Resources.Instance.ErrorDesc_OutlookPstUnableToParseTableBadType0, Convert.ToString(header[3], 16)),
 						1210);
 			}
-			TableSize = (int) stream.A(4, 4);
+			TableSize = (int) stream.ReadAt(4, 4);
 			// Node 32 holds the table's own header. Its first byte must be 0xB5, followed by the
 			// depth, key size, a reserved byte and a 4-byte data offset at position 4.
 			DataSpan span = this.GetNode(32);
-			span.Reader.A(span.Start);
+			span.Reader.SetPosition(span.Start);
 			int signature = span.Reader.ReadByte() & 0xFF;
 			if (signature != 0xB5)
 			{
-				span.Reader.A(span.Start);
+				span.Reader.SetPosition(span.Start);
 				signature = span.Reader.ReadByte() & 0xFF;
-				span.Reader.A(span.Start);
+				span.Reader.SetPosition(span.Start);
 				byte[] dump = new byte[1024];
-				span.Reader.a(dump);
+				span.Reader.ReadExact(dump);
 				PstObject.DumpHex(dump, true);
 				throw new MailBee.Outlook.MailBeePstParsingException(
 					string.Format(MailBee.Resources.Instance.ErrorDesc_OutlookPstUnableToParseTable0, signature), 1210);
@@ -127,7 +127,7 @@ namespace App.Text
 				DataSpan span = null;
 				try
 				{
-					PstStream subStream = new PstStream(stream.B(), descriptor);
+					PstStream subStream = new PstStream(stream.GetFile(), descriptor);
 					span = new DataSpan(0, (int) subStream.Length, subStream);
 				}
 				catch (System.IO.IOException)
@@ -155,13 +155,13 @@ namespace App.Text
 			// then 2-byte entries. Entry index and index+1 give the start and end of the item,
 			// relative to the block. An index equal to the count is accepted, which then reads one
 			// entry past the end.
-			position = ((int) stream.A(blockStart, 2)) + (blockStart);
-			count = (int) stream.A(position, 2);
+			position = ((int) stream.ReadAt(blockStart, 2)) + (blockStart);
+			count = (int) stream.ReadAt(position, 2);
 			if (index >= count + 1)
 				return null;
 			position += ((2 * (index)) + 2);
-			int start = ((int) stream.A(position, 2)) + (blockStart);
-			end = ((int) stream.A(position+2, 2)) + (blockStart);
+			int start = ((int) stream.ReadAt(position, 2)) + (blockStart);
+			end = ((int) stream.ReadAt(position+2, 2)) + (blockStart);
 			return new DataSpan(start, end, stream);
 		}
 
@@ -193,7 +193,7 @@ namespace App.Text
 			/// </summary>
 			internal virtual long ReadAt(long offset, int size)
 			{
-				return Reader.A(Start + offset, size);
+				return Reader.ReadAt(Start + offset, size);
 			}
 			#endregion
 		}

@@ -229,7 +229,7 @@ namespace App.Text
 						if (span != null)
 						{
 							data = new byte[span.GetLength()];
-							span.Reader.A(span.Start);
+							span.Reader.SetPosition(span.Start);
 							span.Reader.ReadExact(data);
 						}
 						break;

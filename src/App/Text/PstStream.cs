@@ -63,11 +63,6 @@ namespace App.Text
 			return this.offsets;
 		}
 
-		public long[] a()
-		{
-			return this.GetBlockOffsets();
-		}
-
 		/// <summary>
 		/// Fills the buffer from the current position; past the end the rest stays zero.
 		/// </summary>
@@ -76,12 +71,7 @@ namespace App.Text
 			this.ReadAtLeast(buffer, buffer.Length, false);
 		}
 
-		public void a(byte[] buffer)
-		{
-			this.ReadExact(buffer);
-		}
-
-		public void A(long position)
+		public void SetPosition(long position)
 		{
 			this.Position = position;
 		}
@@ -89,15 +79,15 @@ namespace App.Text
 		/// <summary>
 		/// Reads a little-endian value of size bytes at the position.
 		/// </summary>
-		public long A(long position, int size)
+		public long ReadAt(long position, int size)
 		{
 			byte[] buffer = new byte[size];
-			this.A(position);
+			this.SetPosition(position);
 			this.ReadExact(buffer);
 			return PstObject.ReadUInt(buffer, 0, size);
 		}
 
-		public PstFile B()
+		public PstFile GetFile()
 		{
 			return this.file;
 		}
