@@ -82,7 +82,7 @@ namespace Mail.Tests
 		[Fact]
 		public void RecipientRow()
 		{
-			Z row = new Z();
+			PropertyRow row = new PropertyRow();
 			row[0x3001] = new PropertyValue(0x1F, 0, Encoding.Unicode.GetBytes("Ann Lee"));
 			row[0x0C15] = new PropertyValue(3, 2, null);
 			row[0x3002] = new PropertyValue(0x1E, 0, Encoding.ASCII.GetBytes("smtp\0"));

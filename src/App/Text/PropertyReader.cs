@@ -10,14 +10,14 @@ namespace App.Text
 	internal class PropertyReader
 	{
 		/// <summary>
-		/// Type codes compared against PropertyValue.c in GetInt: 3 is a full integer and 2 is a
+		/// Type codes compared against PropertyValue.Type in GetInt: 3 is a full integer and 2 is a
 		/// short.
 		/// </summary>
 		public const int KindText = 1;
 		public const int KindShort = 2;
 		public const int KindInteger = 3;
 
-		private Z properties;
+		private PropertyRow properties;
 
 		#region Properties
 
@@ -71,7 +71,7 @@ namespace App.Text
 		#endregion
 		#region Constructors
 
-		internal PropertyReader(Z properties)
+		internal PropertyReader(PropertyRow properties)
 		{
 			this.properties = properties;
 		}
@@ -85,22 +85,22 @@ namespace App.Text
 		/// </summary>
 		private string GetString(int tag) 
 		{
-			if (this.properties.a(tag))
-				return this.properties.A(tag).a();
+			if (this.properties.ContainsTag(tag))
+				return this.properties.GetValue(tag).GetText();
 			return string.Empty;
 		}
 
 		private int GetInt(int tag) 
 		{
-			if (this.properties.a(tag))
+			if (this.properties.ContainsTag(tag))
 			{
-				global::App.Mail.PropertyValue value = this.properties.A(tag);
+				global::App.Mail.PropertyValue value = this.properties.GetValue(tag);
 				// A short value is cast through short so that its sign is kept. For example, a
 				// stored 0xFFFF reads as -1, not 65535. Any other type code falls through to 0.
-				if (value.c == 3)
-					return value.D;
-				else if (value.c == 2)
-					return (int) ((short) value.D);
+				if (value.Type == KindInteger)
+					return value.Value;
+				else if (value.Type == KindShort)
+					return (int) ((short) value.Value);
 			}
 			return 0;
 		}

@@ -294,14 +294,14 @@ namespace App.Text
 	/// <summary>
 	/// One row of a table context, by property tag.
 	/// </summary>
-	internal class Z : Dictionary<int, PropertyValue>
+	internal class PropertyRow : Dictionary<int, PropertyValue>
 	{
-		internal bool a(int tag)
+		internal bool ContainsTag(int tag)
 		{
 			return this.ContainsKey(tag);
 		}
 
-		internal PropertyValue A(int tag)
+		internal PropertyValue GetValue(int tag)
 		{
 			return this[tag];
 		}
@@ -313,7 +313,8 @@ namespace App.Mail
 	using App.Text;
 
 	/// <summary>
-	/// A cell of a table-context row: c is the type, D the value or reference, a() the text.
+	/// A cell of a table-context row: Type is the type, Value the value or reference, GetText() the
+	/// text.
 	/// </summary>
 	internal class PropertyValue : PropertyItem
 	{
@@ -321,17 +322,17 @@ namespace App.Mail
 		{
 		}
 
-		internal int c
+		internal int Type
 		{
 			get { return this.PropertyType; }
 		}
 
-		internal int D
+		internal int Value
 		{
 			get { return this.DescriptorRef; }
 		}
 
-		internal string a()
+		internal string GetText()
 		{
 			return this.Data == null ? string.Empty : ToText(this.Data, this.PropertyType, 0);
 		}
