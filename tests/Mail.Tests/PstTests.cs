@@ -90,13 +90,13 @@ namespace Mail.Tests
 			row[0x5FDF] = new PropertyValue(2, 0xFFFF, null);
 			row[0x39FE] = new PropertyValue(0x1F, 0, Encoding.Unicode.GetBytes("other@example.com"));
 			PropertyReader recipient = new PropertyReader(row);
-			Assert.Equal("Ann Lee", recipient.ReadText());
-			Assert.Equal(2, recipient.ReadNumber());
-			Assert.Equal("ann@example.com", recipient.ReadDisplayName());
-			Assert.Equal(-1, recipient.ReadFlags());
-			Assert.Equal(0, recipient.ReadCount());
+			Assert.Equal("Ann Lee", recipient.ReadDisplayName());
+			Assert.Equal(2, recipient.ReadRecipientType());
+			Assert.Equal("ann@example.com", recipient.ReadSmtpAddress());
+			Assert.Equal(-1, recipient.ReadRecipientOrder());
+			Assert.Equal(0, recipient.ReadRecipientFlags());
 			row[0x3002] = new PropertyValue(0x1F, 0, Encoding.Unicode.GetBytes("EX"));
-			Assert.Equal("other@example.com", recipient.ReadDisplayName());
+			Assert.Equal("other@example.com", recipient.ReadSmtpAddress());
 		}
 
 		[Fact]

@@ -21,49 +21,49 @@ namespace App.Text
 
 		#region Properties
 
-		public virtual string ReadText()
+		public virtual string ReadDisplayName()
 		{
 			return GetString(12289);
 		}
 
-		public virtual int ReadNumber()
+		public virtual int ReadRecipientType()
 		{
 			return this.GetInt(3093);
 		}
 
-		public virtual string ReadBody()
+		public virtual string ReadAddressType()
 		{
 			return GetString(12290);
 		}
 
-		public virtual string ReadBodyAlt()
+		public virtual string ReadEmailAddress()
 		{
 			return GetString(12291);
 		}
 
-		public virtual int ReadCount()
+		public virtual int ReadRecipientFlags()
 		{
 			return this.GetInt(24573);
 		}
 
-		public virtual int ReadFlags()
+		public virtual int ReadRecipientOrder()
 		{
 			return this.GetInt(24543);
 		}
 
 		/// <summary>
-		/// Returns ReadBodyAlt instead of tag 14846 only when ReadBody, upper-cased, equals a fixed
-		/// table string and ReadBodyAlt is not empty. The ToUpper call makes that match ignore
-		/// case.
+		/// Returns ReadEmailAddress instead of tag 14846 only when ReadAddressType, upper-cased,
+		/// equals a fixed table string and ReadEmailAddress is not empty. The ToUpper call makes
+		/// that match ignore case.
 		/// </summary>
-		public virtual string ReadDisplayName()
+		public virtual string ReadSmtpAddress()
 		{
-			string vendorId = this.ReadBody();
-			if (vendorId != null && vendorId.ToUpper().Equals(StringTable.rX()))
+			string addressType = this.ReadAddressType();
+			if (addressType != null && addressType.ToUpper().Equals(StringTable.rX()))
 			{
-				string userAgent = this.ReadBodyAlt();
-				if(userAgent != null && userAgent.Length > 0)
-					return userAgent;
+				string emailAddress = this.ReadEmailAddress();
+				if(emailAddress != null && emailAddress.Length > 0)
+					return emailAddress;
 			}
 			return GetString(14846);
 		}
