@@ -62,8 +62,8 @@ namespace Mail.Tests
 			// The list's record now names sub-node 0x803F, which its new SLBLOCK 0x2002 maps to data block 0x2000.
 			ParentNode node = file.FindNode(2097188);
 			OffsetRecord context = file.FindBlock(node.DataBid);
-			int record = pst.AsSpan((int) context.Length, context.Kind).IndexOf(store(new byte[] { (byte) id, (byte) (id >> 8), 2, 0x11 }));
-			store(BitConverter.GetBytes(0x803F)).CopyTo(pst, context.Length + record + 4);
+			int record = pst.AsSpan((int) context.FileOffset, context.Size).IndexOf(store(new byte[] { (byte) id, (byte) (id >> 8), 2, 0x11 }));
+			store(BitConverter.GetBytes(0x803F)).CopyTo(pst, context.FileOffset + record + 4);
 			BitConverter.GetBytes(0x2002L).CopyTo(pst, pst.AsSpan().IndexOf(Words(2097188, node.DataBid)) + 16);
 			byte[] data = store(value.ToArray());
 			// The last leaf of the block B-tree, at 0x9800, has room after its 14 entries.
@@ -160,10 +160,10 @@ namespace Mail.Tests
 		{
 			byte[] unicode = { 0x44, 0x33, 0x22, 0x11, 0, 0, 0, 0, 0x00, 0x02, 0, 0, 0, 0, 0, 0, 0x40, 0x01, 0x02, 0x00, 0, 0, 0, 0 };
 			OffsetRecord entry = new OffsetRecord(unicode, 23);
-			Assert.Equal(new long[] { 0x11223344, 0x200, 0x140, 2 }, new long[] { entry.Offset, entry.Length, entry.Kind, entry.Index });
+			Assert.Equal(new long[] { 0x11223344, 0x200, 0x140, 2 }, new long[] { entry.BlockId, entry.FileOffset, entry.Size, entry.Index });
 			byte[] ansi = { 0x44, 0x33, 0x22, 0x11, 0x00, 0x02, 0, 0, 0x40, 0x01, 0x03, 0x00 };
 			entry = new OffsetRecord(ansi, 14);
-			Assert.Equal(new long[] { 0x11223344, 0x200, 0x140, 3 }, new long[] { entry.Offset, entry.Length, entry.Kind, entry.Index });
+			Assert.Equal(new long[] { 0x11223344, 0x200, 0x140, 3 }, new long[] { entry.BlockId, entry.FileOffset, entry.Size, entry.Index });
 		}
 
 		[Fact]

@@ -209,7 +209,7 @@ namespace App.Text
 			{
 				throw new MailBeePstParsingException(string.Format(MailBee.Resources.Instance.ErrorDesc_OutlookPstBlockNotFound0, bid), 1210);
 			}
-			return this.Read(record.Length, record.Kind);
+			return this.Read(record.FileOffset, record.Size);
 		}
 
 		/// <summary>

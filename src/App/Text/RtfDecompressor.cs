@@ -116,33 +116,33 @@ namespace App.Text
 
 	internal class OffsetRecord
 	{
-		internal long Offset, Length;
-		internal int Kind;
+		internal long BlockId, FileOffset;
+		internal int Size;
 		internal long Index;
 		
 		public override string ToString()
 		{
 			return String.Format(App.Strings.StringTable.me(),
-				Offset, Convert.ToString(Offset, 16), Length, Convert.ToString(Length, 16), Index, Convert.ToString(Index, 16),
-				Convert.ToString(Index, 2), Kind, Convert.ToString(Kind, 16));
+				BlockId, Convert.ToString(BlockId, 16), FileOffset, Convert.ToString(FileOffset, 16), Index, Convert.ToString(Index, 16),
+				Convert.ToString(Index, 2), Size, Convert.ToString(Size, 16));
 		}
 
-		internal OffsetRecord(byte[] data, int size)
+		internal OffsetRecord(byte[] data, int version)
 		{
-			if(size == 14)
+			if(version == 14)
 			{
-				Offset = PstObject.ReadUInt(data, 0, 4);
-				Length = PstObject.ReadUInt(data, 4, 8);
-				Kind = (int)PstObject.ReadUInt(data, 8, 10);
+				BlockId = PstObject.ReadUInt(data, 0, 4);
+				FileOffset = PstObject.ReadUInt(data, 4, 8);
+				Size = (int)PstObject.ReadUInt(data, 8, 10);
 				Index = (int)PstObject.ReadUInt(data, 10, 12);
 			}
 			else
 			{
-				// Any size other than 14 is read with 8-byte offset and length fields; Kind and
+				// Any version other than 14 is read with 8-byte id and offset fields; Size and
 				// Index then follow as two 2-byte fields.
-				Offset = PstObject.ReadUInt(data, 0, 8);
-				Length = PstObject.ReadUInt(data, 8, 16);
-				Kind = (int)PstObject.ReadUInt(data, 16, 18);
+				BlockId = PstObject.ReadUInt(data, 0, 8);
+				FileOffset = PstObject.ReadUInt(data, 8, 16);
+				Size = (int)PstObject.ReadUInt(data, 16, 18);
 				Index = (int)PstObject.ReadUInt(data, 18, 20);
 			}
 		}
