@@ -17,10 +17,10 @@ namespace App.Text
 		protected internal byte RowTypeCode;
 		protected internal int TableSize;
 		protected internal long[] BlockOffsets;
-		protected internal int Depth;
 		protected internal int KeySize;
+		protected internal int DataSize;
 		protected internal int DataOffset;
-		protected internal int Cursor;
+		protected internal int RecordCount;
 		protected internal int Reserved;
 
 		private PstStream stream;
@@ -62,7 +62,7 @@ namespace App.Text
 			}
 			TableSize = (int) stream.ReadAt(4, 4);
 			// Node 32 holds the table's own header. Its first byte must be 0xB5, followed by the
-			// depth, key size, a reserved byte and a 4-byte data offset at position 4.
+			// key size, data size, a reserved byte and a 4-byte data offset at position 4.
 			DataSpan span = this.GetNode(32);
 			span.Reader.SetPosition(span.Start);
 			int signature = span.Reader.ReadByte() & 0xFF;
@@ -79,23 +79,23 @@ namespace App.Text
 			}
 			else
 			{
-				Depth = (span.Reader.ReadByte() & 0xFF);
-				this.KeySize = (span.Reader.ReadByte() & 0xFF);
+				KeySize = (span.Reader.ReadByte() & 0xFF);
+				this.DataSize = (span.Reader.ReadByte() & 0xFF);
 				this.Reserved = (span.Reader.ReadByte() & 0xFF);
 				this.DataOffset = (int) span.ReadAt(4, 4);
 				this.log.Append(string.Format(StringTable.ry(), 
-					new object[] {RowTypeName, this.TableSize, Convert.ToString(this.TableSize, 16), this.Depth, 
-									 Convert.ToString(this.Depth, 16), this.KeySize, 
-									 Convert.ToString(this.KeySize, 16), this.DataOffset, Convert.ToString(this.DataOffset, 16)}));
+					new object[] {RowTypeName, this.TableSize, Convert.ToString(this.TableSize, 16), this.KeySize, 
+									 Convert.ToString(this.KeySize, 16), this.DataSize, 
+									 Convert.ToString(this.DataSize, 16), this.DataOffset, Convert.ToString(this.DataOffset, 16)}));
 			}
 		}
 
 		#endregion
 		#region Properties
 
-		public virtual int GetCursor()
+		public virtual int GetRecordCount()
 		{
-			return Cursor;
+			return RecordCount;
 		}
 
 		#endregion

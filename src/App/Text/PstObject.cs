@@ -201,9 +201,9 @@ namespace App.Text
 				throw new MailBeePstParsingException(MailBee.Resources.Instance.ErrorDesc_OutlookPstUnableToParseTableBadType, 1210);
 			}
 			DataSpan records = this.GetNode(this.DataOffset);
-			int size = this.Depth + this.KeySize;
-			this.Cursor = records.GetLength() / size;
-			for (int i = 0; i < this.Cursor; i++)
+			int size = this.KeySize + this.DataSize;
+			this.RecordCount = records.GetLength() / size;
+			for (int i = 0; i < this.RecordCount; i++)
 			{
 				int id = (int) records.ReadAt(i * size, 2);
 				int type = (int) records.ReadAt(i * size + 2, 2);
