@@ -40,7 +40,7 @@ namespace App.Text
 			stream.ReadExact(header);
 			// Byte 2 of the 4-byte header must be 0xEC. Byte 3 selects the row type, and only 0x7C
 			// and 0xBC are accepted.
-			if (header[2] != (byte)0xEC)
+			if (header[2] != 0xEC)
 			{
 				PstObject.Decrypt(header);
 				PstObject.DumpHex(header, true);

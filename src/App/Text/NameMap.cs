@@ -319,7 +319,7 @@ namespace App.Text
 				// null.
 				if (key == null || key == string.Empty)
 					return null;
-				return (string)names[(object) key];
+				return (string)names[key];
 			}
 		}
 		#endregion

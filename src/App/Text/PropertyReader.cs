@@ -100,7 +100,7 @@ namespace App.Text
 				if (value.Type == KindInteger)
 					return value.Value;
 				else if (value.Type == KindShort)
-					return (int) ((short) value.Value);
+					return (short) value.Value;
 			}
 			return 0;
 		}

@@ -24,7 +24,7 @@ namespace App.Text
 		{
 		}
 
-		public PstStream(PstFile file, AttachmentDescriptor descriptor) : this(file, (long) descriptor.ContentOffset)
+		public PstStream(PstFile file, AttachmentDescriptor descriptor) : this(file, descriptor.ContentOffset)
 		{
 		}
 

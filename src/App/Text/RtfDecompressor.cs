@@ -134,7 +134,7 @@ namespace App.Text
 				BlockId = PstObject.ReadUInt(data, 0, 4);
 				FileOffset = PstObject.ReadUInt(data, 4, 8);
 				Size = (int)PstObject.ReadUInt(data, 8, 10);
-				Index = (int)PstObject.ReadUInt(data, 10, 12);
+				Index = PstObject.ReadUInt(data, 10, 12);
 			}
 			else
 			{
@@ -143,7 +143,7 @@ namespace App.Text
 				BlockId = PstObject.ReadUInt(data, 0, 8);
 				FileOffset = PstObject.ReadUInt(data, 8, 16);
 				Size = (int)PstObject.ReadUInt(data, 16, 18);
-				Index = (int)PstObject.ReadUInt(data, 18, 20);
+				Index = PstObject.ReadUInt(data, 18, 20);
 			}
 		}
 	}
