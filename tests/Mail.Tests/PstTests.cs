@@ -57,13 +57,13 @@ namespace Mail.Tests
 				value.Write(i < 40 ? BitConverter.GetBytes(164 + i * oneOff.Length) : oneOff);
 			}
 			// A block is stored through the inverse of the permutation the reader decrypts with.
-			byte[] decoded = PstObject.A(Enumerable.Range(0, 256).Select(i => (byte) i).ToArray());
+			byte[] decoded = PstObject.Decrypt(Enumerable.Range(0, 256).Select(i => (byte) i).ToArray());
 			Func<byte[], byte[]> store = bytes => file.CryptMethod == 1 ? bytes.Select(b => (byte) Array.IndexOf(decoded, b)).ToArray() : bytes;
 			// The list's record now names sub-node 0x803F, which its new SLBLOCK 0x2002 maps to data block 0x2000.
 			ParentNode node = file.FindNode(2097188);
 			OffsetRecord context = file.FindBlock(node.DataBid);
-			int record = pst.AsSpan((int) context.Length, context.Kind).IndexOf(store(new byte[] { (byte) id, (byte) (id >> 8), 2, 0x11 }));
-			store(BitConverter.GetBytes(0x803F)).CopyTo(pst, context.Length + record + 4);
+			int record = pst.AsSpan((int) context.FileOffset, context.Size).IndexOf(store(new byte[] { (byte) id, (byte) (id >> 8), 2, 0x11 }));
+			store(BitConverter.GetBytes(0x803F)).CopyTo(pst, context.FileOffset + record + 4);
 			BitConverter.GetBytes(0x2002L).CopyTo(pst, pst.AsSpan().IndexOf(Words(2097188, node.DataBid)) + 16);
 			byte[] data = store(value.ToArray());
 			// The last leaf of the block B-tree, at 0x9800, has room after its 14 entries.
@@ -82,7 +82,7 @@ namespace Mail.Tests
 		[Fact]
 		public void RecipientRow()
 		{
-			Z row = new Z();
+			PropertyRow row = new PropertyRow();
 			row[0x3001] = new PropertyValue(0x1F, 0, Encoding.Unicode.GetBytes("Ann Lee"));
 			row[0x0C15] = new PropertyValue(3, 2, null);
 			row[0x3002] = new PropertyValue(0x1E, 0, Encoding.ASCII.GetBytes("smtp\0"));
@@ -90,13 +90,13 @@ namespace Mail.Tests
 			row[0x5FDF] = new PropertyValue(2, 0xFFFF, null);
 			row[0x39FE] = new PropertyValue(0x1F, 0, Encoding.Unicode.GetBytes("other@example.com"));
 			PropertyReader recipient = new PropertyReader(row);
-			Assert.Equal("Ann Lee", recipient.ReadText());
-			Assert.Equal(2, recipient.ReadNumber());
-			Assert.Equal("ann@example.com", recipient.ReadDisplayName());
-			Assert.Equal(-1, recipient.ReadFlags());
-			Assert.Equal(0, recipient.ReadCount());
+			Assert.Equal("Ann Lee", recipient.ReadDisplayName());
+			Assert.Equal(2, recipient.ReadRecipientType());
+			Assert.Equal("ann@example.com", recipient.ReadSmtpAddress());
+			Assert.Equal(-1, recipient.ReadRecipientOrder());
+			Assert.Equal(0, recipient.ReadRecipientFlags());
 			row[0x3002] = new PropertyValue(0x1F, 0, Encoding.Unicode.GetBytes("EX"));
-			Assert.Equal("other@example.com", recipient.ReadDisplayName());
+			Assert.Equal("other@example.com", recipient.ReadSmtpAddress());
 		}
 
 		[Fact]
@@ -160,10 +160,10 @@ namespace Mail.Tests
 		{
 			byte[] unicode = { 0x44, 0x33, 0x22, 0x11, 0, 0, 0, 0, 0x00, 0x02, 0, 0, 0, 0, 0, 0, 0x40, 0x01, 0x02, 0x00, 0, 0, 0, 0 };
 			OffsetRecord entry = new OffsetRecord(unicode, 23);
-			Assert.Equal(new long[] { 0x11223344, 0x200, 0x140, 2 }, new long[] { entry.Offset, entry.Length, entry.Kind, entry.Index });
+			Assert.Equal(new long[] { 0x11223344, 0x200, 0x140, 2 }, new long[] { entry.BlockId, entry.FileOffset, entry.Size, entry.Index });
 			byte[] ansi = { 0x44, 0x33, 0x22, 0x11, 0x00, 0x02, 0, 0, 0x40, 0x01, 0x03, 0x00 };
 			entry = new OffsetRecord(ansi, 14);
-			Assert.Equal(new long[] { 0x11223344, 0x200, 0x140, 3 }, new long[] { entry.Offset, entry.Length, entry.Kind, entry.Index });
+			Assert.Equal(new long[] { 0x11223344, 0x200, 0x140, 3 }, new long[] { entry.BlockId, entry.FileOffset, entry.Size, entry.Index });
 		}
 
 		[Fact]

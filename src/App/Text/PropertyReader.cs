@@ -10,67 +10,60 @@ namespace App.Text
 	internal class PropertyReader
 	{
 		/// <summary>
-		/// Type codes compared against PropertyValue.c in GetInt: 3 is a full integer and 2 is a
+		/// Type codes compared against PropertyValue.Type in GetInt: 3 is a full integer and 2 is a
 		/// short.
 		/// </summary>
 		public const int KindText = 1;
 		public const int KindShort = 2;
 		public const int KindInteger = 3;
 
-		private Z properties;
+		private PropertyRow properties;
 
 		#region Properties
 
-		[global::System.Runtime.CompilerServices.SpecialName]
-		public virtual string ReadText()
+		public virtual string ReadDisplayName()
 		{
 			return GetString(12289);
 		}
 
-		[global::System.Runtime.CompilerServices.SpecialName]
-		public virtual int ReadNumber()
+		public virtual int ReadRecipientType()
 		{
 			return this.GetInt(3093);
 		}
 
-		[global::System.Runtime.CompilerServices.SpecialName]
-		public virtual string ReadBody()
+		public virtual string ReadAddressType()
 		{
 			return GetString(12290);
 		}
 
-		[global::System.Runtime.CompilerServices.SpecialName]
-		public virtual string ReadBodyAlt()
+		public virtual string ReadEmailAddress()
 		{
 			return GetString(12291);
 		}
 
-		[global::System.Runtime.CompilerServices.SpecialName]
-		public virtual int ReadCount()
+		public virtual int ReadRecipientFlags()
 		{
 			return this.GetInt(24573);
 		}
 
-		[global::System.Runtime.CompilerServices.SpecialName]
-		public virtual int ReadFlags()
+		public virtual int ReadRecipientOrder()
 		{
 			return this.GetInt(24543);
 		}
 
 		/// <summary>
-		/// Returns ReadBodyAlt instead of tag 14846 only when ReadBody, upper-cased, equals a fixed
-		/// table string and ReadBodyAlt is not empty. The ToUpper call makes that match ignore
-		/// case.
+		/// Returns ReadEmailAddress instead of tag 14846 only when ReadAddressType, upper-cased,
+		/// equals a fixed table string and ReadEmailAddress is not empty. The ToUpper call makes
+		/// that match ignore case.
 		/// </summary>
-		[global::System.Runtime.CompilerServices.SpecialName]
-		public virtual string ReadDisplayName()
+		public virtual string ReadSmtpAddress()
 		{
-			string vendorId = this.ReadBody();
-			if (vendorId != null && vendorId.ToUpper().Equals(StringTable.rX()))
+			string addressType = this.ReadAddressType();
+			if (addressType != null && addressType.ToUpper().Equals(StringTable.rX()))
 			{
-				string userAgent = this.ReadBodyAlt();
-				if(userAgent != null && userAgent.Length > 0)
-					return userAgent;
+				string emailAddress = this.ReadEmailAddress();
+				if(emailAddress != null && emailAddress.Length > 0)
+					return emailAddress;
 			}
 			return GetString(14846);
 		}
@@ -78,7 +71,7 @@ namespace App.Text
 		#endregion
 		#region Constructors
 
-		internal PropertyReader(Z properties)
+		internal PropertyReader(PropertyRow properties)
 		{
 			this.properties = properties;
 		}
@@ -92,22 +85,22 @@ namespace App.Text
 		/// </summary>
 		private string GetString(int tag) 
 		{
-			if (this.properties.a(tag))
-				return this.properties.A(tag).a();
+			if (this.properties.ContainsTag(tag))
+				return this.properties.GetValue(tag).GetText();
 			return string.Empty;
 		}
 
 		private int GetInt(int tag) 
 		{
-			if (this.properties.a(tag))
+			if (this.properties.ContainsTag(tag))
 			{
-				global::App.Mail.PropertyValue value = this.properties.A(tag);
+				global::App.Mail.PropertyValue value = this.properties.GetValue(tag);
 				// A short value is cast through short so that its sign is kept. For example, a
 				// stored 0xFFFF reads as -1, not 65535. Any other type code falls through to 0.
-				if (value.c == 3)
-					return value.D;
-				else if (value.c == 2)
-					return (int) ((short) value.D);
+				if (value.Type == KindInteger)
+					return value.Value;
+				else if (value.Type == KindShort)
+					return (short) value.Value;
 			}
 			return 0;
 		}

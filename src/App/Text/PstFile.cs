@@ -55,7 +55,6 @@ namespace App.Text
 			}
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public int GetVersion()
 		{
 			return this.version;
@@ -196,7 +195,7 @@ namespace App.Text
 			{
 				if ((bid & 2) == 0 && this.CryptMethod == 1)
 				{
-					PstObject.A(block);
+					PstObject.Decrypt(block);
 				}
 				blocks.Add(block);
 			}
@@ -210,7 +209,7 @@ namespace App.Text
 			{
 				throw new MailBeePstParsingException(string.Format(MailBee.Resources.Instance.ErrorDesc_OutlookPstBlockNotFound0, bid), 1210);
 			}
-			return this.Read(record.Length, record.Kind);
+			return this.Read(record.FileOffset, record.Size);
 		}
 
 		/// <summary>

@@ -54,7 +54,6 @@ namespace App.Text
 			this.DescriptorTable = descriptors;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public virtual DateTime CreationTime()
 		{
 			return this.GetDateValue(0x3007);
@@ -125,15 +124,10 @@ namespace App.Text
 			return value;
 		}
 
-		public static long A(byte[] data, int start, int end)
-		{
-			return ReadUInt(data, start, end);
-		}
-
 		/// <summary>
 		/// Decrypts permuted bytes in place and returns them.
 		/// </summary>
-		public static byte[] A(byte[] data)
+		public static byte[] Decrypt(byte[] data)
 		{
 			for (int i = 0; i < data.Length; i++)
 			{
@@ -145,7 +139,7 @@ namespace App.Text
 		/// <summary>
 		/// Writes the bytes in hex to the debug output.
 		/// </summary>
-		public static void A(byte[] data, bool pretty)
+		public static void DumpHex(byte[] data, bool pretty)
 		{
 			System.Diagnostics.Debug.WriteLine(BitConverter.ToString(data).Replace('-', pretty ? ' ' : '-'));
 		}
@@ -207,9 +201,9 @@ namespace App.Text
 				throw new MailBeePstParsingException(MailBee.Resources.Instance.ErrorDesc_OutlookPstUnableToParseTableBadType, 1210);
 			}
 			DataSpan records = this.GetNode(this.DataOffset);
-			int size = this.Depth + this.KeySize;
-			this.Cursor = records.GetLength() / size;
-			for (int i = 0; i < this.Cursor; i++)
+			int size = this.KeySize + this.DataSize;
+			this.RecordCount = records.GetLength() / size;
+			for (int i = 0; i < this.RecordCount; i++)
 			{
 				int id = (int) records.ReadAt(i * size, 2);
 				int type = (int) records.ReadAt(i * size + 2, 2);
@@ -235,7 +229,7 @@ namespace App.Text
 						if (span != null)
 						{
 							data = new byte[span.GetLength()];
-							span.Reader.A(span.Start);
+							span.Reader.SetPosition(span.Start);
 							span.Reader.ReadExact(data);
 						}
 						break;
@@ -300,14 +294,14 @@ namespace App.Text
 	/// <summary>
 	/// One row of a table context, by property tag.
 	/// </summary>
-	internal class Z : Dictionary<int, PropertyValue>
+	internal class PropertyRow : Dictionary<int, PropertyValue>
 	{
-		internal bool a(int tag)
+		internal bool ContainsTag(int tag)
 		{
 			return this.ContainsKey(tag);
 		}
 
-		internal PropertyValue A(int tag)
+		internal PropertyValue GetValue(int tag)
 		{
 			return this[tag];
 		}
@@ -319,7 +313,8 @@ namespace App.Mail
 	using App.Text;
 
 	/// <summary>
-	/// A cell of a table-context row: c is the type, D the value or reference, a() the text.
+	/// A cell of a table-context row: Type is the type, Value the value or reference, GetText() the
+	/// text.
 	/// </summary>
 	internal class PropertyValue : PropertyItem
 	{
@@ -327,17 +322,17 @@ namespace App.Mail
 		{
 		}
 
-		internal int c
+		internal int Type
 		{
 			get { return this.PropertyType; }
 		}
 
-		internal int D
+		internal int Value
 		{
 			get { return this.DescriptorRef; }
 		}
 
-		internal string a()
+		internal string GetText()
 		{
 			return this.Data == null ? string.Empty : ToText(this.Data, this.PropertyType, 0);
 		}

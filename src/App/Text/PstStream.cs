@@ -20,11 +20,11 @@ namespace App.Text
 		{
 		}
 
-		public PstStream(PstFile file, byte[] data, bool encrypted) : this(file, new List<byte[]> { encrypted ? PstObject.A((byte[]) data.Clone()) : data })
+		public PstStream(PstFile file, byte[] data, bool encrypted) : this(file, new List<byte[]> { encrypted ? PstObject.Decrypt((byte[]) data.Clone()) : data })
 		{
 		}
 
-		public PstStream(PstFile file, AttachmentDescriptor descriptor) : this(file, (long) descriptor.ContentOffset)
+		public PstStream(PstFile file, AttachmentDescriptor descriptor) : this(file, descriptor.ContentOffset)
 		{
 		}
 
@@ -58,15 +58,9 @@ namespace App.Text
 			return joined.ToArray();
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		public long[] GetBlockOffsets()
 		{
 			return this.offsets;
-		}
-
-		public long[] a()
-		{
-			return this.GetBlockOffsets();
 		}
 
 		/// <summary>
@@ -77,12 +71,7 @@ namespace App.Text
 			this.ReadAtLeast(buffer, buffer.Length, false);
 		}
 
-		public void a(byte[] buffer)
-		{
-			this.ReadExact(buffer);
-		}
-
-		public void A(long position)
+		public void SetPosition(long position)
 		{
 			this.Position = position;
 		}
@@ -90,15 +79,15 @@ namespace App.Text
 		/// <summary>
 		/// Reads a little-endian value of size bytes at the position.
 		/// </summary>
-		public long A(long position, int size)
+		public long ReadAt(long position, int size)
 		{
 			byte[] buffer = new byte[size];
-			this.A(position);
+			this.SetPosition(position);
 			this.ReadExact(buffer);
 			return PstObject.ReadUInt(buffer, 0, size);
 		}
 
-		public PstFile B()
+		public PstFile GetFile()
 		{
 			return this.file;
 		}

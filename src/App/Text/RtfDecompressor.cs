@@ -15,13 +15,13 @@ namespace App.Text
 			if (data.Length < 16)
 				return String.Empty;
 
-			PstObject.A(data, 0, 4); // compressed size
+			PstObject.ReadUInt(data, 0, 4); // compressed size
 
-			int rawSize = (int)PstObject.A(data, 4, 8); // uncompressed size
+			int rawSize = (int)PstObject.ReadUInt(data, 4, 8); // uncompressed size
 
-			int magic = (int)PstObject.A(data, 8, 12); // magic word, for uncompressed version is 0x414c454d, and for compressed version 0x75465a4c
+			int magic = (int)PstObject.ReadUInt(data, 8, 12); // magic word, for uncompressed version is 0x414c454d, and for compressed version 0x75465a4c
 
-			int crc = (int)PstObject.A(data, 12, 16); // CRC32 of the data (calced from offset 16 to the end of the rtf).
+			int crc = (int)PstObject.ReadUInt(data, 12, 16); // CRC32 of the data (calced from offset 16 to the end of the rtf).
 
 			// an uncompressed version with no prebuffer
 			if (magic == 1095517517)
@@ -116,34 +116,34 @@ namespace App.Text
 
 	internal class OffsetRecord
 	{
-		internal long Offset, Length;
-		internal int Kind;
+		internal long BlockId, FileOffset;
+		internal int Size;
 		internal long Index;
 		
 		public override string ToString()
 		{
 			return String.Format(App.Strings.StringTable.me(),
-				Offset, Convert.ToString(Offset, 16), Length, Convert.ToString(Length, 16), Index, Convert.ToString(Index, 16),
-				Convert.ToString(Index, 2), Kind, Convert.ToString(Kind, 16));
+				BlockId, Convert.ToString(BlockId, 16), FileOffset, Convert.ToString(FileOffset, 16), Index, Convert.ToString(Index, 16),
+				Convert.ToString(Index, 2), Size, Convert.ToString(Size, 16));
 		}
 
-		internal OffsetRecord(byte[] data, int size)
+		internal OffsetRecord(byte[] data, int version)
 		{
-			if(size == 14)
+			if(version == 14)
 			{
-				Offset = PstObject.A(data, 0, 4);
-				Length = PstObject.A(data, 4, 8);
-				Kind = (int)PstObject.A(data, 8, 10);
-				Index = (int)PstObject.A(data, 10, 12);
+				BlockId = PstObject.ReadUInt(data, 0, 4);
+				FileOffset = PstObject.ReadUInt(data, 4, 8);
+				Size = (int)PstObject.ReadUInt(data, 8, 10);
+				Index = PstObject.ReadUInt(data, 10, 12);
 			}
 			else
 			{
-				// Any size other than 14 is read with 8-byte offset and length fields; Kind and
+				// Any version other than 14 is read with 8-byte id and offset fields; Size and
 				// Index then follow as two 2-byte fields.
-				Offset = PstObject.A(data, 0, 8);
-				Length = PstObject.A(data, 8, 16);
-				Kind = (int)PstObject.A(data, 16, 18);
-				Index = (int)PstObject.A(data, 18, 20);
+				BlockId = PstObject.ReadUInt(data, 0, 8);
+				FileOffset = PstObject.ReadUInt(data, 8, 16);
+				Size = (int)PstObject.ReadUInt(data, 16, 18);
+				Index = PstObject.ReadUInt(data, 18, 20);
 			}
 		}
 	}
