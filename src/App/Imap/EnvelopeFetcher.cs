@@ -145,7 +145,7 @@ namespace App.Imap
 			return new ImapCommandHandler(this);
 		}
 
-		public override App.Mail.ServerSettings CreateResponseReader()
+		public override App.Mail.ServerSettings CreateConnectionOptions()
 		{
 			return new ImapConnectionOptions();
 		}

@@ -34,7 +34,7 @@ namespace Mail.Connection
 			eventTarget = owner;
 			logger = log;
 			this.additionalWaitTime = additionalWaitTime;
-			options = (ImapConnectionOptions)CreateResponseReader();
+			options = (ImapConnectionOptions)CreateConnectionOptions();
 			ResetEventLists();
 		}
 
@@ -100,7 +100,7 @@ namespace Mail.Connection
 
 		protected abstract IResponseHandler CreateSessionHandler();
 
-		public abstract App.Mail.ServerSettings CreateResponseReader();
+		public abstract App.Mail.ServerSettings CreateConnectionOptions();
 
 		protected abstract void ProcessGreeting();
 
