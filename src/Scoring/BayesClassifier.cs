@@ -133,10 +133,10 @@ namespace Scoring
 			if ((bl + bs) > 5)
 			{
 				// use the formula to count initial word propb: p(W|S)/(p(W|S)+p(W|~S))
-				double ps = bl / Math.Max(1, m_dictionaries.GetHamTicketCount());
-				double pl = bs / Math.Max(1, m_dictionaries.GetSpamTicketCount());
+				double pl = bl / Math.Max(1, m_dictionaries.GetHamTicketCount());
+				double ps = bs / Math.Max(1, m_dictionaries.GetSpamTicketCount());
 
-				prob = Math.Min(1, pl / (ps + pl));
+				prob = Math.Min(1, ps / (pl + ps));
 
 				// prevent extreme values
 				prob = Math.Max(m_minWordProbability, Math.Min(m_maxWordProbability,prob));
