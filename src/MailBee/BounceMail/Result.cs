@@ -407,7 +407,7 @@ namespace MailBee.BounceMail
 		/// Counts how many times the repeated recipient block can occur, trying indexes 1, 2 and 3
 		/// and keeping the highest that matched, so the result is 1 to 3.
 		/// </summary>
-		private int GetTicketCount()
+		private int GetRecipientCount()
 		{
 			if (m_database.Signatures[m_databaseRecordIndex].IndexOf(Strings.Descriptions.MainDescriptions.Instance.RepeatStart) == -1)
 				return 1;
@@ -444,7 +444,7 @@ namespace MailBee.BounceMail
 
 		private StringDictionary[] GetRecipient()
 		{
-			int recipientCount = GetTicketCount();
+			int recipientCount = GetRecipientCount();
 
 			StringDictionary searchDictionary = new StringDictionary();
 			string signature = m_database.Signatures[m_databaseRecordIndex];
