@@ -35,7 +35,7 @@ namespace Binary
         /// </summary>
         public Chunk(int offset, byte[] data) : this(offset)
         {
-            this.ComputeChecksum(data);
+            this.ReadChecksum(data);
         }
 
         /// <summary>
@@ -62,12 +62,12 @@ namespace Binary
             this.EmbedChecksum(data);
         }
 
-        public void ComputeChecksum(byte[] data)
+        public void ReadChecksum(byte[] data)
         {
             checksumValue = BufferUtil.ReadInt64(data, offset);
         }
 
-        public void ComputeChecksumFrom(Stream input)
+        public void ReadChecksumFrom(Stream input)
         {
             checksumValue = BufferUtil.ReadInt64(input);
         }

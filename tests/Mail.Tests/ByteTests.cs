@@ -107,7 +107,7 @@ namespace Mail.Tests
 			Assert.Equal(0x1122334455667788L, new Chunk(4, data).Checksum);
 
 			Chunk fromStream = new Chunk(0);
-			fromStream.ComputeChecksumFrom(new MemoryStream(data, 4, 8));
+			fromStream.ReadChecksumFrom(new MemoryStream(data, 4, 8));
 			Assert.Equal(0x1122334455667788L, fromStream.Checksum);
 			Assert.Throws<IndexOutOfRangeException>(() => new Chunk(-1));
 		}
