@@ -9,7 +9,7 @@ namespace Mail.Connection
 {
 	/// <summary>
 	/// Relays byte chunks between two sides; a chunk goes on only while eventsEnabled is set,
-	/// raisingSuppressed is clear and the chosen side reports open or ready.
+	/// raisingSuppressed is clear and the owner has a handler for the event.
 	/// </summary>
 	internal abstract class DataRelay : ConnectionOwner, IRelayHandler, IDataSink
 	{
@@ -46,7 +46,7 @@ namespace Mail.Connection
 
 		public virtual void RelayUpstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
-			// Relay checks the side's open state, while ForwardUpstream checks its ready state;
+			// Relay checks for a DataSent handler, while ForwardUpstream checks for a DataSending one;
 			// both need eventsEnabled set and raisingSuppressed clear, otherwise the chunk is dropped
 			// silently.
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataSentHandler() && !this.raisingSuppressed)
@@ -95,7 +95,7 @@ namespace Mail.Connection
 
 		public void ForwardUpstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
-			// Same gate as RelayUpstream except readiness replaces the open check, and the copy
+			// Same gate as RelayUpstream except the DataSending handler replaces the DataSent one, and the copy
 			// goes to RaiseDataSending rather than RaiseDataSent.
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataSendingHandler() && !this.raisingSuppressed)
 			{
