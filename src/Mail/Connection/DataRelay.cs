@@ -53,9 +53,9 @@ namespace Mail.Connection
 			{
 				// The chunk is copied so the caller may reuse buffer after return; count 0 passes
 				// an empty array on.
-				byte[] array = new byte[count];
-				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)data_transfer_info).RaiseDataSent(array);
+				byte[] chunk = new byte[count];
+				Buffer.BlockCopy(buffer, offset, chunk, 0, count);
+				((ClientContext)data_transfer_info).RaiseDataSent(chunk);
 			}
 		}
 
@@ -63,9 +63,9 @@ namespace Mail.Connection
 		{
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataReceivedHandler() && !this.raisingSuppressed)
 			{
-				byte[] array = new byte[count];
-				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)data_transfer_info).RaiseDataReceived(array);
+				byte[] chunk = new byte[count];
+				Buffer.BlockCopy(buffer, offset, chunk, 0, count);
+				((ClientContext)data_transfer_info).RaiseDataReceived(chunk);
 			}
 		}
 
@@ -73,9 +73,9 @@ namespace Mail.Connection
 		{
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataSentHandler() && !this.raisingSuppressed)
 			{
-				byte[] array = new byte[count];
-				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)data_transfer_info).RaiseDataSent(array);
+				byte[] chunk = new byte[count];
+				Buffer.BlockCopy(buffer, offset, chunk, 0, count);
+				((ClientContext)data_transfer_info).RaiseDataSent(chunk);
 			}
 			// All work is done synchronously before this returns; the task is already complete and
 			// carries no byte count the caller can rely on.
@@ -86,9 +86,9 @@ namespace Mail.Connection
 		{
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataReceivedHandler() && !this.raisingSuppressed)
 			{
-				byte[] array = new byte[count];
-				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)data_transfer_info).RaiseDataReceived(array);
+				byte[] chunk = new byte[count];
+				Buffer.BlockCopy(buffer, offset, chunk, 0, count);
+				((ClientContext)data_transfer_info).RaiseDataReceived(chunk);
 			}
 			return Task.FromResult<int>(0);
 		}
@@ -99,9 +99,9 @@ namespace Mail.Connection
 			// goes to RaiseDataSending rather than RaiseDataSent.
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataSendingHandler() && !this.raisingSuppressed)
 			{
-				byte[] array = new byte[count];
-				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)data_transfer_info).RaiseDataSending(array);
+				byte[] chunk = new byte[count];
+				Buffer.BlockCopy(buffer, offset, chunk, 0, count);
+				((ClientContext)data_transfer_info).RaiseDataSending(chunk);
 			}
 		}
 
@@ -109,9 +109,9 @@ namespace Mail.Connection
 		{
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataReceivingHandler() && !this.raisingSuppressed)
 			{
-				byte[] array = new byte[count];
-				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)data_transfer_info).RaiseDataReceiving(array);
+				byte[] chunk = new byte[count];
+				Buffer.BlockCopy(buffer, offset, chunk, 0, count);
+				((ClientContext)data_transfer_info).RaiseDataReceiving(chunk);
 			}
 		}
 
