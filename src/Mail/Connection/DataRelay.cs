@@ -9,7 +9,7 @@ namespace Mail.Connection
 {
 	/// <summary>
 	/// Relays byte chunks between two sides; a chunk goes on only while eventsEnabled is set,
-	/// raisingSuppressed is clear and the chosen side reports open or ready.
+	/// raisingSuppressed is clear and the owner has a handler for the event.
 	/// </summary>
 	internal abstract class DataRelay : ConnectionOwner, IRelayHandler, IDataSink
 	{
@@ -46,16 +46,16 @@ namespace Mail.Connection
 
 		public virtual void RelayUpstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
-			// Relay checks the side's open state, while ForwardUpstream checks its ready state;
+			// Relay checks for a DataSent handler, while ForwardUpstream checks for a DataSending one;
 			// both need eventsEnabled set and raisingSuppressed clear, otherwise the chunk is dropped
 			// silently.
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataSentHandler() && !this.raisingSuppressed)
 			{
 				// The chunk is copied so the caller may reuse buffer after return; count 0 passes
 				// an empty array on.
-				byte[] array = new byte[count];
-				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)data_transfer_info).RaiseDataSent(array);
+				byte[] chunk = new byte[count];
+				Buffer.BlockCopy(buffer, offset, chunk, 0, count);
+				((ClientContext)data_transfer_info).RaiseDataSent(chunk);
 			}
 		}
 
@@ -63,9 +63,9 @@ namespace Mail.Connection
 		{
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataReceivedHandler() && !this.raisingSuppressed)
 			{
-				byte[] array = new byte[count];
-				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)data_transfer_info).RaiseDataReceived(array);
+				byte[] chunk = new byte[count];
+				Buffer.BlockCopy(buffer, offset, chunk, 0, count);
+				((ClientContext)data_transfer_info).RaiseDataReceived(chunk);
 			}
 		}
 
@@ -73,9 +73,9 @@ namespace Mail.Connection
 		{
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataSentHandler() && !this.raisingSuppressed)
 			{
-				byte[] array = new byte[count];
-				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)data_transfer_info).RaiseDataSent(array);
+				byte[] chunk = new byte[count];
+				Buffer.BlockCopy(buffer, offset, chunk, 0, count);
+				((ClientContext)data_transfer_info).RaiseDataSent(chunk);
 			}
 			// All work is done synchronously before this returns; the task is already complete and
 			// carries no byte count the caller can rely on.
@@ -86,22 +86,22 @@ namespace Mail.Connection
 		{
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataReceivedHandler() && !this.raisingSuppressed)
 			{
-				byte[] array = new byte[count];
-				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)data_transfer_info).RaiseDataReceived(array);
+				byte[] chunk = new byte[count];
+				Buffer.BlockCopy(buffer, offset, chunk, 0, count);
+				((ClientContext)data_transfer_info).RaiseDataReceived(chunk);
 			}
 			return Task.FromResult<int>(0);
 		}
 
 		public void ForwardUpstream(byte[] buffer, int offset, int count, ResponseContext data_transfer_info)
 		{
-			// Same gate as RelayUpstream except readiness replaces the open check, and the copy
+			// Same gate as RelayUpstream except the DataSending handler replaces the DataSent one, and the copy
 			// goes to RaiseDataSending rather than RaiseDataSent.
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataSendingHandler() && !this.raisingSuppressed)
 			{
-				byte[] array = new byte[count];
-				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)data_transfer_info).RaiseDataSending(array);
+				byte[] chunk = new byte[count];
+				Buffer.BlockCopy(buffer, offset, chunk, 0, count);
+				((ClientContext)data_transfer_info).RaiseDataSending(chunk);
 			}
 		}
 
@@ -109,9 +109,9 @@ namespace Mail.Connection
 		{
 			if (this.eventsEnabled && ((IRelayHandler)this).HasDataReceivingHandler() && !this.raisingSuppressed)
 			{
-				byte[] array = new byte[count];
-				Buffer.BlockCopy(buffer, offset, array, 0, count);
-				((ClientContext)data_transfer_info).RaiseDataReceiving(array);
+				byte[] chunk = new byte[count];
+				Buffer.BlockCopy(buffer, offset, chunk, 0, count);
+				((ClientContext)data_transfer_info).RaiseDataReceiving(chunk);
 			}
 		}
 
