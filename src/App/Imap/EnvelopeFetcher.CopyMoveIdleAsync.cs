@@ -157,7 +157,7 @@ namespace App.Imap
             await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, LogMessageType.Info, this);
         }
 
-        protected delegate void EnvelopeDataChunkHandler(int chunkLength, int receivedLength, int totalLength, ResponseContext sender);
+        protected delegate void EnvelopeDataChunkHandler(int messageNumber, int bytesBefore, int bytesReceived, ResponseContext sender);
 
         protected delegate void FlagsFetchedHandler(string keyword, int messageNumber, MessageFlagSet flags, ResponseContext sender);
 

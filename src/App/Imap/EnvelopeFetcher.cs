@@ -237,23 +237,23 @@ namespace App.Imap
 		/// <summary>
 		/// Fires the envelope data chunk event through the registered handlers.
 		/// </summary>
-		public void OnEnvelopeDataChunkReceived(int chunkLength, int receivedLength, int totalLength)
+		public void OnEnvelopeDataChunkReceived(int messageNumber, int bytesBefore, int bytesReceived)
 		{
 			if (this.envelopeDataChunkReceived != null)
 			{
-				FireEvent(envelopeDataChunkReceived, new object[] { chunkLength, receivedLength, totalLength, this });
+				FireEvent(envelopeDataChunkReceived, new object[] { messageNumber, bytesBefore, bytesReceived, this });
 			}
 		}
 
 		/// <summary>
 		/// Passes the event to the subscriber if it wants it.
 		/// </summary>
-		public void RaiseEnvelopeDataChunkReceived(int chunkLength, int receivedLength, int totalLength, ResponseContext sender)
+		public void RaiseEnvelopeDataChunkReceived(int messageNumber, int bytesBefore, int bytesReceived, ResponseContext sender)
 		{
 			IImapEvents events = (IImapEvents)eventTarget;
 			if (eventTarget.IsEventsEnabled() && events.WantsImapEnvelopeDataChunk() && !eventTarget.IsRaisingSuppressed())
 			{
-				ImapEnvelopeDataChunkReceivedEventArgs args = new ImapEnvelopeDataChunkReceivedEventArgs(chunkLength, receivedLength, totalLength, sender);
+				ImapEnvelopeDataChunkReceivedEventArgs args = new ImapEnvelopeDataChunkReceivedEventArgs(messageNumber, bytesBefore, bytesReceived, sender);
 				events.OnImapEnvelopeDataChunkReceived(args);
 			}
 		}
