@@ -916,38 +916,38 @@ namespace App.Imap
             return this.ReportErrorAsync(new MailBeeInvalidTextResponseException(121, this.GetServerName(), text, this.GetEncoding()));
         }
 
-        public override Task<bool> ExecuteCommandAsync(string command, bool flag)
+        public override Task<bool> ExecuteCommandAsync(string command, bool throwOnError)
         {
-            return base.ExecuteCommandAsync(command, new FetchOptions(true, true, false, null), flag);
+            return base.ExecuteCommandAsync(command, new FetchOptions(true, true, false, null), throwOnError);
         }
 
         /// <summary>
         /// options must have at least as many entries as commands. Each command is tagged with its
         /// matching options.
         /// </summary>
-        public Task<bool> ExecuteCommandsWithTagsAsync(string[] commands, ByteUtil.AppendOptions[] options, bool flag)
+        public Task<bool> ExecuteCommandsWithTagsAsync(string[] commands, ByteUtil.AppendOptions[] options, bool throwOnError)
         {
             string[] taggedCommands = new string[commands.Length];
             for (int i = 0; i < commands.Length; i++)
             {
                 taggedCommands[i] = this.BuildTaggedCommand(commands[i], options[i]);
             }
-            return this.ExecuteCommandsAsync(taggedCommands, options, flag);
+            return this.ExecuteCommandsAsync(taggedCommands, options, throwOnError);
         }
 
-        public override Task<bool> SendRawCommandAsync(string command, bool flag)
+        public override Task<bool> SendRawCommandAsync(string command, bool throwOnError)
         {
-            return base.SendRawCommandAsync(command, new FetchOptions(true, true, false, null), flag);
+            return base.SendRawCommandAsync(command, new FetchOptions(true, true, false, null), throwOnError);
         }
 
-        public virtual Task<bool> ExecuteCommandBatchAsync(string[] commands, bool flag)
+        public virtual Task<bool> ExecuteCommandBatchAsync(string[] commands, bool throwOnError)
         {
             ByteUtil.AppendOptions[] options = new ByteUtil.AppendOptions[commands.Length];
             for (int i = 0; i < commands.Length; i++)
             {
                 options[i] = new FetchOptions(true, true, false, null);
             }
-            return this.ExecuteCommandsWithTagsAsync(commands, options, flag);
+            return this.ExecuteCommandsWithTagsAsync(commands, options, throwOnError);
         }
 
         public Task RequestCapabilitiesAsync()
