@@ -29,7 +29,7 @@ namespace App.Imap
             {
                 logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillSearch), null, MailBee.LogMessageType.Info, this);
             }
-            this.SendRawCommand(this.BuildListCommand(isSort, useUids, condition, charset, sortCondition), true);
+            this.SendRawCommand(this.BuildSearchCommand(isSort, useUids, condition, charset, sortCondition), true);
             MailBee.ImapMail.MessageIndexCollection indexes = this.CollectMessageIndexes(isSort, useUids);
             if (isSort)
             {

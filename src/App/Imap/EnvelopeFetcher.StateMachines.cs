@@ -533,7 +533,7 @@ namespace App.Imap
 							if (useSort && fetcher.GetCapability(StringTable.SortCapability()) == null)
 								throw new MailBeeProtocolExtensionNotSupportedException(623, fetcher.GetServerName());
 
-							pendingCommand = fetcher.SendRawCommandAsync(fetcher.BuildListCommand(useSort, useUids, criteria, charset, sortKeys), true).GetAwaiter();
+							pendingCommand = fetcher.SendRawCommandAsync(fetcher.BuildSearchCommand(useSort, useUids, criteria, charset, sortKeys), true).GetAwaiter();
 							if (!pendingCommand.IsCompleted)
 							{
 								State = state = 2;

@@ -1307,7 +1307,7 @@ namespace App.Imap
 			logger.WriteLine(String.Format(Resources.Instance.Log_ImapDownloadFoldersDone), null, LogMessageType.Info, this);
 			return folders;
 		}
-		private string BuildListCommand(bool sort, bool useUids, string criteria, string charset, string sortOrder)
+		private string BuildSearchCommand(bool sort, bool useUids, string criteria, string charset, string sortOrder)
 		{
 			string command = null;
 			if (sort)
