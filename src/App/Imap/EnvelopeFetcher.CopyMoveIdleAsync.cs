@@ -29,7 +29,7 @@ namespace App.Imap
             await SendRawCommandAsync(BuildCopyCommand(messageSet, useUids, mailbox, uidPlusResult, isCopy), true);
             // Runs only after the command completes, so the result holds the server's response
             // data.
-            ApplyMoveUid(uidPlusResult);
+            ApplyCopyUid(uidPlusResult);
             if (isCopy)
                 await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, LogMessageType.Info, this);
             else

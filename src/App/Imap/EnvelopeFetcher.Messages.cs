@@ -523,7 +523,7 @@ namespace App.Imap
         /// the capability checked by base.GetCapability is present; otherwise the result is marked unsupported.
         /// A null result is ignored.
         /// </summary>
-        private void ApplyCopyUid(MailBee.ImapMail.UidPlusResult result)
+        private void ApplyAppendUid(MailBee.ImapMail.UidPlusResult result)
         {
             if (result != null)
             {
@@ -598,7 +598,7 @@ namespace App.Imap
             // The tagged completion is read only after every byte has been written. The append UID
             // can be looked up only after that.
             base.ExecuteCommand(StringTable.Text464(), new FetchOptions(true, true, true, this.currentTag), true);
-            this.ApplyCopyUid(result);
+            this.ApplyAppendUid(result);
             logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapUploadMessageDone), null, MailBee.LogMessageType.Info, this);
         }
 
@@ -658,7 +658,7 @@ namespace App.Imap
         /// untagged response. When neither parses, result is marked supported but without UIDs.
         /// When the capability is missing, result is marked unsupported.
         /// </summary>
-        private void ApplyMoveUid(MailBee.ImapMail.UidPlusResult result)
+        private void ApplyCopyUid(MailBee.ImapMail.UidPlusResult result)
         {
             if (result != null)
             {
@@ -698,7 +698,7 @@ namespace App.Imap
             this.ValidateFolderName(folderName);
             this.ValidateFolderNameNotEmpty(messageSet);
             this.SendRawCommand(this.BuildCopyCommand(messageSet, useUids, folderName, result, copy), true);
-            this.ApplyMoveUid(result);
+            this.ApplyCopyUid(result);
             if (copy)
             {
                 logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, MailBee.LogMessageType.Info, this);

@@ -244,7 +244,7 @@ namespace App.Imap {
             // The literal terminator completes the APPEND, and the tagged reply is read and
             // checked against the current tag.
             await this.ExecuteCommandAsync(StringTable.LiteralTerminator(), new FetchOptions(true, true, true, this.currentTag), true);
-            this.ApplyCopyUid(oUidPlus);
+            this.ApplyAppendUid(oUidPlus);
             await this.logger.WriteAsync(string.Format(MailBee.Resources.Instance.Log_ImapUploadMessageDone, new object[0]), null, LogMessageType.Info, this);
         }
     }
