@@ -119,13 +119,13 @@ namespace App.Imap {
             return result;
         }
 
-        public async System.Threading.Tasks.Task<MailBee.Mime.MailMessage> GetMessagePreviewAsync(long lIndex, bool bIndexIsUid, int nPreviewLength, bool bThrowIfResponseIndexIsBad) {
+        public async System.Threading.Tasks.Task<MailBee.Mime.MailMessage> GetMessagePreviewAsync(long lIndex, bool bIndexIsUid, int nPreviewLength, bool bUseEvents) {
             // For a sequence number, a negative index counts from the end: with 50 messages, -1
             // becomes 50 and -2 becomes 49. A negative UID is left unchanged.
             if (lIndex < 0 && !bIndexIsUid) {
                 lIndex = this.messageCount + 1 + lIndex;
             }
-            MailBee.ImapMail.EnvelopeCollection envelopeCollection = await this.DownloadEnvelopesAsync(lIndex.ToString(), bIndexIsUid, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, nPreviewLength, null, null, bThrowIfResponseIndexIsBad, true);
+            MailBee.ImapMail.EnvelopeCollection envelopeCollection = await this.DownloadEnvelopesAsync(lIndex.ToString(), bIndexIsUid, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, nPreviewLength, null, null, bUseEvents, true);
             MailBee.Mime.MailMessage preview;
             // An empty result throws only if no index-not-found condition was recorded. In that
             // case the preview is null.
@@ -144,8 +144,8 @@ namespace App.Imap {
         /// Previews keep the order of the envelopes returned, which can differ from the order in
         /// strMessageSet.
         /// </summary>
-        public async System.Threading.Tasks.Task<MailBee.Mime.MailMessageCollection> GetMessagePreviewsAsync(string strMessageSet, bool bUid, int nPreviewLength, bool bThrowIfResponseIndexIsBad) {
-            EnvelopeCollection envelopeCollection = await this.DownloadEnvelopesAsync(strMessageSet, bUid, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, nPreviewLength, null, null, bThrowIfResponseIndexIsBad, true);
+        public async System.Threading.Tasks.Task<MailBee.Mime.MailMessageCollection> GetMessagePreviewsAsync(string strMessageSet, bool bUid, int nPreviewLength, bool bUseEvents) {
+            EnvelopeCollection envelopeCollection = await this.DownloadEnvelopesAsync(strMessageSet, bUid, MailBee.ImapMail.EnvelopeParts.Rfc822Size | MailBee.ImapMail.EnvelopeParts.MessagePreview, nPreviewLength, null, null, bUseEvents, true);
             MailBee.Mime.MailMessageCollection mailMessageCollection = new MailBee.Mime.MailMessageCollection();
             for (int i = 0; i < envelopeCollection.Count; i++) {
                 mailMessageCollection.Add(envelopeCollection[i].MessagePreview);
