@@ -115,13 +115,13 @@ namespace App.Imap
 
             // This is reset before the loop because the loop runs until another path sets it to
             // true.
-            isIdling = false;
+            stopIdleRequested = false;
             await SendRawCommandAsync(StringTable.ahe(), true);
 
             idleInProgress = true;
             bool raiseIdling = eventTarget != null && eventTarget.IsEventsEnabled() && ((IImapEvents)eventTarget).WantsImapIdling();
 
-            while (!isIdling)
+            while (!stopIdleRequested)
             {
                 // Waits up to 10000 ms per pass. A timeout falls through to the idling
                 // notification.
@@ -145,7 +145,7 @@ namespace App.Imap
 
             GetSession().GetChannel().CollectFinishedRead();
             // Both flags are cleared so a later call starts from a non-idling state.
-            isIdling = false;
+            stopIdleRequested = false;
             idleInProgress = false;
 
             await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, LogMessageType.Info, this);

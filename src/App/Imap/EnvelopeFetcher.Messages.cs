@@ -819,12 +819,12 @@ namespace App.Imap
             }
             // Reset before the command goes out, so a StopIdle from an earlier session does not
             // end this one at once.
-            this.isIdling = false;
+            this.stopIdleRequested = false;
             this.SendRawCommand(StringTable.Text3493(), true);
             // This flag stays set while idling and is cleared before the done command is sent.
             this.idleInProgress = true;
             bool raiseIdling = (eventTarget != null) && eventTarget.IsEventsEnabled() && ((IImapEvents)eventTarget).WantsImapIdling();
-            while (!this.isIdling)
+            while (!this.stopIdleRequested)
             {
                 if (connection.GetChannel().WaitForData(10000))
                 {
@@ -842,7 +842,7 @@ namespace App.Imap
             }
             // Reset again after the loop so the next call starts clean. Then the tagged done
             // command ends the idle and waits for its completion.
-            this.isIdling = false;
+            this.stopIdleRequested = false;
             this.idleInProgress = false;
             logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, MailBee.LogMessageType.Info, this);
             FetchOptions options = new FetchOptions(true, false, true, null);
@@ -857,7 +857,7 @@ namespace App.Imap
         /// </summary>
         public void StopIdle()
         {
-            this.isIdling = true;
+            this.stopIdleRequested = true;
         }
 
         /// <summary>

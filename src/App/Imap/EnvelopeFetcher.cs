@@ -42,7 +42,7 @@ namespace App.Imap
 		/// </summary>
 		private bool isFolderSelected;
 		private bool isExamineMode;
-		private bool isIdling;
+		private bool stopIdleRequested;
 		private EnvelopeFetchContext activeRequest;
 		private EnvelopeFetchContext[] pendingRequests;
 		private long[] requestedUids;
@@ -93,7 +93,7 @@ namespace App.Imap
 			ResetSelection();
 			this.isSelecting = false;
 			this.isExamineMode = false;
-			this.isIdling = false;
+			this.stopIdleRequested = false;
 			this.activeRequest = null;
 			this.pendingRequests = null;
 			this.requestedUids = null;
@@ -166,7 +166,7 @@ namespace App.Imap
 			this.currentTag = null;
 			this.isSelecting = false;
 			this.isExamineMode = false;
-			this.isIdling = false;
+			this.stopIdleRequested = false;
 			this.useLegacyNamespace = false;
 			this.ResetSelection();
 		}
