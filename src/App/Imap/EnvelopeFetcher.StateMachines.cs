@@ -671,7 +671,7 @@ namespace App.Imap
 							fetchItems = new StringBuilder(CommandBuilder.BuildFetchItems(parts, previewLength, headerFields, headerFieldsNot, out headersKey, out headersNotKey, out previewKey));
 							hasProgressHandler = false;
 							eventsAttached = false;
-							eventSource = (ImapChannel)fetcher.connection.GetChannel();
+							eventSource = fetcher.connection.GetChannel();
 							if (raiseEvents)
 							{
 								if (fetcher.eventTarget != null && ((IImapEvents)fetcher.eventTarget).WantsImapEnvelopeDataChunk())
