@@ -29,7 +29,7 @@ namespace App.Imap
             await SendRawCommandAsync(BuildCopyCommand(messageSet, useUids, mailbox, uidPlusResult, isCopy), true);
             // Runs only after the command completes, so the result holds the server's response
             // data.
-            ApplyMoveUid(uidPlusResult);
+            ApplyCopyUid(uidPlusResult);
             if (isCopy)
                 await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, LogMessageType.Info, this);
             else
@@ -115,13 +115,13 @@ namespace App.Imap
 
             // This is reset before the loop because the loop runs until another path sets it to
             // true.
-            isIdling = false;
+            stopIdleRequested = false;
             await SendRawCommandAsync(StringTable.ahe(), true);
 
             idleInProgress = true;
             bool raiseIdling = eventTarget != null && eventTarget.IsEventsEnabled() && ((IImapEvents)eventTarget).WantsImapIdling();
 
-            while (!isIdling)
+            while (!stopIdleRequested)
             {
                 // Waits up to 10000 ms per pass. A timeout falls through to the idling
                 // notification.
@@ -145,7 +145,7 @@ namespace App.Imap
 
             GetSession().GetChannel().CollectFinishedRead();
             // Both flags are cleared so a later call starts from a non-idling state.
-            isIdling = false;
+            stopIdleRequested = false;
             idleInProgress = false;
 
             await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, LogMessageType.Info, this);
@@ -157,7 +157,7 @@ namespace App.Imap
             await logger.WriteAsync(String.Format(MailBee.Resources.Instance.Log_ImapIdleDone), null, LogMessageType.Info, this);
         }
 
-        protected delegate void EnvelopeDataChunkHandler(int chunkLength, int receivedLength, int totalLength, ResponseContext sender);
+        protected delegate void EnvelopeDataChunkHandler(int messageNumber, int bytesBefore, int bytesReceived, ResponseContext sender);
 
         protected delegate void FlagsFetchedHandler(string keyword, int messageNumber, MessageFlagSet flags, ResponseContext sender);
 

@@ -29,7 +29,7 @@ namespace App.Imap
             {
                 logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillSearch), null, MailBee.LogMessageType.Info, this);
             }
-            this.SendRawCommand(this.BuildListCommand(isSort, useUids, condition, charset, sortCondition), true);
+            this.SendRawCommand(this.BuildSearchCommand(isSort, useUids, condition, charset, sortCondition), true);
             MailBee.ImapMail.MessageIndexCollection indexes = this.CollectMessageIndexes(isSort, useUids);
             if (isSort)
             {
@@ -523,7 +523,7 @@ namespace App.Imap
         /// the capability checked by base.GetCapability is present; otherwise the result is marked unsupported.
         /// A null result is ignored.
         /// </summary>
-        private void ApplyCopyUid(MailBee.ImapMail.UidPlusResult result)
+        private void ApplyAppendUid(MailBee.ImapMail.UidPlusResult result)
         {
             if (result != null)
             {
@@ -598,7 +598,7 @@ namespace App.Imap
             // The tagged completion is read only after every byte has been written. The append UID
             // can be looked up only after that.
             base.ExecuteCommand(StringTable.Text464(), new FetchOptions(true, true, true, this.currentTag), true);
-            this.ApplyCopyUid(result);
+            this.ApplyAppendUid(result);
             logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapUploadMessageDone), null, MailBee.LogMessageType.Info, this);
         }
 
@@ -658,7 +658,7 @@ namespace App.Imap
         /// untagged response. When neither parses, result is marked supported but without UIDs.
         /// When the capability is missing, result is marked unsupported.
         /// </summary>
-        private void ApplyMoveUid(MailBee.ImapMail.UidPlusResult result)
+        private void ApplyCopyUid(MailBee.ImapMail.UidPlusResult result)
         {
             if (result != null)
             {
@@ -698,7 +698,7 @@ namespace App.Imap
             this.ValidateFolderName(folderName);
             this.ValidateFolderNameNotEmpty(messageSet);
             this.SendRawCommand(this.BuildCopyCommand(messageSet, useUids, folderName, result, copy), true);
-            this.ApplyMoveUid(result);
+            this.ApplyCopyUid(result);
             if (copy)
             {
                 logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapCopyMessagesDone), null, MailBee.LogMessageType.Info, this);
@@ -819,12 +819,12 @@ namespace App.Imap
             }
             // Reset before the command goes out, so a StopIdle from an earlier session does not
             // end this one at once.
-            this.isIdling = false;
+            this.stopIdleRequested = false;
             this.SendRawCommand(StringTable.Text3493(), true);
             // This flag stays set while idling and is cleared before the done command is sent.
             this.idleInProgress = true;
             bool raiseIdling = (eventTarget != null) && eventTarget.IsEventsEnabled() && ((IImapEvents)eventTarget).WantsImapIdling();
-            while (!this.isIdling)
+            while (!this.stopIdleRequested)
             {
                 if (connection.GetChannel().WaitForData(10000))
                 {
@@ -842,7 +842,7 @@ namespace App.Imap
             }
             // Reset again after the loop so the next call starts clean. Then the tagged done
             // command ends the idle and waits for its completion.
-            this.isIdling = false;
+            this.stopIdleRequested = false;
             this.idleInProgress = false;
             logger.WriteLine(string.Format(MailBee.Resources.Instance.Log_ImapWillFinishIdling), null, MailBee.LogMessageType.Info, this);
             FetchOptions options = new FetchOptions(true, false, true, null);
@@ -857,7 +857,7 @@ namespace App.Imap
         /// </summary>
         public void StopIdle()
         {
-            this.isIdling = true;
+            this.stopIdleRequested = true;
         }
 
         /// <summary>
@@ -916,38 +916,38 @@ namespace App.Imap
             return this.ReportErrorAsync(new MailBeeInvalidTextResponseException(121, this.GetServerName(), text, this.GetEncoding()));
         }
 
-        public override Task<bool> ExecuteCommandAsync(string command, bool flag)
+        public override Task<bool> ExecuteCommandAsync(string command, bool throwOnError)
         {
-            return base.ExecuteCommandAsync(command, new FetchOptions(true, true, false, null), flag);
+            return base.ExecuteCommandAsync(command, new FetchOptions(true, true, false, null), throwOnError);
         }
 
         /// <summary>
         /// options must have at least as many entries as commands. Each command is tagged with its
         /// matching options.
         /// </summary>
-        public Task<bool> ExecuteCommandsWithTagsAsync(string[] commands, ByteUtil.AppendOptions[] options, bool flag)
+        public Task<bool> ExecuteCommandsWithTagsAsync(string[] commands, ByteUtil.AppendOptions[] options, bool throwOnError)
         {
             string[] taggedCommands = new string[commands.Length];
             for (int i = 0; i < commands.Length; i++)
             {
                 taggedCommands[i] = this.BuildTaggedCommand(commands[i], options[i]);
             }
-            return this.ExecuteCommandsAsync(taggedCommands, options, flag);
+            return this.ExecuteCommandsAsync(taggedCommands, options, throwOnError);
         }
 
-        public override Task<bool> SendRawCommandAsync(string command, bool flag)
+        public override Task<bool> SendRawCommandAsync(string command, bool throwOnError)
         {
-            return base.SendRawCommandAsync(command, new FetchOptions(true, true, false, null), flag);
+            return base.SendRawCommandAsync(command, new FetchOptions(true, true, false, null), throwOnError);
         }
 
-        public virtual Task<bool> ExecuteCommandBatchAsync(string[] commands, bool flag)
+        public virtual Task<bool> ExecuteCommandBatchAsync(string[] commands, bool throwOnError)
         {
             ByteUtil.AppendOptions[] options = new ByteUtil.AppendOptions[commands.Length];
             for (int i = 0; i < commands.Length; i++)
             {
                 options[i] = new FetchOptions(true, true, false, null);
             }
-            return this.ExecuteCommandsWithTagsAsync(commands, options, flag);
+            return this.ExecuteCommandsWithTagsAsync(commands, options, throwOnError);
         }
 
         public Task RequestCapabilitiesAsync()

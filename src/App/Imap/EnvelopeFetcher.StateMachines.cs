@@ -533,7 +533,7 @@ namespace App.Imap
 							if (useSort && fetcher.GetCapability(StringTable.SortCapability()) == null)
 								throw new MailBeeProtocolExtensionNotSupportedException(623, fetcher.GetServerName());
 
-							pendingCommand = fetcher.SendRawCommandAsync(fetcher.BuildListCommand(useSort, useUids, criteria, charset, sortKeys), true).GetAwaiter();
+							pendingCommand = fetcher.SendRawCommandAsync(fetcher.BuildSearchCommand(useSort, useUids, criteria, charset, sortKeys), true).GetAwaiter();
 							if (!pendingCommand.IsCompleted)
 							{
 								State = state = 2;
@@ -671,7 +671,7 @@ namespace App.Imap
 							fetchItems = new StringBuilder(CommandBuilder.BuildFetchItems(parts, previewLength, headerFields, headerFieldsNot, out headersKey, out headersNotKey, out previewKey));
 							hasProgressHandler = false;
 							eventsAttached = false;
-							eventSource = (ImapChannel)fetcher.connection.GetChannel();
+							eventSource = fetcher.connection.GetChannel();
 							if (raiseEvents)
 							{
 								if (fetcher.eventTarget != null && ((IImapEvents)fetcher.eventTarget).WantsImapEnvelopeDataChunk())

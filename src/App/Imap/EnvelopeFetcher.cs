@@ -42,7 +42,7 @@ namespace App.Imap
 		/// </summary>
 		private bool isFolderSelected;
 		private bool isExamineMode;
-		private bool isIdling;
+		private bool stopIdleRequested;
 		private EnvelopeFetchContext activeRequest;
 		private EnvelopeFetchContext[] pendingRequests;
 		private long[] requestedUids;
@@ -93,7 +93,7 @@ namespace App.Imap
 			ResetSelection();
 			this.isSelecting = false;
 			this.isExamineMode = false;
-			this.isIdling = false;
+			this.stopIdleRequested = false;
 			this.activeRequest = null;
 			this.pendingRequests = null;
 			this.requestedUids = null;
@@ -166,7 +166,7 @@ namespace App.Imap
 			this.currentTag = null;
 			this.isSelecting = false;
 			this.isExamineMode = false;
-			this.isIdling = false;
+			this.stopIdleRequested = false;
 			this.useLegacyNamespace = false;
 			this.ResetSelection();
 		}
@@ -237,23 +237,23 @@ namespace App.Imap
 		/// <summary>
 		/// Fires the envelope data chunk event through the registered handlers.
 		/// </summary>
-		public void OnEnvelopeDataChunkReceived(int chunkLength, int receivedLength, int totalLength)
+		public void OnEnvelopeDataChunkReceived(int messageNumber, int bytesBefore, int bytesReceived)
 		{
 			if (this.envelopeDataChunkReceived != null)
 			{
-				FireEvent(envelopeDataChunkReceived, new object[] { chunkLength, receivedLength, totalLength, this });
+				FireEvent(envelopeDataChunkReceived, new object[] { messageNumber, bytesBefore, bytesReceived, this });
 			}
 		}
 
 		/// <summary>
 		/// Passes the event to the subscriber if it wants it.
 		/// </summary>
-		public void RaiseEnvelopeDataChunkReceived(int chunkLength, int receivedLength, int totalLength, ResponseContext sender)
+		public void RaiseEnvelopeDataChunkReceived(int messageNumber, int bytesBefore, int bytesReceived, ResponseContext sender)
 		{
 			IImapEvents events = (IImapEvents)eventTarget;
 			if (eventTarget.IsEventsEnabled() && events.WantsImapEnvelopeDataChunk() && !eventTarget.IsRaisingSuppressed())
 			{
-				ImapEnvelopeDataChunkReceivedEventArgs args = new ImapEnvelopeDataChunkReceivedEventArgs(chunkLength, receivedLength, totalLength, sender);
+				ImapEnvelopeDataChunkReceivedEventArgs args = new ImapEnvelopeDataChunkReceivedEventArgs(messageNumber, bytesBefore, bytesReceived, sender);
 				events.OnImapEnvelopeDataChunkReceived(args);
 			}
 		}
@@ -1307,7 +1307,7 @@ namespace App.Imap
 			logger.WriteLine(String.Format(Resources.Instance.Log_ImapDownloadFoldersDone), null, LogMessageType.Info, this);
 			return folders;
 		}
-		private string BuildListCommand(bool sort, bool useUids, string criteria, string charset, string sortOrder)
+		private string BuildSearchCommand(bool sort, bool useUids, string criteria, string charset, string sortOrder)
 		{
 			string command = null;
 			if (sort)
